@@ -89,7 +89,7 @@ namespace cyrino.cyrino_Controls
             {
                 // Only properties declared on the concrete subclass pass, except those whose type
                 // name matches the word looked up here, which pass even when inherited.
-                if (pi.DeclaringType == me || pi.PropertyType.ToString() == Application.talvefenGetWord(3314))
+                if (pi.DeclaringType == me || pi.PropertyType.ToString() == ProtectedStrings.Get(3314))
                 {
                     // A property with no BrowsableAttribute counts as visible; only an explicit
                     // Browsable(false) hides it.
@@ -99,7 +99,7 @@ namespace cyrino.cyrino_Controls
                     {
                         // The same matching type name overrides Browsable(false), so such
                         // properties always appear.
-                        if (battr.Browsable || pi.PropertyType.ToString() == Application.talvefenGetWord(3314))
+                        if (battr.Browsable || pi.PropertyType.ToString() == ProtectedStrings.Get(3314))
                         {
                             // The grid's attribute filter is handed to each stub rather than
                             // applied here, so filtering depends on PropertyStub.
