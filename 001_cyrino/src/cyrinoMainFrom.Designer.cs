@@ -18,7 +18,7 @@ namespace cyrino
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.dockPanel1 = new cyrino.cyrino_Form_UI.cyrino_Docking.DockPanel();
+            this.dockPanel1 = new WeifenLuo.WinFormsUI.Docking.DockPanel();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -36,7 +36,7 @@ namespace cyrino
             this.dockPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dockPanel1.DockLeftPortion = 200D;
             this.dockPanel1.DockRightPortion = 200D;
-            this.dockPanel1.DocumentStyle = cyrino.cyrino_Form_UI.cyrino_Docking.DocumentStyle.DockingWindow;
+            this.dockPanel1.DocumentStyle = WeifenLuo.WinFormsUI.Docking.DocumentStyle.DockingWindow;
             this.dockPanel1.Location = new System.Drawing.Point(0, 24);
             this.dockPanel1.Name = "dockPanel1";
             this.dockPanel1.ShowDocumentIcon = true;
@@ -65,6 +65,6 @@ namespace cyrino
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private cyrino.cyrino_Form_UI.cyrino_Docking.DockPanel dockPanel1;
+        private WeifenLuo.WinFormsUI.Docking.DockPanel dockPanel1;
     }
 }

@@ -7,15 +7,10 @@ using System.Collections;
 using System.IO;
 using cyrino.Properties;
 using System.Security.Cryptography;
-using cyrino.nxy_sql;
 using cyrino.telrozo;
-using cyrino.nxy_system;
-using cyrino.FI;
-using cyrino.nxyControls;
-using cyrino.nxy_nxybcce_Class.nxybcceClass;
-using cyrino.nxy_system.__nxyPublice;
+using cyrino.talvefenControls;
 using cyrino.cyrino_Form_UI;
-using cyrino.cyrino_Form_UI.cyrino_Docking;
+using WeifenLuo.WinFormsUI.Docking;
 
 namespace cyrino
 {
@@ -61,17 +56,17 @@ namespace cyrino
                 // has just been created by the dialog.
                 nxytab.nxyconn = nxytab.get_xml_str_conn(nxy_System_File._sys_XML);
                 // This is set before the login form is shown.
-                nxy_System_Publice._is_nxybcceReg = true;
+                talvefen_System_Publice._is_nxybcceReg = true;
                 nxylogin _login_form = new nxylogin();
                 // The login dialog is owned by the splash window _log, which stays open until
                 // login succeeds.
                 DialogResult _login_result = _login_form.ShowDialog(_log);
                 if (_login_result == DialogResult.OK)
                 {
-                    nxy_System_Publice.nxy_UserName = _login_form.nxyUSER;
-                    nxy_System_Publice.user_Bh = _login_form.nxyuser_Bh;
-                    nxy_System_Publice.user_nid = _login_form._user_nid;
-                    nxy_System_Publice.user_menu_nid = _login_form._user_menu_nid;
+                    talvefen_System_Publice.talvefen_UserName = _login_form.nxyUSER;
+                    talvefen_System_Publice.user_Bh = _login_form.nxyuser_Bh;
+                    talvefen_System_Publice.user_nid = _login_form._user_nid;
+                    talvefen_System_Publice.user_menu_nid = _login_form._user_menu_nid;
                     // The splash is disposed only on success. On a failed or cancelled login the
                     // main form closes without building any menus.
                     _log.Close(); _log.Dispose();
@@ -88,12 +83,12 @@ namespace cyrino
                     // This reads this.Text, so it must run after cyrino_Load_sys_set. That call
                     // may replace the form caption with the "_Title" setting.
                     nxy_Status.nxyTitle = this.Text;
-                    nxy_Status.StrServer = nxy_System_Publice._Data_Ip + "\\" + nxy_System_Publice._Data_Database;
+                    nxy_Status.StrServer = talvefen_System_Publice._Data_Ip + "\\" + talvefen_System_Publice._Data_Database;
                     cyrino_User_Menu_Create(_login_form._user_nid, _login_form._user_menu_nid, _Load_Group_List(_login_form._user_nid));
 
                     #region 窗体风格
                     // The document style must be set before any content is shown in dockPanel1.
-                    if (nxy_System_Publice._Is_MDI) { dockPanel1.DocumentStyle = DocumentStyle.SystemMdi; }
+                    if (talvefen_System_Publice._Is_MDI) { dockPanel1.DocumentStyle = DocumentStyle.SystemMdi; }
                     else { dockPanel1.DocumentStyle = DocumentStyle.DockingWindow; var f = new cyrino_test.Form7(); f.Show(dockPanel1); f.Close(); }
                     #endregion
 
@@ -107,13 +102,13 @@ namespace cyrino
             }
             catch (Exception ex)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ex, "登录");
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex, "登录");
             }
         }
         #endregion
 
         #region   tool gui  click对应的事件
-        private void m_toolbox__cyrino_ToolBoxClick(nxyTreeNode _nxyTreeNode)
+        private void m_toolbox__cyrino_ToolBoxClick(talvefenTreeNode _nxyTreeNode)
         {
             cyrino_ToolBox_Click(_nxyTreeNode);
         }
@@ -133,7 +128,7 @@ namespace cyrino
                     // The caption keeps stor_bh untrimmed, while the default location is trimmed.
                     case "_Title": this.Text = dt.Rows[i]["stor_bh"].ToString(); break;
                     case "nxy_Default_Hw":
-                        nxy_System_Publice.nxy_Default_Hw = dt.Rows[i]["stor_bh"].ToString().Trim();
+                        talvefen_System_Publice.talvefen_Default_Hw = dt.Rows[i]["stor_bh"].ToString().Trim();
                         break;
                     case "CgJg_Out_0":
                         break;
@@ -180,7 +175,7 @@ namespace cyrino
                     arrstr.Add(tab_url_2.Rows[i][0].ToString());
                 }
             }
-            nxy_System_Publice._dj_Menu_no_run = arrstr;
+            talvefen_System_Publice._dj_Menu_no_run = arrstr;
         }
 
         #endregion
@@ -229,7 +224,7 @@ namespace cyrino
             _user_Menu_table = nxytab.nxytable("select *  from nxy_qx_Menu where id in( select id from nxy_qx_Menu_Cs_1 where nid_u='" + _Sql_Str(_user_nid) + "'  or nid_u in(" + _user_group_list + ") and nid_m='" + _Sql_Str(_user_Menu_mode_nid) + "' ) order by _Sort,ID");
             _user_Menu_table.TableName = "MQTbl";
             cyrino_Create_Menu(menuStrip1.Items, "");
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 // This runs after the built menu items, so the Window menu is always the last
                 // top-level entry.
@@ -267,7 +262,7 @@ namespace cyrino
                     if (dr["_is_new"].ToString().Trim().Length > 0)
                     {
                         bt._nxygl = dr["GL"].ToString().Trim();
-                        bt._nxy_cs = dr["CS"].ToString().Trim();
+                        bt._talvefen_cs = dr["CS"].ToString().Trim();
                         bt._guid = dr["ID"].ToString().Trim();
                         bt._gl_uid = dr["id_mx"].ToString().Trim();
                         bt.Click += new System.EventHandler(telroZoItem_Click);
@@ -303,7 +298,7 @@ namespace cyrino
         }
         #endregion
         #region ToolStrip click 对应的事件
-        private void cyrino_ToolBox_Click(nxyTreeNode telrozo)
+        private void cyrino_ToolBox_Click(talvefenTreeNode telrozo)
         {
             try
             {
@@ -312,20 +307,20 @@ namespace cyrino
                 if (telrozo._nxygl != "")
                 {
 
-                    nxyGnh((telrozo._nxygl + " -> " + telrozo._nxy_cs));
+                    nxyGnh((telrozo._nxygl + " -> " + telrozo._talvefen_cs));
                     // These cases must stay in step with the menu-click switch below. Both
                     // dispatch on the same function codes stored in the menu table's GL column.
                     switch (telrozo._nxygl)
                     {
-                        case "_Box_drugDel": nxyjxcdj_shanchu_fa(telrozo._nxy_cs, telrozo.Text, telrozo.Name); break;//进销单据删除 
+                        case "_Box_drugDel": nxyjxcdj_shanchu_fa(telrozo._talvefen_cs, telrozo.Text, telrozo.Name); break;//进销单据删除 
                         case "_Database_Project": Project_tools_Click(telrozo.Name); break;                        //工作项目   
                         case "_Del_Set": nxyjxdj_del_fa(telrozo.Name); break;                                       //单据删除方案      
 
                         case "_New_Box":
-                            cyrino_Dj_Run_New(telrozo._nxy_cs, telrozo.Text, telrozo.Name);
+                            cyrino_Dj_Run_New(telrozo._talvefen_cs, telrozo.Text, telrozo.Name);
                             break; //通用21.04.27                           
                         case "_New_Box_cx":
-                            cyrino_Dj_Run_Cx_New(telrozo._nxy_cs, telrozo.Text, telrozo.Name);
+                            cyrino_Dj_Run_Cx_New(telrozo._talvefen_cs, telrozo.Text, telrozo.Name);
                             break; //通用21.04.27                           
                         case "_Dj_setup_New_tools":
                             cyrino_Dj_setup_New_tools_Click(telrozo.Name);
@@ -349,7 +344,7 @@ namespace cyrino
 
                         //单据录入通用
                         case "_Data_Edit_Set": cyrino_data_edit_set(telrozo.Name); break; //资料录入方案设置
-                        case "_Data_Edit_Run": cyrino_data_edit_run(telrozo._nxy_cs, telrozo.Text, telrozo.Name); break;    //资料录入
+                        case "_Data_Edit_Run": cyrino_data_edit_run(telrozo._talvefen_cs, telrozo.Text, telrozo.Name); break;    //资料录入
                         case "_Box_huowei": cyrino_huowie_set(telrozo.Name); break;      //货位设置
                         case "_Box_bumen": cyrino_bm_set(telrozo.Name); break;          //部门设置           
                         case "_Box_shangpin": cyrino_spdoc_set(telrozo.Name); break;      //商品设置
@@ -373,13 +368,13 @@ namespace cyrino
                     // Clicks from the tool tree are logged after the module opens. Menu clicks are
                     // logged before dispatch. If a module throws here, the catch below skips this
                     // log.
-                    nxytab._cyrino_sysLog(telrozo._nxygl, telrozo._nxy_cs, telrozo._nxy_cs2, telrozo._guid);
+                    nxytab._cyrino_sysLog(telrozo._nxygl, telrozo._talvefen_cs, telrozo._talvefen_cs2, telrozo._guid);
                 }
 
             }
             catch (Exception ex)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ex);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
             }
         }
 
@@ -395,20 +390,20 @@ namespace cyrino
 
                 if (ts._nxygl != "")
                 {
-                    nxyGnh((ts._nxygl + " -> " + ts._nxy_cs));
+                    nxyGnh((ts._nxygl + " -> " + ts._talvefen_cs));
                     // Menu clicks are logged before the switch runs, so a module that throws is
                     // still logged.
-                    nxytab._cyrino_sysLog(ts._nxygl, ts._nxy_cs, ts._nxy_cs2, ts._guid);
+                    nxytab._cyrino_sysLog(ts._nxygl, ts._talvefen_cs, ts._talvefen_cs2, ts._guid);
                     switch (ts._nxygl)
                     {
-                        case "_Box_drugDel": nxyjxcdj_shanchu_fa(ts._nxy_cs, ts.Text, ts.Name); break;    //进销单据删除方案         
+                        case "_Box_drugDel": nxyjxcdj_shanchu_fa(ts._talvefen_cs, ts.Text, ts.Name); break;    //进销单据删除方案         
                         case "_Database_Project": Project_tools_Click(ts.Name); break;                         //工作项目   
                         case "_Del_Set": nxyjxdj_del_fa(ts.Name); break;                                       //单据删除方案      
                         case "_New_Box":
-                            cyrino_Dj_Run_New(ts._nxy_cs, ts.Text, ts.Name);
+                            cyrino_Dj_Run_New(ts._talvefen_cs, ts.Text, ts.Name);
                             break; //通用21.04.27                           
                         case "_New_Box_cx":
-                            cyrino_Dj_Run_Cx_New(ts._nxy_cs, ts.Text, ts.Name);
+                            cyrino_Dj_Run_Cx_New(ts._talvefen_cs, ts.Text, ts.Name);
                             break; //通用21.04.27                           
                         case "_Dj_setup_New_tools":
                             cyrino_Dj_setup_New_tools_Click(ts.Name);
@@ -433,7 +428,7 @@ namespace cyrino
 
                         //单据录入通用
                         case "_Data_Edit_Set": cyrino_data_edit_set(ts.Name); break; //资料录入方案设置
-                        case "_Data_Edit_Run": cyrino_data_edit_run(ts._nxy_cs, ts.Text, ts.Name); break;    //资料录入
+                        case "_Data_Edit_Run": cyrino_data_edit_run(ts._talvefen_cs, ts.Text, ts.Name); break;    //资料录入
                         case "_Box_huowei": cyrino_huowie_set(ts.Name); break;      //货位设置
                         case "_Box_bumen": cyrino_bm_set(ts.Name); break;          //部门设置           
                         case "_Box_shangpin": cyrino_spdoc_set(ts.Name); break;      //商品设置
@@ -457,7 +452,7 @@ namespace cyrino
             }
             catch (Exception ex)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ex);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
             }
         }
         #endregion
@@ -474,7 +469,7 @@ namespace cyrino
             // Name. A second click finds the open window by that id and brings it forward instead
             // of opening a copy. MDI matches on Form.Name, and the docking panel matches on
             // _cyrino_From_Guid.
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -520,13 +515,13 @@ namespace cyrino
                 _form._sql_yc_4 = _DataTable1.Rows[0]["sql_yc_4"].ToString();       //删除异常 4
                 _form._sql_del = _DataTable1.Rows[0]["sql_del"].ToString();         //逻辑删除
                 _form._sql_undel = _DataTable1.Rows[0]["sql_undel"].ToString();     //逻辑反删
-                if (nxy_System_Publice._Is_MDI) { _form.MdiParent = this; _form.Show(); }
+                if (talvefen_System_Publice._Is_MDI) { _form.MdiParent = this; _form.Show(); }
                 else { _form.Show(dockPanel1); }
 
             }
             else
             {
-                __nxyPublice.nxyMessageBoxShow(_famc + "没有设置删除方案");
+                __talvefenPublice.talvefenMessageBoxShow(_famc + "没有设置删除方案");
             }
 
 
@@ -538,7 +533,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -565,7 +560,7 @@ namespace cyrino
 
             cyrino_project.cyrinoProject frm = new cyrino_project.cyrinoProject();
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -575,7 +570,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -600,9 +595,9 @@ namespace cyrino
             }
             #endregion
 
-            nxy_dj.nxy_进销单据删除方案 frm = new nxy_dj.nxy_进销单据删除方案();
+            talvefen_dj.nxy_进销单据删除方案 frm = new talvefen_dj.nxy_进销单据删除方案();
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -612,7 +607,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -643,12 +638,12 @@ namespace cyrino
                 // The size is taken by column position, not by name: column 1 is the width and
                 // column 0 the height. Reordering the columns of nxy_new_dj_cx_setup changes the
                 // window size.
-                nxy_dj.nxy_单据查询 _form = new nxy_dj.nxy_单据查询(new Size(Convert.ToInt32(_DataTable1.Rows[0][1]), Convert.ToInt32(_DataTable1.Rows[0][0])));
+                talvefen_dj.talvefen_单据查询 _form = new talvefen_dj.talvefen_单据查询(new Size(Convert.ToInt32(_DataTable1.Rows[0][1]), Convert.ToInt32(_DataTable1.Rows[0][0])));
                 _form.Name = _nxyguid;
                 _form.Text = _DataTable1.Rows[0]["mc"].ToString();
-                _form.nxy_User = nxy_System_Publice.nxy_UserName;
+                _form.talvefen_User = talvefen_System_Publice.talvefen_UserName;
                 _form.__cyrino_djcx_type = nxyDjlx;
-                if (nxy_System_Publice._Is_MDI)
+                if (talvefen_System_Publice._Is_MDI)
                 {
                     // The _is_win flag is read only in MDI mode. A null in that column would fail
                     // in Convert.ToBoolean.
@@ -656,11 +651,11 @@ namespace cyrino
                     _form.MdiParent = this;
                     _form.Show();
                 }
-                else { _form.TabText = _DataTable1.Rows[0]["mc"].ToString(); _form.nxyKJadd(); _form.Show(dockPanel1); }
+                else { _form.TabText = _DataTable1.Rows[0]["mc"].ToString(); _form.talvefenKJadd(); _form.Show(dockPanel1); }
             }
             else
             {
-                __nxyPublice.nxyMessageBoxShow("没有" + nxyDjlx + "的进销存通用查询方案！");
+                __talvefenPublice.talvefenMessageBoxShow("没有" + nxyDjlx + "的进销存通用查询方案！");
             }
         }
         #endregion
@@ -671,7 +666,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -703,25 +698,25 @@ namespace cyrino
             // type. Size is again read by position: column 1 is the width and column 0 the height.
             if (_DataTable1.Rows.Count == 1)
             {
-                nxy_dj.nxy__进销单据_New _form = new nxy_dj.nxy__进销单据_New(new Size(Convert.ToInt32(_DataTable1.Rows[0][1]), Convert.ToInt32(_DataTable1.Rows[0][0])));
+                talvefen_dj.talvefen__进销单据_New _form = new talvefen_dj.talvefen__进销单据_New(new Size(Convert.ToInt32(_DataTable1.Rows[0][1]), Convert.ToInt32(_DataTable1.Rows[0][0])));
                 _form.Name = _nxyguid;
                 _form.Text = _DataTable1.Rows[0]["mc"].ToString();
                 // CenterScreen is set before showing. In MDI mode, Form_Start from _is_win is
                 // applied as well.
                 _form.StartPosition = FormStartPosition.CenterScreen;
-                _form.nxyUser = nxy_System_Publice.nxy_UserName;
+                _form.talvefenUser = talvefen_System_Publice.talvefen_UserName;
                 _form.__cyrino_djlx = nxyDjlx;
-                if (nxy_System_Publice._Is_MDI)
+                if (talvefen_System_Publice._Is_MDI)
                 {
                     _form.Form_Start = Convert.ToBoolean(_DataTable1.Rows[0]["_is_win"]);
                     _form.MdiParent = this;
                     _form.Show();
                 }
-                else { _form.TabText = _DataTable1.Rows[0]["mc"].ToString(); _form.nxyKJadd(); _form.Show(dockPanel1); }
+                else { _form.TabText = _DataTable1.Rows[0]["mc"].ToString(); _form.talvefenKJadd(); _form.Show(dockPanel1); }
             }
             else
             {
-                __nxyPublice.nxyMessageBoxShow("没有" + nxyDjlx + "的进销存通用录入方案！");
+                __talvefenPublice.talvefenMessageBoxShow("没有" + nxyDjlx + "的进销存通用录入方案！");
             }
 
         }
@@ -733,7 +728,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -760,7 +755,7 @@ namespace cyrino
 
             nxydjsetup_run frm = new nxydjsetup_run();
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -772,7 +767,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -799,7 +794,7 @@ namespace cyrino
 
             nxydjsetup_cx_run frm = new nxydjsetup_cx_run();
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -814,7 +809,7 @@ namespace cyrino
                 sys_set.nxy_edit_userPass FormAccChang = new sys_set.nxy_edit_userPass();
                 FormAccChang.StartPosition = FormStartPosition.CenterScreen;
                 (FormAccChang).ShowInTaskbar = false;
-                FormAccChang.User = (nxy_System_Publice.user_nid);
+                FormAccChang.User = (talvefen_System_Publice.user_nid);
                 FormAccChang.ShowDialog();
 
             }
@@ -831,7 +826,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -858,7 +853,7 @@ namespace cyrino
             sys_set.sys_set frm = new sys_set.sys_set();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -868,7 +863,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -895,7 +890,7 @@ namespace cyrino
             sys_set.cyrino_log frm = new sys_set.cyrino_log();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -906,7 +901,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -932,7 +927,7 @@ namespace cyrino
             #endregion
             sys_set.nxy_data frm = new sys_set.nxy_data();
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -943,7 +938,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -970,7 +965,7 @@ namespace cyrino
             cyrino_qx.cyrino_menu frm = new cyrino_qx.cyrino_menu();
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -981,7 +976,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1008,7 +1003,7 @@ namespace cyrino
             sys_set.nxy_系统功能添加 frm = new sys_set.nxy_系统功能添加();
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1036,7 +1031,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1062,7 +1057,7 @@ namespace cyrino
             #endregion
             cyrino_qx.cyrino_user frm = new cyrino_qx.cyrino_user();
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1072,7 +1067,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1099,7 +1094,7 @@ namespace cyrino
             cyrino.sys_set.nxy_资料检索方案 frm = new sys_set.nxy_资料检索方案();
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1109,7 +1104,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1133,10 +1128,10 @@ namespace cyrino
                 }
             }
             #endregion
-            nxy_doc.nxy_货位资料维护 frm = new nxy_doc.nxy_货位资料维护();
+            talvefen_doc.nxy_货位资料维护 frm = new talvefen_doc.nxy_货位资料维护();
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1146,7 +1141,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1170,10 +1165,10 @@ namespace cyrino
                 }
             }
             #endregion
-            nxy_doc.nxy_部门维护 frm = new nxy_doc.nxy_部门维护();
+            talvefen_doc.nxy_部门维护 frm = new talvefen_doc.nxy_部门维护();
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1183,7 +1178,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1207,11 +1202,11 @@ namespace cyrino
                 }
             }
             #endregion
-            nxy_doc.nxy_商品资料维护 frm = new nxy_doc.nxy_商品资料维护();
+            talvefen_doc.talvefen_商品资料维护 frm = new talvefen_doc.talvefen_商品资料维护();
             // The product form is the only opener here that starts maximized.
             frm.WindowState = FormWindowState.Maximized;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1221,7 +1216,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1245,9 +1240,9 @@ namespace cyrino
                 }
             }
             #endregion
-            nxy_doc.nxy_客户档案维护 frm = new nxy_doc.nxy_客户档案维护();
+            talvefen_doc.talvefen_客户档案维护 frm = new talvefen_doc.talvefen_客户档案维护();
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1257,7 +1252,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1281,9 +1276,9 @@ namespace cyrino
                 }
             }
             #endregion
-            nxy_doc.nxy_人员档案管理 frm = new nxy_doc.nxy_人员档案管理();
+            talvefen_doc.nxy_人员档案管理 frm = new talvefen_doc.nxy_人员档案管理();
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1363,7 +1358,7 @@ namespace cyrino
 
             // This tries to close every open window before switching users. In docking mode it
             // works on a snapshot array, because closing a document changes the live collection.
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1385,9 +1380,9 @@ namespace cyrino
             {
                 // The user globals are cleared before the database picker. The FormClosing handler
                 // sees an empty user name and closes without asking.
-                nxy_System_Publice.nxy_UserName = "";
-                nxy_System_Publice.user_Bh = "";
-                nxy_System_Publice.user_nid = "";
+                talvefen_System_Publice.talvefen_UserName = "";
+                talvefen_System_Publice.user_Bh = "";
+                talvefen_System_Publice.user_nid = "";
                 telrozo.nxy_Data_Select nxy_Data1 = new nxy_Data_Select();
                 if (nxy_Data1.ShowDialog() != DialogResult.OK)
                 {
@@ -1396,7 +1391,7 @@ namespace cyrino
                 }
                 // The connection is replaced with the one picked in nxy_Data_Select before the
                 // login form runs against it.
-                nxytab.nxyconn = nxy_System_Publice.nxy_strconn;
+                nxytab.nxyconn = talvefen_System_Publice.talvefen_strconn;
                 nxylogin _login_form = new nxylogin();
                 // _Is_Loing_R marks this login as a user switch rather than the first login at
                 // startup.
@@ -1405,10 +1400,10 @@ namespace cyrino
                 if (_login_result == DialogResult.OK)
                 {
                     _login_form.WindowState = FormWindowState.Maximized;
-                    nxy_System_Publice.nxy_UserName = _login_form.nxyUSER;
-                    nxy_System_Publice.user_Bh = _login_form.nxyuser_Bh;
-                    nxy_System_Publice.user_nid = _login_form._user_nid;
-                    nxy_System_Publice.user_menu_nid = _login_form._user_menu_nid;
+                    talvefen_System_Publice.talvefen_UserName = _login_form.nxyUSER;
+                    talvefen_System_Publice.user_Bh = _login_form.nxyuser_Bh;
+                    talvefen_System_Publice.user_nid = _login_form._user_nid;
+                    talvefen_System_Publice.user_menu_nid = _login_form._user_menu_nid;
                     // The menus, settings and no-run list are rebuilt only when the status bar
                     // exists, which is after a successful first login.
                     if (nxy_Status != null)
@@ -1419,7 +1414,7 @@ namespace cyrino
                         // This uses the second long-date pattern that the current culture returns
                         // for 'D'. A culture with only one such pattern would throw here.
                         nxy_Status.S_nxyDate = "日期：" + DateTime.Now.GetDateTimeFormats('D')[1].ToString();
-                        nxy_Status.StrServer = nxy_System_Publice._Data_Ip + "\\" + nxy_System_Publice._Data_Database;
+                        nxy_Status.StrServer = talvefen_System_Publice._Data_Ip + "\\" + talvefen_System_Publice._Data_Database;
                         // The old items must be cleared first, because cyrino_User_Menu_Create
                         // only appends. In MDI mode the Window menu is appended again.
                         menuStrip1.Items.Clear();
@@ -1431,7 +1426,7 @@ namespace cyrino
                             m_toolbox._user_Menu_table_load = _user_Menu_table;
                             m_toolbox._Menu_Load();
                         }
-                        nxytab.nxyconn = nxy_System_Publice.nxy_strconn;
+                        nxytab.nxyconn = talvefen_System_Publice.talvefen_strconn;
                         cyrino_Load_sys_set();
                         _dj_menu_bky(_login_form._user_nid);
                     }
@@ -1459,7 +1454,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1487,7 +1482,7 @@ namespace cyrino
             cyrino.cyrino_Controls.cyrino_Form_Edit frm = new cyrino.cyrino_Controls.cyrino_Form_Edit();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1498,7 +1493,7 @@ namespace cyrino
 
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1537,10 +1532,10 @@ namespace cyrino
                 _form._Delete_Form_ID = _DataTable1.Rows[0]["_Del_Id_A"].ToString().Trim();
                 _form.Text = _DataTable1.Rows[0]["mc"].ToString().Trim();
                 _form.Name = _nxyguid;
-                if (nxy_System_Publice._Is_MDI) { _form.MdiParent = this; _form.Show(); }
-                else { _form.nxyKJadd(); _form.Show(dockPanel1); _form.TabText = _DataTable1.Rows[0]["mc"].ToString().Trim(); }
+                if (talvefen_System_Publice._Is_MDI) { _form.MdiParent = this; _form.Show(); }
+                else { _form.talvefenKJadd(); _form.Show(dockPanel1); _form.TabText = _DataTable1.Rows[0]["mc"].ToString().Trim(); }
             }
-            else { __nxyPublice.nxyMessageBoxShow("没有" + nxyDjlx.ToString()); }
+            else { __talvefenPublice.talvefenMessageBoxShow("没有" + nxyDjlx.ToString()); }
 
         }
         #endregion
@@ -1551,7 +1546,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1579,7 +1574,7 @@ namespace cyrino
             cyrino_km frm = new cyrino_km();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         private void Cw_km_set()
@@ -1601,7 +1596,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1629,7 +1624,7 @@ namespace cyrino
             sys_set.cyrino_dict frm = new sys_set.cyrino_dict();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1639,7 +1634,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1667,7 +1662,7 @@ namespace cyrino
             cyrino_qx.cyrino_user_group frm = new cyrino_qx.cyrino_user_group();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1676,7 +1671,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1704,7 +1699,7 @@ namespace cyrino
             norvador.norvador_sys_set frm = new norvador.norvador_sys_set();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1714,7 +1709,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1739,10 +1734,10 @@ namespace cyrino
             }
             #endregion
 
-            cyrino.nxy_bom.bom_set frm = new nxy_bom.bom_set();
+            cyrino.talvefen_bom.bom_set frm = new talvefen_bom.bom_set();
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { frm.MdiParent = this; frm.Show(); }
             else { frm.Show(dockPanel1); }
         }
         #endregion
@@ -1753,7 +1748,7 @@ namespace cyrino
         /// </summary>
         private int _window_count()
         {
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
                 return MdiChildren.Length;
             else
                 return dockPanel1.DocumentsCount;
@@ -1768,7 +1763,7 @@ namespace cyrino
         {
             #region
 
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
                 foreach (Form f in this.MdiChildren)
                 {
@@ -1793,11 +1788,11 @@ namespace cyrino
             }
             #endregion
 
-            telrozo.nxy_Calendar.nxy_Calendar fm = new telrozo.nxy_Calendar.nxy_Calendar();
+            telrozo.talvefen_Calendar.nxy_Calendar fm = new telrozo.talvefen_Calendar.nxy_Calendar();
             // The calendar window takes its caption from the clicked node's text.
             fm.Text = title; fm.StartPosition = FormStartPosition.CenterParent;
             fm.Name = _uid;
-            if (nxy_System_Publice._Is_MDI) { fm.MdiParent = this; fm.Show(); }
+            if (talvefen_System_Publice._Is_MDI) { fm.MdiParent = this; fm.Show(); }
             else { fm.Show(dockPanel1); }
         }
         #endregion
@@ -1808,17 +1803,17 @@ namespace cyrino
         /// </summary>
         private void cyrinoMainFrom_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
             {
-                if (nxy_System_Publice._Windowss) { e.Cancel = true; return; }
+                if (talvefen_System_Publice._Windowss) { e.Cancel = true; return; }
             }
             // An empty user name (before login or during a user switch) skips the prompt, and the
             // form closes.
-            if (nxy_System_Publice.nxy_UserName != "")
+            if (talvefen_System_Publice.talvefen_UserName != "")
             {
                 if (MessageBox.Show("是否退出系统？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    if (!nxy_System_Publice._Is_MDI)
+                    if (!talvefen_System_Publice._Is_MDI)
                     {
                         // Documents close one by one from a snapshot. If closing one sets
                         // _Windowss, the main form stays open and the remaining documents are left
@@ -1826,7 +1821,7 @@ namespace cyrino
                         foreach (var f in dockPanel1.DocumentsToArray())
                         {
                             f.DockHandler.Close();
-                            if (nxy_System_Publice._Windowss)
+                            if (talvefen_System_Publice._Windowss)
                             {
                                 e.Cancel = true;
                                 break;

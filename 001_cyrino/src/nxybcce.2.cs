@@ -1,6 +1,4 @@
 using cyrino.Properties;
-using ReportDesign.ReportCore;
-using ReportDesign.ReportDesign;
 using Stimulsoft.Base.Localization;
 using Stimulsoft.Base.Serializing;
 using Stimulsoft.Report;

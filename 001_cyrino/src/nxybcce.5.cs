@@ -7,10 +7,10 @@ using System.IO;
 using System.Drawing;
 using System.Collections;
 using System.Management;
-using nxybcce_Bll;
+using static cyrino.nxybcce_Bll;
 using System.Runtime.CompilerServices;
 using cyrino;
-using cyrino.nxyControls;
+using cyrino.talvefenControls;
 
 namespace cyrino
 {
@@ -65,7 +65,7 @@ namespace cyrino
                                 _SqlParameter[15] = new SqlParameter(nxymm__.nxymm____16, nxyjd_controls_info.ancho);
                                 _SqlParameter[16] = new SqlParameter(nxymm__.nxymm____17, nxyjd_controls_info.ztys);
                                 _SqlParameter[17] = new SqlParameter(nxymm__.nxymm____18, nxyjd_controls_info.bjys);
-                                _SqlParameter[18] = new SqlParameter(nxymm__.nxymm____19, nxyjd_controls_info.nxy_Align);
+                                _SqlParameter[18] = new SqlParameter(nxymm__.nxymm____19, nxyjd_controls_info.talvefen_Align);
                                 _SqlParameter[19] = new SqlParameter(nxymm__.nxymm____20, nxyjd_controls_info.zdmc);
 
                                 _SqlParameter[20] = new SqlParameter(nxymm__.nxymm____21, Convert.ToInt32(nxyjd_controls_info.isKong));
@@ -73,14 +73,14 @@ namespace cyrino
                                 _SqlParameter[22] = new SqlParameter(nxymm__.nxymm____23, SqlDbType.Int);
                                 _SqlParameter[22].Direction = ParameterDirection.ReturnValue;
 
-                                _SqlParameter[23] = new SqlParameter(nxymm__.nxymm____24, nxyjd_controls_info.nxy_id);
+                                _SqlParameter[23] = new SqlParameter(nxymm__.nxymm____24, nxyjd_controls_info.talvefen_id);
                                 _SqlParameter[24] = new SqlParameter(nxymm__.nxymm____25, Convert.ToInt32(nxyjd_controls_info.isexp)); ;
                                 _SqlParameter[25] = new SqlParameter(nxymm__.nxymm____26, nxyjd_controls_info._Default); ;
 
-                                _SqlParameter[26] = new SqlParameter(nxymm__.nxymm____27, nxyjd_controls_info.nxy_cs);
-                                _SqlParameter[27] = new SqlParameter(nxymm__.nxymm____28, nxyjd_controls_info.nxy_cs2);
+                                _SqlParameter[26] = new SqlParameter(nxymm__.nxymm____27, nxyjd_controls_info.talvefen_cs);
+                                _SqlParameter[27] = new SqlParameter(nxymm__.nxymm____28, nxyjd_controls_info.talvefen_cs2);
 
-                                _SqlParameter[28] = new SqlParameter(nxymm__.nxymm____29, nxyConvert_.cyrino_FontStrint(nxyjd_controls_info.nxy_F));
+                                _SqlParameter[28] = new SqlParameter(nxymm__.nxymm____29, talvefenConvert_.cyrino_FontStrint(nxyjd_controls_info.talvefen_F));
 
                                 foreach (SqlParameter item in _SqlParameter)
                                 {
@@ -149,7 +149,7 @@ namespace cyrino
                         catch (Exception _ex)
                         {
                             _SqlTransaction.Rollback();
-                            __nxyPublice.nxyMessageBoxShow_Error(_ex);
+                            __talvefenPublice.talvefenMessageBoxShow_Error(_ex);
                             throw _ex;
                         }
                     }
@@ -162,7 +162,7 @@ namespace cyrino
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             public DataTable _nxydjsetup_dj_run_output_table(List<nxyjd_Controls_info> nxy_Controls, ArrayList nxySelectAll_list, Size _size, string _djlx,
-                nxy_dj.nxy__进销单据_New _form)
+                talvefen_dj.talvefen__进销单据_New _form)
             {
                 DataTable _datatable = new DataTable();
                 _datatable = nxytable(nxymm__.nxymm____38);
@@ -197,7 +197,7 @@ namespace cyrino
                     _row1[nxymm__.nxymm____56] = nxyjd_controls_info.ancho;
                     _row1[nxymm__.nxymm____57] = nxyjd_controls_info.ztys;
                     _row1[nxymm__.nxymm____44] = nxyjd_controls_info.bjys;
-                    _row1[nxymm__.nxymm____58] = nxyjd_controls_info.nxy_Align;
+                    _row1[nxymm__.nxymm____58] = nxyjd_controls_info.talvefen_Align;
                     _row1[nxymm__.nxymm____59] = nxyjd_controls_info.zdmc;
 
                     _row1[nxymm__.nxymm____60] = Convert.ToInt32(nxyjd_controls_info.isKong);
@@ -206,7 +206,7 @@ namespace cyrino
                     _row1[nxymm__.nxymm____62] = Convert.ToInt32(nxyjd_controls_info.isexp);
                     _row1[nxymm__.nxymm____63] = nxyjd_controls_info._Default;
 
-                    _row1[nxymm__.nxymm____64] = nxyConvert_.cyrino_FontStrint(nxyjd_controls_info.nxy_F);
+                    _row1[nxymm__.nxymm____64] = talvefenConvert_.cyrino_FontStrint(nxyjd_controls_info.talvefen_F);
 
 
                     _datatable.Rows.Add(_row1);

@@ -648,7 +648,7 @@ namespace cyrino
             /// 打印 DataGridView 控件
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static void Print_DataGridView(nxyDataGridView_Enter_cx dgv1) //Print()
+            public static void Print_DataGridView(talvefenDataGridView_Enter_cx dgv1) //Print()
             {
                 try
                 {

@@ -11,12 +11,10 @@ using System.Xml.Linq;
 using System.Windows.Forms.Integration;
 using System.Windows.Threading;
 using System.Security.Principal;
-using ICSharpCode.AvalonEdit;
 using System.Xml.Schema;
 using System.Collections;
 using cyrino.telrozo.talvefen_Calendar;
 using System.Management;
-using cyrino.View;
 using cyrino.telrozo;
 using System.Runtime.CompilerServices;
 namespace cyrino

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using nxybcce;
+using static cyrino.nxybcce;
 using cyrino.Properties;
 
 namespace cyrino
@@ -86,7 +86,7 @@ namespace cyrino
             try
             {
                 this.talvefenDataGridView_Enter1.EndEdit();
-                string str = this.nxytab.talvefenDbUpdate_BindingSource();
+                string str = this.nxytab.nxyDbUpdate_BindingSource();
                 if (str == "1")
                 {
                     this.nxytab.talvefenMessageBoxShow("保存成功!");
@@ -137,7 +137,7 @@ namespace cyrino
                     rowIndex++;
                 }
                 // A result of "1" means success; any other string is shown as the error text.
-                string str3 = this.nxytab.talvefenDbUpdate_BindingSource();
+                string str3 = this.nxytab.nxyDbUpdate_BindingSource();
                 if (str3 == "1")
                 {
                     this.nxytab.talvefenMessageBoxShow("保存成功!");

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using cyrino.if_talvefen;
 
 namespace cyrino
 {
@@ -296,7 +295,7 @@ namespace cyrino
                 this.BindingContext[this.tab_zd].EndCurrentEdit();
 
 
-                string Talvefen_RetStr = this.nxytab.talvefenDbUpdate();
+                string Talvefen_RetStr = this.nxytab.nxyDbUpdate();
 
 
                 // The update helper returns the string "False" on success; any other text is shown

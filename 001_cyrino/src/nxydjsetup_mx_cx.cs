@@ -43,7 +43,7 @@ namespace cyrino
         private System.Windows.Forms.ToolStripMenuItem 上移ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 行下移ToolStripMenuItem;
         private System.Windows.Forms.GroupBox groupBox1;
-        private nxyDataGridView_Enter_Next nxyDataGridView_Enter1;
+        private talvefenDataGridView_Enter_Next nxyDataGridView_Enter1;
         private System.Windows.Forms.DataGridViewTextBoxColumn nxy_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn dj_Type_ds;
         private System.Windows.Forms.DataGridViewTextBoxColumn zd_xx_ds;
@@ -102,7 +102,7 @@ namespace cyrino
                 // From here on, edits to the name column run the column lookup in
                 // CellValueChanged.
                 nxyis = "";
-                this.nxytab.nxyconn = nxy_System_Publice.nxy_strconn;
+                this.nxytab.nxyconn = talvefen_System_Publice.talvefen_strconn;
                 // Single quotes in the document type are doubled so the value stays inside the SQL
                 // string literal. A null type is queried as an empty string. Rows come back
                 // ordered by the sequence column.
@@ -160,11 +160,11 @@ namespace cyrino
         /// </summary>
         protected void btnSelector_Click(object sender, EventArgs e)
         {
-            cyrino.cyrino_Controls.nxySelect_nxyEnmu ss = new cyrino.cyrino_Controls.nxySelect_nxyEnmu();
+            cyrino.cyrino_Controls.talvefenSelect_talvefenEnmu ss = new cyrino.cyrino_Controls.talvefenSelect_talvefenEnmu();
             ss.ShowDialog();
-            if (ss.nxyEmnu != "")
+            if (ss.talvefenEmnu != "")
             {
-                this.nxyDataGridView_Enter1.CurrentCell.Value = ss.nxyEmnu;
+                this.nxyDataGridView_Enter1.CurrentCell.Value = ss.talvefenEmnu;
             }
 
         }
@@ -242,12 +242,12 @@ namespace cyrino
                 }
                 else
                 {
-                    __nxyPublice.nxyMessageBoxShow("请选中一行");
+                    __talvefenPublice.talvefenMessageBoxShow("请选中一行");
                 }
             }
             catch (Exception ee)
             {
-                nxytab.nxyMessageBoxShow(ee.Message);
+                nxytab.talvefenMessageBoxShow(ee.Message);
             }
 
         }
@@ -275,12 +275,12 @@ namespace cyrino
             if (jg == "否")
             {
 
-                nxytab.nxyMessageBoxShow("修改成功...");
+                nxytab.talvefenMessageBoxShow("修改成功...");
                 this.Close();
             }
             else
             {
-                nxytab.nxyMessageBoxShow(jg);
+                nxytab.talvefenMessageBoxShow(jg);
             }
 
         }
@@ -313,19 +313,19 @@ namespace cyrino
                         // it are cleared.
                         if (redata.Rows.Count > 1)
                         {
-                            cyrino.sys_set.nxy__字段选择 ss = new cyrino.sys_set.nxy__字段选择();
+                            cyrino.sys_set.talvefen__字段选择 ss = new cyrino.sys_set.talvefen__字段选择();
                             ss.Data = redata;
                             ss.ShowDialog();
                             // If the dialog is closed without both a name and a title, the row
                             // keeps what the user typed.
-                            if (ss.nxyMc != "" && ss.nxyMcZw != "")
+                            if (ss.talvefenMc != "" && ss.talvefenMcZw != "")
                             {
 
-                                this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc_ds"].Value = ss.nxyMc;
-                                this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zdmc_zw_ds"].Value = ss.nxyMcZw;
-                                this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_kd"].Value = ss.nxyKd;
-                                this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_lx"].Value = ss.nxyLx;
-                                this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_jd"].Value = ss.nxyJd;
+                                this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc_ds"].Value = ss.talvefenMc;
+                                this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zdmc_zw_ds"].Value = ss.talvefenMcZw;
+                                this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_kd"].Value = ss.talvefenKd;
+                                this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_lx"].Value = ss.talvefenLx;
+                                this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_jd"].Value = ss.talvefenJd;
                                 // The sequence number is the current grid row position plus one.
                                 // For example, grid row 2 gets 3.
                                 this.nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_xx_ds"].Value = this.nxyDataGridView_Enter1.CurrentRow.Index + 1;
@@ -510,7 +510,7 @@ namespace cyrino
             this.上移ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.行下移ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.nxyDataGridView_Enter1 = new nxyDataGridView_Enter_Next();
+            this.nxyDataGridView_Enter1 = new talvefenDataGridView_Enter_Next();
             this.nxy_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dj_Type_ds = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.zd_xx_ds = new System.Windows.Forms.DataGridViewTextBoxColumn();

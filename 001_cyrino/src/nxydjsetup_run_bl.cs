@@ -72,7 +72,7 @@ namespace cyrino
             try
             {
                 talvefenDataGridView_Enter1.EndEdit();
-                string talvefen_val = nxytab.talvefenDbUpdate_BindingSource();
+                string talvefen_val = nxytab.nxyDbUpdate_BindingSource();
                 if (talvefen_val == "更新成功")
                 {
                     nxytab.talvefenMessageBoxShow("科目表调整成功,建议重新登录！");
@@ -121,7 +121,7 @@ namespace cyrino
                 }
                 // Nothing is written unless every row passes, so one bad row blocks the whole
                 // save.
-                string talvefen_val = nxytab.talvefenDbUpdate_BindingSource();
+                string talvefen_val = nxytab.nxyDbUpdate_BindingSource();
                 if (talvefen_val == "更新成功")
                 {
                     nxytab.talvefenMessageBoxShow("科目表调整成功,建议重新登录！");

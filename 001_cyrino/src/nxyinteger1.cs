@@ -394,7 +394,7 @@ namespace cyrino
             this.EndEdit();
             this.CurrentCell = null;
             this.BindingContext[_datatab].EndCurrentEdit();
-            string s = nxytab.talvefenDbUpdate();
+            string s = nxytab.nxyDbUpdate();
             // Any result other than "update" is taken as an error text and shown.
             if (s != "update") __talvefenPublice.talvefenMessageBoxShow_Error(s);
         }

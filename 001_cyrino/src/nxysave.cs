@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design.Behavior;
-using cyrino.talvefenIni;
 namespace cyrino
 {
     /// <summary>

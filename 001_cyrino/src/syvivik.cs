@@ -1,6 +1,6 @@
 namespace cyrino
 {
-	internal partial class syvivik
+	internal partial class nxybcce
 	{
 		internal partial class talvefenCreateDll
         {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
-using DataAccess;
+using static norvador.DataAccess;
 using System.Windows.Forms;
 using MessageText;
 namespace norvador

@@ -1,9 +1,7 @@
 using System;
 using cyrino.talvefenControls;
 using System.Drawing;
-using cyrino.talvefenEventArgs;
 using System.Drawing.Design;
-using cyrino.talvefenAttributes;
 using System.Windows.Forms;
 using cyrino.cyrino_Controls;
 

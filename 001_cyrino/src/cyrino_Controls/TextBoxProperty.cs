@@ -1,7 +1,6 @@
 using System;
 using cyrino.talvefenControls;
 using System.Drawing;
-using cyrino.talvefenEventArgs;
 using System.ComponentModel;
 using System.Windows.Forms;
 using cyrino.cyrino_Controls;

@@ -484,12 +484,12 @@ namespace cyrino.cyrino_Controls
             {
                 // Reads the inner grid, not _Control.BackColor. Changing the outer control's
                 // colour would not affect the grid area the user sees.
-                return _Control._talvefenDataGridView_Enter.BackgroundColor;
+                return _Control._nxyDataGridView_Enter.BackgroundColor;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                _Control._talvefenDataGridView_Enter.BackgroundColor = value;
+                _Control._nxyDataGridView_Enter.BackgroundColor = value;
             }
         }
 
@@ -506,12 +506,12 @@ namespace cyrino.cyrino_Controls
             {
                 // Sets the text colour through RowsDefaultCellStyle, so it applies to all data
                 // rows unless a cell or row style overrides it. Header colours are not touched.
-                return _Control._talvefenDataGridView_Enter.RowsDefaultCellStyle.ForeColor;
+                return _Control._nxyDataGridView_Enter.RowsDefaultCellStyle.ForeColor;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                _Control._talvefenDataGridView_Enter.RowsDefaultCellStyle.ForeColor = value;
+                _Control._nxyDataGridView_Enter.RowsDefaultCellStyle.ForeColor = value;
             }
         }
 

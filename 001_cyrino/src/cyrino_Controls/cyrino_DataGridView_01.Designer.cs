@@ -29,7 +29,7 @@ namespace cyrino.cyrino_Controls
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();
-            this.nxyDataGridView_Enter1 = new cyrino.cyrino_Controls.nxyDataGridView_Enter();
+            this.nxyDataGridView_Enter1 = new cyrino.talvefenDataGridView_Enter();
             ((System.ComponentModel.ISupportInitialize)(this.nxyDataGridView_Enter1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -53,10 +53,10 @@ namespace cyrino.cyrino_Controls
             this.nxyDataGridView_Enter1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.nxyDataGridView_Enter1.Location = new System.Drawing.Point(0, 0);
             this.nxyDataGridView_Enter1.Name = "nxyDataGridView_Enter1";
-            this.nxyDataGridView_Enter1.Nxy_Text = "";
+            this.nxyDataGridView_Enter1.Talvefen_Text = "";
             this.nxyDataGridView_Enter1.nxyis_ZX = true;
-            this.nxyDataGridView_Enter1.nxyIsEdit = true;
-            this.nxyDataGridView_Enter1.nxyZt = "";
+            this.nxyDataGridView_Enter1.talvefenIsEdit = true;
+            this.nxyDataGridView_Enter1.talvefenZt = "";
             this.nxyDataGridView_Enter1.ReadOnly = true;
             this.nxyDataGridView_Enter1.RowHeadersWidth = 24;
             this.nxyDataGridView_Enter1.RowTemplate.Height = 20;
@@ -79,10 +79,10 @@ namespace cyrino.cyrino_Controls
 
         #endregion
 
-        private nxyDataGridView_Enter nxyDataGridView_Enter1;
+        private cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1;
         private System.Windows.Forms.Label label1;
 
-        internal nxyDataGridView_Enter _nxyDataGridView_Enter { get { return nxyDataGridView_Enter1; } set { nxyDataGridView_Enter1 = value; } }
+        internal cyrino.talvefenDataGridView_Enter _nxyDataGridView_Enter { get { return nxyDataGridView_Enter1; } set { nxyDataGridView_Enter1 = value; } }
         System.Data.DataSet _dataset;
         System.Data.DataTable _datatab;
         string _command_select = "";

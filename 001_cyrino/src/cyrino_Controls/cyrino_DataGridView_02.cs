@@ -25,10 +25,10 @@ namespace cyrino.cyrino_Controls
         [MyControlAttibute("控件大小", "获取或者设置控件尺寸", "", "外观")]
         public Size _Width { get { return _Control.Size; } set { _Control.Size = value; } }
         [MyControlAttibute("控件背景颜色", "获取或者设置控件背景颜色", "", "外观")]
-        public Color _BackColor { get { return _Control._talvefenDataGridView_Enter.BackgroundColor; } set { _Control._talvefenDataGridView_Enter.BackgroundColor = value; } }
+        public Color _BackColor { get { return _Control._nxyDataGridView_Enter.BackgroundColor; } set { _Control._nxyDataGridView_Enter.BackgroundColor = value; } }
 
         [MyControlAttibute("控件字体颜色", "获取或者设置控件字体颜色,默认为黑色", "", "外观")]
-        public Color _ForeColor { get { return _Control._talvefenDataGridView_Enter.RowsDefaultCellStyle.ForeColor; } set { _Control._talvefenDataGridView_Enter.RowsDefaultCellStyle.ForeColor = value; } }
+        public Color _ForeColor { get { return _Control._nxyDataGridView_Enter.RowsDefaultCellStyle.ForeColor; } set { _Control._nxyDataGridView_Enter.RowsDefaultCellStyle.ForeColor = value; } }
         [MyControlAttibute("与窗体上边距", "获取或者设置控件与窗体上边距", "", "布局")]
         public System.Int32 Top { get { return _Control.Top; } set { _Control.Top = value; } }
         [MyControlAttibute("焦点顺序", "设置控件的TAB键顺序.", "", "布局")]

@@ -1,10 +1,10 @@
 namespace cyrino.cyrino_Controls
 {
     using cyrino;
-    using cyrino.nxy_dj;
-    using cyrino.nxyControls;
+    using cyrino.talvefen_dj;
+    using cyrino.talvefenControls;
     using cyrino.cyrino_Controls;
-    using cyrino.cyrino_Form_UI.cyrino_Docking;
+    using WeifenLuo.WinFormsUI.Docking;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -21,7 +21,7 @@ namespace cyrino.cyrino_Controls
     {
         private nxybcce.nxydll nxyjxctab = new nxybcce.nxydll();
         private MenuCommandService menuCommandService;
-        internal nxyFormEdit toolBoxService;
+        internal talvefenFormEdit toolBoxService;
         private string djlx = "";
         private bool is_main = true;
         private string __dj_Type_ds = "";
@@ -99,7 +99,7 @@ namespace cyrino.cyrino_Controls
         {
             // The icon is requested at 25 by 25 from the config resource.
             Icon = new System.Drawing.Icon(Properties.Resources.config, 25, 25);
-            if (nxy_System_Publice._Is_MDI)
+            if (talvefen_System_Publice._Is_MDI)
                 WindowState = FormWindowState.Maximized;
             // SelectedIndexChanged is attached here rather than in InitializeComponent. No tab
             // exists before Load, so the handler only ever runs for pages added later.
@@ -151,40 +151,40 @@ namespace cyrino.cyrino_Controls
                 // disabled.
                 switch (components[0].GetType().ToString())
                 {
-                    case "cyrino.nxyControls.nxyTextBox":
+                    case "cyrino.talvefenControls.talvefenTextBox":
                         _menu_yx_one();
-                        propertyGrid1.SelectedObject = new TextBoxProperty((nxyTextBox)components[0]);
+                        propertyGrid1.SelectedObject = new TextBoxProperty((talvefenTextBox)components[0]);
                         break;
-                    case "cyrino.nxyControls.nxyButton":
+                    case "cyrino.talvefenControls.talvefenButton":
                         _menu_yx_one();
-                        propertyGrid1.SelectedObject = new ButtonProperty((nxyButton)components[0]);
+                        propertyGrid1.SelectedObject = new ButtonProperty((talvefenButton)components[0]);
                         break;
-                    case "cyrino.nxyControls.nxyLabel":
+                    case "cyrino.talvefenControls.talvefenLabel":
                         _menu_yx_one();
-                        propertyGrid1.SelectedObject = new LabelProperty((nxyLabel)components[0]);
+                        propertyGrid1.SelectedObject = new LabelProperty((talvefenLabel)components[0]);
                         break;
-                    case "cyrino.nxyControls.nxyLabel_Sum":
+                    case "cyrino.talvefenControls.talvefenLabel_Sum":
                         _menu_yx_one();
-                        propertyGrid1.SelectedObject = new Label_SUM_Property((nxyLabel_Sum)components[0]);
+                        propertyGrid1.SelectedObject = new Label_SUM_Property((talvefenLabel_Sum)components[0]);
                         break;
                     // Grids of this type, document bodies and form roots get a property wrapper
                     // but keep every layout button disabled. They cannot be moved, locked or
                     // copied from the toolbar.
-                    case "cyrino.nxyControls.nxyDataGridview_New":
+                    case "cyrino.talvefenControls.talvefenDataGridview_New":
                         _menu_wx_all();
-                        propertyGrid1.SelectedObject = new DataGridView__New((nxyDataGridview_New)components[0]);
+                        propertyGrid1.SelectedObject = new DataGridView__New((talvefenDataGridview_New)components[0]);
                         break;
-                    case "cyrino.nxyControls.nxyCheckBox":
+                    case "cyrino.talvefenControls.talvefenCheckBox":
                         _menu_yx_one();
-                        propertyGrid1.SelectedObject = new CheckBoxProperty((nxyCheckBox)components[0]);
+                        propertyGrid1.SelectedObject = new CheckBoxProperty((talvefenCheckBox)components[0]);
                         break;
-                    case "cyrino.nxyControls.nxyComboBox":
+                    case "cyrino.talvefenControls.talvefenComboBox":
                         _menu_yx_one();
-                        propertyGrid1.SelectedObject = new ComboBoxProperty((nxyComboBox)components[0]);
+                        propertyGrid1.SelectedObject = new ComboBoxProperty((talvefenComboBox)components[0]);
                         break;
-                    case "cyrino.nxy_dj.nxy__进销单据_New":
+                    case "cyrino.talvefen_dj.talvefen__进销单据_New":
                         _menu_wx_all();
-                        propertyGrid1.SelectedObject = new nxy_jxdj_New((nxy__进销单据_New)components[0]);
+                        propertyGrid1.SelectedObject = new talvefen_jxdj_New((talvefen__进销单据_New)components[0]);
                         break;
                     case "cyrino.cyrino_Controls.cyrino_Form_main":
                         _menu_wx_all();
@@ -295,7 +295,7 @@ namespace cyrino.cyrino_Controls
         {
             // Builds the toolbox once per form instance. _is_tools guards repeat calls, and repeat
             // calls would add a second list box to panel1.
-            toolBoxService = new nxyFormEdit();
+            toolBoxService = new talvefenFormEdit();
             toolBoxService.ToolBox = new ListBox();
             toolBoxService.ToolBox.DrawMode = DrawMode.OwnerDrawVariable;
             toolBoxService.ToolBox.DrawItem += new DrawItemEventHandler(list_DrawItem);
@@ -317,22 +317,22 @@ namespace cyrino.cyrino_Controls
             // The order of items added here is relied on by paste. Items[1] is the text box, [2]
             // label, [3] check box, [4] combo box and [5] the grid. Inserting or reordering items
             // breaks paste.
-            ToolboxItem items_nxyTextBox = new ToolboxItem(typeof(cyrino.nxyControls.nxyTextBox));
+            ToolboxItem items_nxyTextBox = new ToolboxItem(typeof(cyrino.talvefenControls.talvefenTextBox));
             ToolboxBitmapAttribute myAttribute_nxyTextBox = TypeDescriptor.GetAttributes(typeof(TextBox))[typeof(ToolboxBitmapAttribute)] as ToolboxBitmapAttribute;
             items_nxyTextBox.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyTextBox.GetImage(typeof(TextBox));
             items_nxyTextBox.DisplayName = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(29624);
             toolBoxService.ToolBox.Items.Add(items_nxyTextBox);
-            ToolboxItem items_nxyLabel = new ToolboxItem(typeof(cyrino.nxyControls.nxyLabel));
+            ToolboxItem items_nxyLabel = new ToolboxItem(typeof(cyrino.talvefenControls.talvefenLabel));
             ToolboxBitmapAttribute myAttribute_nxyLabel = TypeDescriptor.GetAttributes(typeof(Label))[typeof(ToolboxBitmapAttribute)] as ToolboxBitmapAttribute;
             items_nxyLabel.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyLabel.GetImage(typeof(Label));
             items_nxyLabel.DisplayName = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(29654);
             toolBoxService.ToolBox.Items.Add(items_nxyLabel);
-            ToolboxItem items_nxyCheckBox = new ToolboxItem(typeof(cyrino.nxyControls.nxyCheckBox));
+            ToolboxItem items_nxyCheckBox = new ToolboxItem(typeof(cyrino.talvefenControls.talvefenCheckBox));
             ToolboxBitmapAttribute myAttribute_nxyCheckBox = TypeDescriptor.GetAttributes(typeof(CheckBox))[typeof(ToolboxBitmapAttribute)] as ToolboxBitmapAttribute;
             items_nxyCheckBox.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyCheckBox.GetImage(typeof(CheckBox));
             items_nxyCheckBox.DisplayName = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(38994);
             toolBoxService.ToolBox.Items.Add(items_nxyCheckBox);
-            ToolboxItem items_nxyComboBox = new ToolboxItem(typeof(cyrino.nxyControls.nxyComboBox));
+            ToolboxItem items_nxyComboBox = new ToolboxItem(typeof(cyrino.talvefenControls.talvefenComboBox));
             ToolboxBitmapAttribute myAttribute_nxyComboBox = TypeDescriptor.GetAttributes(typeof(ComboBox))[typeof(ToolboxBitmapAttribute)] as ToolboxBitmapAttribute;
             items_nxyComboBox.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyComboBox.GetImage(typeof(ComboBox));
             items_nxyComboBox.DisplayName = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(39026);
@@ -506,7 +506,7 @@ namespace cyrino.cyrino_Controls
             }
            catch (Exception ex)
            {
-               __nxyPublice.nxyMessageBoxShow_Error(ex);
+               __talvefenPublice.talvefenMessageBoxShow_Error(ex);
            }
         }
         /// <summary>
@@ -599,7 +599,7 @@ namespace cyrino.cyrino_Controls
             }
             catch (Exception ex)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ex);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
             }
         }
         /// <summary>
@@ -626,37 +626,37 @@ namespace cyrino.cyrino_Controls
                     current.selectionService.GetSelectedComponents().CopyTo(components, 0);
                     switch (components[0].GetType().ToString())
                     {
-                        case "cyrino.nxyControls.nxyTextBox":
+                        case "cyrino.talvefenControls.talvefenTextBox":
                             _menu_yx_one();
-                            propertyGrid1.SelectedObject = new TextBoxProperty((nxyTextBox)components[0]);
+                            propertyGrid1.SelectedObject = new TextBoxProperty((talvefenTextBox)components[0]);
                             break;
-                        case "cyrino.nxyControls.nxyButton":
+                        case "cyrino.talvefenControls.talvefenButton":
                             _menu_yx_one();
-                            propertyGrid1.SelectedObject = new ButtonProperty((nxyButton)components[0]);
+                            propertyGrid1.SelectedObject = new ButtonProperty((talvefenButton)components[0]);
                             break;
-                        case "cyrino.nxyControls.nxyLabel":
+                        case "cyrino.talvefenControls.talvefenLabel":
                             _menu_yx_one();
-                            propertyGrid1.SelectedObject = new LabelProperty((nxyLabel)components[0]);
+                            propertyGrid1.SelectedObject = new LabelProperty((talvefenLabel)components[0]);
                             break;
-                        case "cyrino.nxyControls.nxyLabel_Sum":
+                        case "cyrino.talvefenControls.talvefenLabel_Sum":
                             _menu_yx_one();
-                            propertyGrid1.SelectedObject = new Label_SUM_Property((nxyLabel_Sum)components[0]);
+                            propertyGrid1.SelectedObject = new Label_SUM_Property((talvefenLabel_Sum)components[0]);
                             break;
-                        case "cyrino.nxyControls.nxyDataGridview_New":
+                        case "cyrino.talvefenControls.talvefenDataGridview_New":
                             _menu_wx_all();
-                            propertyGrid1.SelectedObject = new DataGridView__New((nxyDataGridview_New)components[0]);
+                            propertyGrid1.SelectedObject = new DataGridView__New((talvefenDataGridview_New)components[0]);
                             break;
-                        case "cyrino.nxyControls.nxyCheckBox":
+                        case "cyrino.talvefenControls.talvefenCheckBox":
                             _menu_yx_one();
-                            propertyGrid1.SelectedObject = new CheckBoxProperty((nxyCheckBox)components[0]);
+                            propertyGrid1.SelectedObject = new CheckBoxProperty((talvefenCheckBox)components[0]);
                             break;
-                        case "cyrino.nxyControls.nxyComboBox":
+                        case "cyrino.talvefenControls.talvefenComboBox":
                             _menu_yx_one();
-                            propertyGrid1.SelectedObject = new ComboBoxProperty((nxyComboBox)components[0]);
+                            propertyGrid1.SelectedObject = new ComboBoxProperty((talvefenComboBox)components[0]);
                             break;
-                        case "cyrino.nxy_dj.nxy__进销单据_New":
+                        case "cyrino.talvefen_dj.talvefen__进销单据_New":
                             _menu_wx_all();
-                            propertyGrid1.SelectedObject = new nxy_jxdj_New((nxy__进销单据_New)components[0]);
+                            propertyGrid1.SelectedObject = new talvefen_jxdj_New((talvefen__进销单据_New)components[0]);
                             break;
                         case "cyrino.cyrino_Controls.cyrino_Form_main":
                             _menu_wx_all();
@@ -711,7 +711,7 @@ namespace cyrino.cyrino_Controls
                 Tab._Save_all(djlx);
             }
             // The confirmation is shown even when there are no tabs.
-            __nxyPublice.nxyMessageBoxShow(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(8822));
+            __talvefenPublice.talvefenMessageBoxShow(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(8822));
         }
 
         #region 对齐
@@ -901,39 +901,39 @@ namespace cyrino.cyrino_Controls
                     //判断控件是否属于Textbox。。。
                     #region Switch                    
                     // 如果是文本框。。。
-                    if (obj.GetType() == typeof(nxyTextBox))
+                    if (obj.GetType() == typeof(talvefenTextBox))
                     {
-                        nxyTextBox textbox = obj as nxyTextBox;
+                        talvefenTextBox textbox = obj as talvefenTextBox;
                         cyrino_dj_Controls_copy.Add(new nxyjd_Controls_info(textbox));
                     }
                     // 如果是按钮。。。
-                    else if (obj.GetType() == typeof(nxyButton))
+                    else if (obj.GetType() == typeof(talvefenButton))
                     {
-                        nxyButton _nxyButton = obj as nxyButton;
+                        talvefenButton _nxyButton = obj as talvefenButton;
                         cyrino_dj_Controls_copy.Add(new nxyjd_Controls_info(_nxyButton));
                     }
                     // 如果是标签。。。
-                    else if (obj.GetType() == typeof(nxyLabel))
+                    else if (obj.GetType() == typeof(talvefenLabel))
                     {
-                        nxyLabel _nxyLabel = obj as nxyLabel;
+                        talvefenLabel _nxyLabel = obj as talvefenLabel;
                         cyrino_dj_Controls_copy.Add(new nxyjd_Controls_info(_nxyLabel));
                     }
                     // 如果是数量标签。。。
-                    else if (obj.GetType() == typeof(nxyLabel_Sum))
+                    else if (obj.GetType() == typeof(talvefenLabel_Sum))
                     {
-                        nxyLabel_Sum _nxyLabel_Sum = obj as nxyLabel_Sum;
+                        talvefenLabel_Sum _nxyLabel_Sum = obj as talvefenLabel_Sum;
                         cyrino_dj_Controls_copy.Add(new nxyjd_Controls_info(_nxyLabel_Sum));
                     }
                     // 如果是复选框。。。
-                    else if (obj.GetType() == typeof(nxyCheckBox))
+                    else if (obj.GetType() == typeof(talvefenCheckBox))
                     {
-                        nxyCheckBox _nxyCheckBox = obj as nxyCheckBox;
+                        talvefenCheckBox _nxyCheckBox = obj as talvefenCheckBox;
                         cyrino_dj_Controls_copy.Add(new nxyjd_Controls_info(_nxyCheckBox));
                     }
                     // 如果是下拉框。。。
-                    else if (obj.GetType() == typeof(nxyComboBox))
+                    else if (obj.GetType() == typeof(talvefenComboBox))
                     {
-                        nxyComboBox _nxyComboBox = obj as nxyComboBox;
+                        talvefenComboBox _nxyComboBox = obj as talvefenComboBox;
                         cyrino_dj_Controls_copy.Add(new nxyjd_Controls_info(_nxyComboBox));
                     }
                     else if (obj.GetType() == typeof(cyrino_DataGridView_01))
@@ -950,7 +950,7 @@ namespace cyrino.cyrino_Controls
             }
             catch (Exception ex)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ex);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
             }
         }
         /// <summary>
@@ -978,27 +978,27 @@ namespace cyrino.cyrino_Controls
                             // back on the next line, which depends on the designer selecting what
                             // it has just created.
                             inhost.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[1]);
-                            nxyTextBox _textBoxPageMain = (nxyTextBox)current.selectionService.PrimarySelection;
+                            talvefenTextBox _textBoxPageMain = (talvefenTextBox)current.selectionService.PrimarySelection;
                             // Each paste is placed 10 pixels right of and below the source, so it
                             // does not cover the original. Example: a control copied at (40, 30)
                             // is pasted at (50, 40).
                             _textBoxPageMain.Location = new System.Drawing.Point(p.x + 10, p.y + 10);
                             _textBoxPageMain.Width = p.k;
                             _textBoxPageMain.Height = p.g;
-                            _textBoxPageMain.Nxy_Text = p.text;
+                            _textBoxPageMain.Talvefen_Text = p.text;
                             _textBoxPageMain.TabIndex = p.jdxx;
-                            _textBoxPageMain.hsmc = nxyConvert_.nxy_run(p.hsmc);
+                            _textBoxPageMain.hsmc = talvefenConvert_.nxy_run(p.hsmc);
                             _textBoxPageMain.bdslr = p.bdslr;
                             _textBoxPageMain.isxs = p.isxs;
                             _textBoxPageMain.bz = p.bz;
                             _textBoxPageMain.canedit = p.canedit;
                             _textBoxPageMain.is3d = p.is3d;
-                            _textBoxPageMain.nxy_MaskType = nxyConvert_.nxyConvert_nxy_MaskTypes(p.textType);
-                            _textBoxPageMain.Anchor = nxyConvert_.nxy_Anchor(p.ancho);
-                            _textBoxPageMain.ForeColor = nxyConvert_.nxyColor(p.ztys);
-                            _textBoxPageMain.BackColor = nxyConvert_.nxyColor(p.bjys);
-                            _textBoxPageMain.Font = p.nxy_F;
-                            _textBoxPageMain.TextAlign = nxyConvert_.nxy_Align_TextBox(p.nxy_Align);
+                            _textBoxPageMain.talvefen_MaskType = talvefenConvert_.nxyConvert_nxy_MaskTypes(p.textType);
+                            _textBoxPageMain.Anchor = talvefenConvert_.nxy_Anchor(p.ancho);
+                            _textBoxPageMain.ForeColor = talvefenConvert_.nxyColor(p.ztys);
+                            _textBoxPageMain.BackColor = talvefenConvert_.nxyColor(p.bjys);
+                            _textBoxPageMain.Font = p.talvefen_F;
+                            _textBoxPageMain.TextAlign = talvefenConvert_.nxy_Align_TextBox(p.talvefen_Align);
                             // Text and zdmc are both set from the same stored field name.
                             _textBoxPageMain.Text = p.zdmc;
                             _textBoxPageMain.zdmc = p.zdmc;
@@ -1013,7 +1013,7 @@ namespace cyrino.cyrino_Controls
                         case "[nxyLabel]":
                             #region Label
                             inhost.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[2]);
-                            nxyLabel _LabelPageMain = (nxyLabel)current.selectionService.PrimarySelection;
+                            talvefenLabel _LabelPageMain = (talvefenLabel)current.selectionService.PrimarySelection;
                             _LabelPageMain.Location = new System.Drawing.Point(p.x + 10, p.y + 10);
                             _LabelPageMain.Width = p.k;
                             _LabelPageMain.Height = p.g;
@@ -1021,15 +1021,15 @@ namespace cyrino.cyrino_Controls
                             _LabelPageMain.Text = p.Text;
                             _LabelPageMain.is3d = p.is3d;
                             _LabelPageMain.TabIndex = p.jdxx;
-                            _LabelPageMain.hsmc = nxyConvert_.nxy_run(p.hsmc);
+                            _LabelPageMain.hsmc = talvefenConvert_.nxy_run(p.hsmc);
                             _LabelPageMain.bdslr = p.bdslr;
                             _LabelPageMain.isxs = p.isxs;
                             _LabelPageMain.bz = p.bz;
-                            _LabelPageMain.Anchor = nxyConvert_.nxy_Anchor(p.ancho);
-                            _LabelPageMain.ForeColor = nxyConvert_.nxyColor(p.ztys);
-                            _LabelPageMain.BackColor = nxyConvert_.nxyColor(p.bjys);
-                            _LabelPageMain.Font = p.nxy_F;
-                            _LabelPageMain.TextAlign = nxyConvert_.nxy_Align_Label(p.nxy_Align);
+                            _LabelPageMain.Anchor = talvefenConvert_.nxy_Anchor(p.ancho);
+                            _LabelPageMain.ForeColor = talvefenConvert_.nxyColor(p.ztys);
+                            _LabelPageMain.BackColor = talvefenConvert_.nxyColor(p.bjys);
+                            _LabelPageMain.Font = p.talvefen_F;
+                            _LabelPageMain.TextAlign = talvefenConvert_.nxy_Align_Label(p.talvefen_Align);
                             _LabelPageMain.zdmc = p.zdmc;
                             _LabelPageMain.BringToFront();
                             #endregion
@@ -1037,22 +1037,22 @@ namespace cyrino.cyrino_Controls
                         case "[nxyCheckBox]":
                             #region CheckBox
                             inhost.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[3]);
-                            nxyCheckBox _CheckBoxPageMain = (nxyCheckBox)current.selectionService.PrimarySelection;
+                            talvefenCheckBox _CheckBoxPageMain = (talvefenCheckBox)current.selectionService.PrimarySelection;
                             _CheckBoxPageMain.Location = new System.Drawing.Point(p.x + 10, p.y + 10);
                             _CheckBoxPageMain.Width = p.k;
                             _CheckBoxPageMain.Height = p.g;
-                            _CheckBoxPageMain.Nxy_Text = p.text;
+                            _CheckBoxPageMain.Talvefen_Text = p.text;
                             _CheckBoxPageMain.is3d = p.is3d;
                             _CheckBoxPageMain.Is_Xz = p.is3d;
                             _CheckBoxPageMain.TabIndex = p.jdxx;
                             _CheckBoxPageMain.bdslr = p.bdslr;
                             _CheckBoxPageMain.isxs = p.isxs;
                             _CheckBoxPageMain.bz = p.bz;
-                            _CheckBoxPageMain.Anchor = nxyConvert_.nxy_Anchor(p.ancho);
-                            _CheckBoxPageMain.ForeColor = nxyConvert_.nxyColor(p.ztys);
-                            _CheckBoxPageMain.BackColor = nxyConvert_.nxyColor(p.bjys);
-                            _CheckBoxPageMain.Font = p.nxy_F;
-                            _CheckBoxPageMain.CheckAlign = nxyConvert_.nxy_Align_Label(p.nxy_Align);
+                            _CheckBoxPageMain.Anchor = talvefenConvert_.nxy_Anchor(p.ancho);
+                            _CheckBoxPageMain.ForeColor = talvefenConvert_.nxyColor(p.ztys);
+                            _CheckBoxPageMain.BackColor = talvefenConvert_.nxyColor(p.bjys);
+                            _CheckBoxPageMain.Font = p.talvefen_F;
+                            _CheckBoxPageMain.CheckAlign = talvefenConvert_.nxy_Align_Label(p.talvefen_Align);
                             _CheckBoxPageMain.zdmc = p.zdmc;
                             _CheckBoxPageMain.Text = p.Text;
                             _CheckBoxPageMain.BringToFront();
@@ -1061,23 +1061,23 @@ namespace cyrino.cyrino_Controls
                         case "[nxyComboBox]":
                             #region ComboBox
                             inhost.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[4]);
-                            nxyComboBox _ComboBoxPageMain = (nxyComboBox)current.selectionService.PrimarySelection;
+                            talvefenComboBox _ComboBoxPageMain = (talvefenComboBox)current.selectionService.PrimarySelection;
                             // The drop-down style is taken from the stored textType value.
-                            _ComboBoxPageMain.DropDownStyle = nxyConvert_.nxy_ComBoxStyle(p.textType);
+                            _ComboBoxPageMain.DropDownStyle = talvefenConvert_.nxy_ComBoxStyle(p.textType);
                             _ComboBoxPageMain.Location = new System.Drawing.Point(p.x + 10, p.y + 10);
                             _ComboBoxPageMain.Width = p.k;
                             _ComboBoxPageMain.Height = p.g;
-                            _ComboBoxPageMain.Nxy_Text = p.text;
+                            _ComboBoxPageMain.Talvefen_Text = p.text;
                             _ComboBoxPageMain.is3d = p.is3d;
                             _ComboBoxPageMain.TabIndex = p.jdxx;
-                            _ComboBoxPageMain.hsmc = nxyConvert_.nxy_run_combox(p.hsmc);
+                            _ComboBoxPageMain.hsmc = talvefenConvert_.nxy_run_combox(p.hsmc);
                             _ComboBoxPageMain.bdslr = p.bdslr;
                             _ComboBoxPageMain.isxs = p.isxs;
                             _ComboBoxPageMain.bz = p.bz;
-                            _ComboBoxPageMain.Anchor = nxyConvert_.nxy_Anchor(p.ancho);
-                            _ComboBoxPageMain.ForeColor = nxyConvert_.nxyColor(p.ztys);
-                            _ComboBoxPageMain.BackColor = nxyConvert_.nxyColor(p.bjys);
-                            _ComboBoxPageMain.Font = p.nxy_F;
+                            _ComboBoxPageMain.Anchor = talvefenConvert_.nxy_Anchor(p.ancho);
+                            _ComboBoxPageMain.ForeColor = talvefenConvert_.nxyColor(p.ztys);
+                            _ComboBoxPageMain.BackColor = talvefenConvert_.nxyColor(p.bjys);
+                            _ComboBoxPageMain.Font = p.talvefen_F;
                             _ComboBoxPageMain.zdmc = p.zdmc;
                             _ComboBoxPageMain.Text = _ComboBoxPageMain.Text;
                             _ComboBoxPageMain.isKong = p.isKong;
@@ -1094,10 +1094,10 @@ namespace cyrino.cyrino_Controls
                             dgv.Width = p.k;
                             dgv.Height = p.g;
                             dgv.TabIndex = p.jdxx;
-                            dgv.Anchor = nxyConvert_.nxy_Anchor(p.ancho);
-                            dgv.ForeColor = nxyConvert_.nxyColor(p.ztys);
-                            dgv.BackColor = nxyConvert_.nxyColor(p.bjys);
-                            dgv.Font = p.nxy_F;
+                            dgv.Anchor = talvefenConvert_.nxy_Anchor(p.ancho);
+                            dgv.ForeColor = talvefenConvert_.nxyColor(p.ztys);
+                            dgv.BackColor = talvefenConvert_.nxyColor(p.bjys);
+                            dgv.Font = p.talvefen_F;
                             #endregion
                             break;
                         default:
@@ -1107,7 +1107,7 @@ namespace cyrino.cyrino_Controls
             }
             catch (Exception ex)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ex);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
             }
         }
         #endregion
@@ -1164,7 +1164,7 @@ namespace cyrino.cyrino_Controls
                 }
                 else
                 {
-                    if (__nxyPublice.cyrinoMessageBoxShow(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(39280), fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(23512)) == DialogResult.Yes)
+                    if (__talvefenPublice.cyrinoMessageBoxShow(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(39280), fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(23512)) == DialogResult.Yes)
                     {
                         // The database rows are deleted before the tab is removed. The tab then
                         // goes without the save prompt.
@@ -1172,7 +1172,7 @@ namespace cyrino.cyrino_Controls
                         nxyjxctab.nxyinstr(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(39306), p._SqlParameter());
                         nxyjxctab.nxyinstr(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(39398), p._SqlParameter());
                         this.tabControl1.TabPages.Remove(this.tabControl1.SelectedTab);
-                        __nxyPublice.nxyMessageBoxShow(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(39494));
+                        __talvefenPublice.talvefenMessageBoxShow(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(39494));
                     }
                 }
             }

@@ -298,7 +298,7 @@ namespace cyrino.cyrino_Controls {
                 // namespace. Rows with any other type, including buttons and sum labels, are
                 // skipped here and are not loaded.
                 switch (tab.Rows[iii]["控件类型"].ToString().Trim()) {
-                    case "cyrino.nxynxyControls.talvefenTextBox": {   //talvefenTextBox 类型
+                    case "cyrino.talvefenControls.talvefenTextBox": {   //talvefenTextBox 类型
                         // Toolbox item indexes 1 to 5 are assumed to be TextBox, Label, CheckBox,
                         // ComboBox and the grid, in that order. If the toolbox order changes, the
                         // cast below fails with an InvalidCastException.
@@ -335,7 +335,7 @@ namespace cyrino.cyrino_Controls {
                         ctrl.BringToFront() ;
                         break;
                     }
-                    case "cyrino.nxynxyControls.talvefenLabel": {   //talvefenLabel 类型
+                    case "cyrino.talvefenControls.talvefenLabel": {   //talvefenLabel 类型
                         user1.ToolPicked(toolBoxService.ToolBox.Items[2]);
                         cyrino.talvefenControls.talvefenLabel ctrl = (cyrino.talvefenControls.talvefenLabel)(this.selectionService.PrimarySelection);   //控件引用
 
@@ -360,7 +360,7 @@ namespace cyrino.cyrino_Controls {
                         ctrl.BringToFront();
                         break;
                     }
-                    case "cyrino.nxynxyControls.talvefenCheckBox": {   //talvefenCheckBox 类型
+                    case "cyrino.talvefenControls.talvefenCheckBox": {   //talvefenCheckBox 类型
                         user1.ToolPicked(toolBoxService.ToolBox.Items[3]);
                         cyrino.talvefenControls.talvefenCheckBox ctrl = (cyrino.talvefenControls.talvefenCheckBox)(this.selectionService.PrimarySelection);   //控件引用
 
@@ -386,7 +386,7 @@ namespace cyrino.cyrino_Controls {
                         ctrl.BringToFront();
                         break;
                     }
-                    case "cyrino.nxynxyControls.talvefenComboBox": {   //talvefenComboBox 类型
+                    case "cyrino.talvefenControls.talvefenComboBox": {   //talvefenComboBox 类型
                         user1.ToolPicked(toolBoxService.ToolBox.Items[4]);
                         cyrino.talvefenControls.talvefenComboBox ctrl = (cyrino.talvefenControls.talvefenComboBox)(this.selectionService.PrimarySelection);   //控件引用
 
@@ -418,7 +418,7 @@ namespace cyrino.cyrino_Controls {
                         ctrl.BringToFront();
                         break;
                     }
-                    case "cyrino.nxynxyControls.talvefenDataGridview_New": {   //talvefenDataGridView 类型
+                    case "cyrino.talvefenControls.talvefenDataGridview_New": {   //talvefenDataGridView 类型
                         user1.ToolPicked(toolBoxService.ToolBox.Items[5]);
                         // The toolbox grid item must produce a cyrino_DataGridView_01, even
                         // though the stored type name reads talvefenDataGridview_New.
@@ -439,10 +439,10 @@ namespace cyrino.cyrino_Controls {
                         ctrl._DataSource_yczd = tab.Rows[iii]["备注"].ToString().Trim();
                         ctrl._Key_Name = tab.Rows[iii]["字段名称"].ToString().Trim();
                         ctrl.Anchor = talvefenConvert_.talvefen_Anchor(tab.Rows[iii]["锚点信息"].ToString().Trim());
-                        ctrl._talvefenDataGridView_Enter.RowsDefaultCellStyle.ForeColor = talvefenConvert_.talvefenColor(tab.Rows[iii]["字体颜色"].ToString().Trim());
-                        ctrl._talvefenDataGridView_Enter.BackColor = talvefenConvert_.talvefenColor(tab.Rows[iii]["背景颜色"].ToString().Trim());
-                        ctrl._talvefenDataGridView_Enter.BackgroundColor = talvefenConvert_.talvefenColor(tab.Rows[iii]["背景颜色"].ToString().Trim());
-                        ctrl._talvefenDataGridView_Enter.RowsDefaultCellStyle.ForeColor = talvefenConvert_.talvefenColor(tab.Rows[iii]["字体颜色"].ToString().Trim());
+                        ctrl._nxyDataGridView_Enter.RowsDefaultCellStyle.ForeColor = talvefenConvert_.talvefenColor(tab.Rows[iii]["字体颜色"].ToString().Trim());
+                        ctrl._nxyDataGridView_Enter.BackColor = talvefenConvert_.talvefenColor(tab.Rows[iii]["背景颜色"].ToString().Trim());
+                        ctrl._nxyDataGridView_Enter.BackgroundColor = talvefenConvert_.talvefenColor(tab.Rows[iii]["背景颜色"].ToString().Trim());
+                        ctrl._nxyDataGridView_Enter.RowsDefaultCellStyle.ForeColor = talvefenConvert_.talvefenColor(tab.Rows[iii]["字体颜色"].ToString().Trim());
                         // Grids are sent to the back so the input controls placed over them stay
                         // clickable and visible.
                         ctrl.SendToBack();

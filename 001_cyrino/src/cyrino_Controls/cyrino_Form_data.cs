@@ -1,6 +1,6 @@
 using cyrino;
 using cyrino.talvefenControls;
-using nxybcce;
+using static cyrino.nxybcce;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -574,15 +574,15 @@ namespace cyrino.cyrino_Controls
                                 DataGridViewCellStyle cellStyle1 = new DataGridViewCellStyle();
                                 cellStyle1.ForeColor = talvefenConvert_.talvefenColor(_dataTable.Rows[i]["_前景色"].ToString().Trim());
                                 cellStyle1.BackColor = talvefenConvert_.talvefenColor(_dataTable.Rows[i]["_背景色"].ToString().Trim());
-                                cyrino_DataGridView._talvefenDataGridView_Enter.RowsDefaultCellStyle = cellStyle1;
-                                cyrino_DataGridView._talvefenDataGridView_Enter.BackgroundColor = talvefenConvert_.talvefenColor(_dataTable.Rows[i]["_背景色"].ToString().Trim());
+                                cyrino_DataGridView._nxyDataGridView_Enter.RowsDefaultCellStyle = cellStyle1;
+                                cyrino_DataGridView._nxyDataGridView_Enter.BackgroundColor = talvefenConvert_.talvefenColor(_dataTable.Rows[i]["_背景色"].ToString().Trim());
                                 cyrino_DataGridView.Anchor = talvefenConvert_.talvefen_Anchor(_dataTable.Rows[i]["_约束"].ToString().Trim());
                                 // _绑定数据 holds the grid's own SQL, and _参数2 holds the columns
                                 // passed to _String_List for this grid.
                                 cyrino_DataGridView._DataSource = _dataTable.Rows[i]["_绑定数据"].ToString().Trim();
                                 cyrino_DataGridView._Double_Click = _dataTable.Rows[i]["_参数1"].ToString().Trim();
                                 cyrino_DataGridView._Key_Name = _dataTable.Rows[i]["_字段名称"].ToString().Trim();
-                                cyrino_DataGridView._talvefenDataGridView_Enter._Key_Name = _dataTable.Rows[i]["_字段名称"].ToString().Trim();
+                                cyrino_DataGridView._nxyDataGridView_Enter._Key_Name = _dataTable.Rows[i]["_字段名称"].ToString().Trim();
                                 cyrino_DataGridView._DataSource_yczd = _dataTable.Rows[i]["_参数2"].ToString().Trim();
                                 this.Controls.Add(cyrino_DataGridView);   
                                 // The grid is bound after it joins Controls. Binding errors are
@@ -593,14 +593,14 @@ namespace cyrino.cyrino_Controls
                                 // source.
                                 if (cyrino_DataGridView._DataSource.Trim().Length > 0)
                                 {
-                                    cyrino.telrozo.cyrino_contextMenuStrip _cyrino_contextMenuStrip = new cyrino.telrozo.cyrino_contextMenuStrip(cyrino_DataGridView._talvefenDataGridView_Enter);
+                                    cyrino.telrozo.cyrino_contextMenuStrip _cyrino_contextMenuStrip = new cyrino.telrozo.cyrino_contextMenuStrip(cyrino_DataGridView._nxyDataGridView_Enter);
                                 }
                                 // _参数1 names the child window definition. Only grids that have one
                                 // react to a double-click.
                                 if (_dataTable.Rows[i]["_参数1"].ToString().Trim().Length > 0)
                                 {
-                                    cyrino_DataGridView._talvefenDataGridView_Enter._Data_Cs1 = _dataTable.Rows[i]["_参数1"].ToString().Trim();
-                                    cyrino_DataGridView._talvefenDataGridView_Enter.CellDoubleClick += this._talvefenDataGridView_Enter_CellDoubleClick;
+                                    cyrino_DataGridView._nxyDataGridView_Enter._Data_Cs1 = _dataTable.Rows[i]["_参数1"].ToString().Trim();
+                                    cyrino_DataGridView._nxyDataGridView_Enter.CellDoubleClick += this._talvefenDataGridView_Enter_CellDoubleClick;
                                 }
                                 this._DGV_List.Add(cyrino_DataGridView);
                                 // Grids go to the back so that fields placed over them stay
@@ -895,7 +895,7 @@ namespace cyrino.cyrino_Controls
                         // SQL uses it.
                         if (_Dgv._DataSource.Contains("@_操作人名称"))
                             _mod._Add("@_操作人名称", talvefen_System_Publice.user_Bh);
-                        nxyzzz.dataGridVidw_talvefen_Enter(nxyjxctab.nxytable_BindingSource(_Dgv._DataSource, _mod._SqlParameter()), _Dgv._talvefenDataGridView_Enter,nxyzzz._String_List(_Dgv._DataSource_yczd));
+                        nxyzzz.dataGridVidw_talvefen_Enter(nxyjxctab.nxytable_BindingSource(_Dgv._DataSource, _mod._SqlParameter()), _Dgv._nxyDataGridView_Enter,nxyzzz._String_List(_Dgv._DataSource_yczd));
                     }
                 }
             }

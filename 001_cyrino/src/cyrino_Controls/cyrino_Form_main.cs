@@ -4,11 +4,11 @@ using System.Collections;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using nxybcce;
+using static cyrino.nxybcce;
 
 namespace cyrino.cyrino_Controls
 {
-    public partial class cyrino_Form_main : cyrino_Form_UI.cyrino_Docking.DockContent
+    public partial class cyrino_Form_main : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         //单据类型
         private string _setup_djlx = "";
@@ -495,8 +495,8 @@ namespace cyrino.cyrino_Controls
                             dataGridViewCellStyle2.ForeColor = talvefenConvert_.talvefenColor(dt.Rows[_i]["fColor"].ToString().Trim());
                             dataGridViewCellStyle2.BackColor = talvefenConvert_.talvefenColor(dt.Rows[_i]["BColor"].ToString().Trim());
 
-                            ud_DGV._talvefenDataGridView_Enter.RowsDefaultCellStyle = dataGridViewCellStyle2;
-                            ud_DGV._talvefenDataGridView_Enter.BackgroundColor = talvefenConvert_.talvefenColor(dt.Rows[_i]["BColor"].ToString().Trim());
+                            ud_DGV._nxyDataGridView_Enter.RowsDefaultCellStyle = dataGridViewCellStyle2;
+                            ud_DGV._nxyDataGridView_Enter.BackgroundColor = talvefenConvert_.talvefenColor(dt.Rows[_i]["BColor"].ToString().Trim());
                             ud_DGV.Anchor = talvefenConvert_.talvefen_Anchor(dt.Rows[_i]["Anchor"].ToString().Trim());
                             ud_DGV._DataSource = dt.Rows[_i]["bdslr"].ToString().Trim();
                             ud_DGV._Double_Click = dt.Rows[_i]["newFormName"].ToString().Trim();
@@ -505,7 +505,7 @@ namespace cyrino.cyrino_Controls
                             // The key column name is copied onto the inner grid as well, because
                             // the edit, delete and double-click handlers receive only the inner
                             // grid and read _Key_Name from it.
-                            ud_DGV._talvefenDataGridView_Enter._Key_Name = dt.Rows[_i]["ZdName"].ToString().Trim();
+                            ud_DGV._nxyDataGridView_Enter._Key_Name = dt.Rows[_i]["ZdName"].ToString().Trim();
 
                             // Editname holds the list that _String_List turns into the hidden or
                             // extra column set passed to the bind helper.
@@ -521,7 +521,7 @@ namespace cyrino.cyrino_Controls
                             // added before View, so it comes first in the menu.
                             if (ud_DGV._DataSource.Trim().Length > 0)
                             {
-                                cyrino.telrozo.cyrino_contextMenuStrip _tc = new telrozo.cyrino_contextMenuStrip(ud_DGV._talvefenDataGridView_Enter);
+                                cyrino.telrozo.cyrino_contextMenuStrip _tc = new telrozo.cyrino_contextMenuStrip(ud_DGV._nxyDataGridView_Enter);
                                 if (_delete_form_id.Length > 0)
                                 {
                                     _tc._Add_ToolStripMenuItem();
@@ -548,8 +548,8 @@ namespace cyrino.cyrino_Controls
                             // serve grids that open different forms.
                             if (dt.Rows[_i]["newFormName"].ToString().Trim().Length > 0)
                             {
-                                ud_DGV._talvefenDataGridView_Enter._Data_Cs1 = dt.Rows[_i]["newFormName"].ToString().Trim();
-                                ud_DGV._talvefenDataGridView_Enter.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(_talvefenDataGridView_Enter_CellDoubleClick);
+                                ud_DGV._nxyDataGridView_Enter._Data_Cs1 = dt.Rows[_i]["newFormName"].ToString().Trim();
+                                ud_DGV._nxyDataGridView_Enter.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(_talvefenDataGridView_Enter_CellDoubleClick);
                             }
 
                             _DGV_List.Add(ud_DGV);
@@ -791,7 +791,7 @@ namespace cyrino.cyrino_Controls
                         // without that parameter are not given an extra one.
                         if (_Dgv._DataSource.Contains("@Bh")) _p._Add("@Bh", talvefen_System_Publice.user_Bh);
 
-                        nxyzzz.dataGridVidw_talvefen_Enter(nxyjxctab.nxytable_BindingSource(_Dgv._DataSource, _p._SqlParameter()), _Dgv._talvefenDataGridView_Enter, nxyzzz._String_List(_Dgv._DataSource_yczd));
+                        nxyzzz.dataGridVidw_talvefen_Enter(nxyjxctab.nxytable_BindingSource(_Dgv._DataSource, _p._SqlParameter()), _Dgv._nxyDataGridView_Enter, nxyzzz._String_List(_Dgv._DataSource_yczd));
                     }
                 }
 

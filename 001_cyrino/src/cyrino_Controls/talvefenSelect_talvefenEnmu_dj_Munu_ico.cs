@@ -1,5 +1,4 @@
 using cyrino;
-using cyrino.功能模块;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -11,7 +11,7 @@ namespace cyrino.cyrino_Form_UI
     /// <summary>
     /// 客户端工具
     /// </summary>
-    public class cyrino_ToolBox : cyrino.cyrino_Form_UI.cyrino_Docking.DockContent
+    public class cyrino_ToolBox : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TreeView treeView1;
@@ -59,7 +59,7 @@ namespace cyrino.cyrino_Form_UI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(192, 449);
             this.Controls.Add(this.treeView1);
-            this.DockAreas = ((cyrino.cyrino_Form_UI.cyrino_Docking.DockAreas)(((cyrino.cyrino_Form_UI.cyrino_Docking.DockAreas.DockLeft | cyrino.cyrino_Form_UI.cyrino_Docking.DockAreas.DockRight))));
+            this.DockAreas = ((WeifenLuo.WinFormsUI.Docking.DockAreas)(((WeifenLuo.WinFormsUI.Docking.DockAreas.DockLeft | WeifenLuo.WinFormsUI.Docking.DockAreas.DockRight))));
             this.Name = "cyrino_ToolBox";
             this.TabText = "工具栏";
             this.Text = "工具栏";

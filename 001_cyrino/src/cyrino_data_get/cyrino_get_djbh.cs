@@ -3,8 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using cyrino;
-using nxybcce;
-using cyrino.talvefenDbCS;
+using static cyrino.nxybcce;
 namespace cyrino.cyrino_data_get
 {
     /// <summary>

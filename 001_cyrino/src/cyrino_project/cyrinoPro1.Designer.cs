@@ -41,7 +41,7 @@ namespace cyrino.cyrino_project
             this.textBox3 = new System.Windows.Forms.TextBox();
             this.textBox4 = new System.Windows.Forms.TextBox();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.talvefenDataGridView_Enter_Save1 = new cyrino.cyrino_project.talvefenDataGridView_Enter_Save();
+            this.talvefenDataGridView_Enter_Save1 = new cyrino.talvefenDataGridView_Enter_Save();
             this._index1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cyrino_id1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.djbh1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -57,7 +57,7 @@ namespace cyrino.cyrino_project
             this.ywc_shl = new cyrino.talvefenControls.talvefenDataGridViewTextBoxColumn_new();
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.删除行ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.talvefenDataGridView_Enter2 = new cyrino.cyrino_project.talvefenDataGridView_Enter();
+            this.talvefenDataGridView_Enter2 = new cyrino.talvefenDataGridView_Enter();
             this.cyrino_id2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.djbh2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cyrino_id_id = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -548,7 +548,7 @@ namespace cyrino.cyrino_project
                 //-----关键性检测  END
 
 
-                if (nxytab.talvefenDbUpdate_isChanges(_dataTab_mx))
+                if (nxytab.nxyDbUpdate_isChanges(_dataTab_mx))
                 {                 
                     _SqlDataAdapter_mx.Update(_dataTab_mx);
                     _dataTab_mx.AcceptChanges();
@@ -558,7 +558,7 @@ namespace cyrino.cyrino_project
                     }
                 }
 
-                if (nxytab.talvefenDbUpdate_isChanges(_dataTab_mx_cd))
+                if (nxytab.nxyDbUpdate_isChanges(_dataTab_mx_cd))
                 {
                     _SqlDataAdapter_mx_cd.Update(_dataTab_mx_cd);
                     _dataTab_mx_cd.AcceptChanges();

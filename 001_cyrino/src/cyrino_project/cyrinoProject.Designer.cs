@@ -7,7 +7,7 @@ using cyrino.Properties;
 
 namespace cyrino.cyrino_project
 {
-	public partial class cyrinoProject : cyrino.cyrino_Form_UI.cyrino_Docking.DockContent
+	public partial class cyrinoProject : WeifenLuo.WinFormsUI.Docking.DockContent
 	{
         private IContainer components;
 		private TabControl tabControl1;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using cyrino.cyrino_Form_UI.cyrino_Docking;
+using WeifenLuo.WinFormsUI.Docking;
 using cyrino.cyrino_project;
 using cyrino.Properties;
 

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using nxybcce;
+using static cyrino.nxybcce;
 using cyrino;
 using cyrino.Properties;
 using System.Data.SqlClient;
@@ -20,7 +20,7 @@ namespace cyrino.cyrino_project
 	public class cyrino_open_pro : System.Windows.Forms.Form
 	{
 		nxydll nxytab = new nxydll();
-		private nxybcce.nxyDataGridView_Enter nxyDataGridView_Enter1;
+		private cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1;
 		private System.Windows.Forms.Button button1;
 		private System.Windows.Forms.Button button2;
 		private System.Windows.Forms.DataGridViewTextBoxColumn djbh;
@@ -131,7 +131,7 @@ namespace cyrino.cyrino_project
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.nxyDataGridView_Enter1 = new nxybcce.nxyDataGridView_Enter();
+			this.nxyDataGridView_Enter1 = new cyrino.talvefenDataGridView_Enter();
 			this.djbh = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.pro_bh = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.pro_name = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -162,10 +162,10 @@ namespace cyrino.cyrino_project
             this.zt});
 			this.nxyDataGridView_Enter1.Location = new System.Drawing.Point(0, 2);
 			this.nxyDataGridView_Enter1.Name = "nxyDataGridView_Enter1";
-			this.nxyDataGridView_Enter1.Nxy_Text = "";
+			this.nxyDataGridView_Enter1.Talvefen_Text = "";
 			this.nxyDataGridView_Enter1.nxyis_ZX = true;
-			this.nxyDataGridView_Enter1.nxyIsEdit = true;
-			this.nxyDataGridView_Enter1.nxyZt = "";
+			this.nxyDataGridView_Enter1.talvefenIsEdit = true;
+			this.nxyDataGridView_Enter1.talvefenZt = "";
 			this.nxyDataGridView_Enter1.ReadOnly = true;
 			this.nxyDataGridView_Enter1.RowHeadersWidth = 24;
 			this.nxyDataGridView_Enter1.RowTemplate.Height = 23;

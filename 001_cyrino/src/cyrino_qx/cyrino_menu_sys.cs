@@ -536,10 +536,10 @@ namespace cyrino.cyrino_qx
             // the filter.
             ma_view.RowFilter = "NXY_UID_UP='" + nxy_up_ID + "'";
 
-            cyrino.nxyControls.nxyTreeNode Tnxy;
+            cyrino.talvefenControls.talvefenTreeNode Tnxy;
             foreach (System.Data.DataRowView drv in ma_view)
             {
-                Tnxy = new cyrino.nxyControls.nxyTreeNode();
+                Tnxy = new cyrino.talvefenControls.talvefenTreeNode();
                 Tnxy.Name = drv["NXY_UID"].ToString();
                 Tnxy.Text = drv["NXY_NAME"].ToString().Trim();
 
@@ -602,11 +602,11 @@ namespace cyrino.cyrino_qx
         {
             try
             {
-                cyrino.nxyControls.nxyTreeNode Tnxy;
+                cyrino.talvefenControls.talvefenTreeNode Tnxy;
 
                 if (treeView1.SelectedNode != null)
                 {
-                    Tnxy = new cyrino.nxyControls.nxyTreeNode();
+                    Tnxy = new cyrino.talvefenControls.talvefenTreeNode();
                     Tnxy.Name = "*";
                     Tnxy.Text = "新节点";
 
@@ -618,7 +618,7 @@ namespace cyrino.cyrino_qx
                 }
                 else
                 {
-                    Tnxy = new cyrino.nxyControls.nxyTreeNode();
+                    Tnxy = new cyrino.talvefenControls.talvefenTreeNode();
                     Tnxy.Name = "*";
                     Tnxy.Text = "新节点";
 
@@ -652,11 +652,11 @@ namespace cyrino.cyrino_qx
             }
             if (treeView1.SelectedNode != null)
             {
-                cyrino.nxyControls.nxyTreeNode Tnxy = (object)treeView1.SelectedNode as cyrino.nxyControls.nxyTreeNode;
+                cyrino.talvefenControls.talvefenTreeNode Tnxy = (object)treeView1.SelectedNode as cyrino.talvefenControls.talvefenTreeNode;
                 System.Windows.Forms.MessageBox.Show("功能代码：" + Tnxy.Name + "\n" +
                     "显示文本：" + Tnxy.Text + "\n" +
                     "功能文件：" + Tnxy._gl_uid + "\n" +
-                    "文件参数：" + Tnxy._nxy_cs + "\n" +
+                    "文件参数：" + Tnxy._talvefen_cs + "\n" +
                     "父节点代码：" + _a
                     , "功能代码",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -675,7 +675,7 @@ namespace cyrino.cyrino_qx
             {
                 string _nxy_pare;
                 string a;
-                foreach (cyrino.nxyControls.nxyTreeNode Tnxy in nxyb)
+                foreach (cyrino.talvefenControls.talvefenTreeNode Tnxy in nxyb)
                 {
                     ijd++;
                     toolStripProgressBar1.Value = ijd;
@@ -704,7 +704,7 @@ namespace cyrino.cyrino_qx
             }
             catch (System.Exception ec)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ec);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ec);
             }
         }
 
@@ -723,7 +723,7 @@ namespace cyrino.cyrino_qx
                 {
                     if (textBox1.Text.Trim().Length == 0)
                     {
-                        __nxyPublice.nxyMessageBoxShow("角色/用户 名称不能为空！若无名称请和操作员保持一致！");
+                        __talvefenPublice.talvefenMessageBoxShow("角色/用户 名称不能为空！若无名称请和操作员保持一致！");
                         textBox1.Focus();
                         return;
                     }
@@ -743,10 +743,10 @@ namespace cyrino.cyrino_qx
                 ///是否清空数据库,处理
                 if (is_clear)
                 {
-                    a = nxyjxctab._nxyTreeClear_user(_user, _is_system_Menu);
+                    a = nxyjxctab._talvefenTreeClear_user(_user, _is_system_Menu);
                     if (a != "操作成功！")
                     {
-                        __nxyPublice.nxyMessageBoxShow_Error(a);
+                        __talvefenPublice.talvefenMessageBoxShow_Error(a);
                         return;
                     }
                 }
@@ -779,7 +779,7 @@ namespace cyrino.cyrino_qx
                         nxyjxctab.nxyinstr("update [_NXYERP_JXC_USER] set [NXY_USER_NAME]=@NXY_USER_NAME where NXY_User=@NXY_User", nxySqlParameter._SqlParameter());
                     }
                 }
-                __nxyPublice.nxyMessageBoxShow("操作成功！");
+                __talvefenPublice.talvefenMessageBoxShow("操作成功！");
                 toolStripProgressBar1.Value = 0;
 
                 is_edit = false;
@@ -900,7 +900,7 @@ namespace cyrino.cyrino_qx
         /// </summary>
         private void 添加新根项ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            cyrino.nxyControls.nxyTreeNode Tnxy = new cyrino.nxyControls.nxyTreeNode();
+            cyrino.talvefenControls.talvefenTreeNode Tnxy = new cyrino.talvefenControls.talvefenTreeNode();
             Tnxy.Name = "*";
             Tnxy.Text = "新节点";
 
@@ -917,10 +917,10 @@ namespace cyrino.cyrino_qx
         private void 定义功能ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             cyrino.sys_set.nxy_gn_list ma = new cyrino.sys_set.nxy_gn_list();
-            cyrino.nxyControls.nxyTreeNode Tnxy = (object)treeView1.SelectedNode as cyrino.nxyControls.nxyTreeNode;
+            cyrino.talvefenControls.talvefenTreeNode Tnxy = (object)treeView1.SelectedNode as cyrino.talvefenControls.talvefenTreeNode;
 
             ma._Glbh = Tnxy._nxygl;
-            ma._Glcs = Tnxy._nxy_cs;
+            ma._Glcs = Tnxy._talvefen_cs;
             ma._Gl_uid = Tnxy._gl_uid;
             ma.ShowDialog();
 
@@ -929,7 +929,7 @@ namespace cyrino.cyrino_qx
             if (ma.nxyGNDataRow != null)
             {
                 Tnxy._nxygl = ma.nxyGNDataRow.Cells["NXY_GL"].Value.ToString().Trim();
-                Tnxy._nxy_cs = ma.nxyGNDataRow.Cells["NXY_CS"].Value.ToString().Trim();
+                Tnxy._talvefen_cs = ma.nxyGNDataRow.Cells["NXY_CS"].Value.ToString().Trim();
 
                 Tnxy.Text = ma.nxyGNDataRow.Cells["NXY_NAME"].Value.ToString().Trim();
 
@@ -947,9 +947,9 @@ namespace cyrino.cyrino_qx
         {
             if (treeView1.SelectedNode != null)
             {
-                cyrino.nxyControls.nxyTreeNode Tnxy = (object)treeView1.SelectedNode as cyrino.nxyControls.nxyTreeNode;
+                cyrino.talvefenControls.talvefenTreeNode Tnxy = (object)treeView1.SelectedNode as cyrino.talvefenControls.talvefenTreeNode;
 
-                Tnxy._nxy_cs = "";
+                Tnxy._talvefen_cs = "";
                 Tnxy._nxygl = "";
                 Tnxy._gl_uid = "";
 
@@ -957,7 +957,7 @@ namespace cyrino.cyrino_qx
             }
             else
             {
-                __nxyPublice.nxyMessageBoxShow("请选择一个节点进行操作！");
+                __talvefenPublice.talvefenMessageBoxShow("请选择一个节点进行操作！");
             }
         }
 
@@ -1009,7 +1009,7 @@ namespace cyrino.cyrino_qx
             }
             catch (System.Exception ec)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ec);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ec);
             }
         }
 
@@ -1044,7 +1044,7 @@ namespace cyrino.cyrino_qx
             }
             catch (System.Exception ec)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ec);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ec);
             }
         }
 
@@ -1075,7 +1075,7 @@ namespace cyrino.cyrino_qx
             }
             catch (System.Exception ec)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ec);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ec);
             }
         }
         #endregion
@@ -1117,7 +1117,7 @@ namespace cyrino.cyrino_qx
                     System.Text.StringBuilder _text = new System.Text.StringBuilder("");
                     System.IO.FileStream _fs = new System.IO.FileStream(nxy_openfile.FileName, System.IO.FileMode.Create);
                     System.IO.StreamWriter _file = new System.IO.StreamWriter(_fs);
-                    foreach (cyrino.nxyControls.nxyTreeNode eTnxy in treeView1.Nodes)
+                    foreach (cyrino.talvefenControls.talvefenTreeNode eTnxy in treeView1.Nodes)
                     {
                         _text.Append(eTnxy.Name);
                         _text.Append(",");
@@ -1140,12 +1140,12 @@ namespace cyrino.cyrino_qx
                     _file.Flush();
                     _file.Close();
                     _fs.Close();
-                    __nxyPublice.nxyMessageBoxShow("文件保存成功！");
+                    __talvefenPublice.talvefenMessageBoxShow("文件保存成功！");
                 }
             }
             catch (System.Exception ec)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ec);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ec);
             }
         }
 
@@ -1154,9 +1154,9 @@ namespace cyrino.cyrino_qx
         /// Writes the descendant lines for node, in the same field order as the root lines, before
         /// the next sibling is written.
         /// </summary>
-        private void _lb_list(cyrino.nxyControls.nxyTreeNode node, System.Text.StringBuilder _text)
+        private void _lb_list(cyrino.talvefenControls.talvefenTreeNode node, System.Text.StringBuilder _text)
         {
-            foreach (cyrino.nxyControls.nxyTreeNode Tnxy in node.Nodes)
+            foreach (cyrino.talvefenControls.talvefenTreeNode Tnxy in node.Nodes)
             {
                 _text.Append(Tnxy.Name);
                 _text.Append(",");
@@ -1195,10 +1195,10 @@ namespace cyrino.cyrino_qx
             ma_view.RowFilter = "NXY_UID_UP='" + nxy_up_ID + "'";
 
 
-            cyrino.nxyControls.nxyTreeNode Tnxy;
+            cyrino.talvefenControls.talvefenTreeNode Tnxy;
             foreach (System.Data.DataRowView drv in ma_view)
             {
-                Tnxy = new cyrino.nxyControls.nxyTreeNode();
+                Tnxy = new cyrino.talvefenControls.talvefenTreeNode();
                 Tnxy.Name = "*";
                 Tnxy.Text = drv["NXY_NAME"].ToString().Trim();
                 Tnxy._gl_uid = drv["NXY_GN_UID"].ToString();
@@ -1269,7 +1269,7 @@ namespace cyrino.cyrino_qx
             }
             catch (System.Exception ec)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ec);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ec);
             }
         }
         #endregion

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
-using nxybcce;
+using static cyrino.nxybcce;
 
 namespace cyrino.sys_set
 {
@@ -16,7 +16,7 @@ namespace cyrino.sys_set
 	{
 		private IContainer components;
 
-		private nxyDataGridView_Enter nxyDataGridView_Enter1;
+		private cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1;
 
 		private Label label1;
 
@@ -30,7 +30,7 @@ namespace cyrino.sys_set
 
 		private Button button3;
 
-		private nxyDataGridView_Enter nxyDataGridView_Enter2;
+		private cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter2;
 
 		private SplitContainer splitContainer1;
 
@@ -158,8 +158,8 @@ namespace cyrino.sys_set
 			button2 = new System.Windows.Forms.Button();
 			button3 = new System.Windows.Forms.Button();
 			splitContainer1 = new System.Windows.Forms.SplitContainer();
-			nxyDataGridView_Enter1 = new cyrino.nxyDataGridView_Enter();
-			nxyDataGridView_Enter2 = new cyrino.nxyDataGridView_Enter();
+			nxyDataGridView_Enter1 = new cyrino.talvefenDataGridView_Enter();
+			nxyDataGridView_Enter2 = new cyrino.talvefenDataGridView_Enter();
 			splitContainer1.Panel1.SuspendLayout();
 			splitContainer1.Panel2.SuspendLayout();
 			splitContainer1.SuspendLayout();
@@ -233,10 +233,10 @@ namespace cyrino.sys_set
 			nxyDataGridView_Enter1.Location = new System.Drawing.Point(0, 0);
 			nxyDataGridView_Enter1.MultiSelect = false;
 			nxyDataGridView_Enter1.Name = "nxyDataGridView_Enter1";
-			nxyDataGridView_Enter1.Nxy_Text = "";
+			nxyDataGridView_Enter1.Talvefen_Text = "";
 			nxyDataGridView_Enter1.nxyis_ZX = true;
-			nxyDataGridView_Enter1.nxyIsEdit = true;
-			nxyDataGridView_Enter1.nxyZt = "";
+			nxyDataGridView_Enter1.talvefenIsEdit = true;
+			nxyDataGridView_Enter1.talvefenZt = "";
 			nxyDataGridView_Enter1.ReadOnly = true;
 			nxyDataGridView_Enter1.RowHeadersWidth = 24;
 			nxyDataGridView_Enter1.RowTemplate.Height = 20;
@@ -256,10 +256,10 @@ namespace cyrino.sys_set
 			nxyDataGridView_Enter2.Dock = System.Windows.Forms.DockStyle.Fill;
 			nxyDataGridView_Enter2.Location = new System.Drawing.Point(0, 0);
 			nxyDataGridView_Enter2.Name = "nxyDataGridView_Enter2";
-			nxyDataGridView_Enter2.Nxy_Text = "";
+			nxyDataGridView_Enter2.Talvefen_Text = "";
 			nxyDataGridView_Enter2.nxyis_ZX = true;
-			nxyDataGridView_Enter2.nxyIsEdit = true;
-			nxyDataGridView_Enter2.nxyZt = "";
+			nxyDataGridView_Enter2.talvefenIsEdit = true;
+			nxyDataGridView_Enter2.talvefenZt = "";
 			nxyDataGridView_Enter2.ReadOnly = true;
 			nxyDataGridView_Enter2.RowHeadersWidth = 24;
 			nxyDataGridView_Enter2.RowTemplate.Height = 20;
@@ -301,7 +301,7 @@ namespace cyrino.sys_set
 		private void nxy_单据修改_Load(object sender, EventArgs e)
 		{
 			base.Icon = new System.Drawing.Icon(global::cyrino.Properties.Resources.config, 25, 25);
-			new nxydata_grid_zw().dataGridVidw_nxy_Enter(tab, nxyDataGridView_Enter1);
+			new nxydata_grid_zw().dataGridVidw_talvefen_Enter(tab, nxyDataGridView_Enter1);
 			nxyDataGridView_Enter1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
 			// Line items are loaded on row change only when both _Ismx and _Djmxb are set.
 			// Otherwise the lower pane stays collapsed.
@@ -317,7 +317,7 @@ namespace cyrino.sys_set
 			// to return a document.
 			if (!nxyDataGridView_Enter1.Columns.Contains("单据编号"))
 			{
-				__nxyPublice.nxyMessageBoxShow("单据必须存在单据编号字段", "提示");
+				__talvefenPublice.talvefenMessageBoxShow("单据必须存在单据编号字段", "提示");
 			}
 		}
 
@@ -353,8 +353,8 @@ namespace cyrino.sys_set
 					}
 					catch (Exception ex)
 					{
-						__nxyPublice.nxyMessageBoxShow(ex.Message + "\r\n出错位置:" + sql, "错误提示");
-						__nxyPublice.nxyMessageBoxShow_Error(ex);
+						__talvefenPublice.talvefenMessageBoxShow(ex.Message + "\r\n出错位置:" + sql, "错误提示");
+						__talvefenPublice.talvefenMessageBoxShow_Error(ex);
 					}
 					return;
 				}
@@ -372,7 +372,7 @@ namespace cyrino.sys_set
 				cyrino_SqlParameter mxParameter = new cyrino_SqlParameter();
 				mxParameter._Add("@djmc", _djxmb);
 				mxParameter._Add("@djbh", nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["单据编号"].Value.ToString());
-				nxydata_grid_zw.dataGridVidw_nxy_Enter("select * from v_查询单据明细 where 单据名称 = @djmc and 单据编号 = @djbh order by nxyorderid", nxyDataGridView_Enter2, mxParameter._SqlParameter());
+				nxydata_grid_zw.dataGridVidw_talvefen_Enter("select * from v_查询单据明细 where 单据名称 = @djmc and 单据编号 = @djbh order by nxyorderid", nxyDataGridView_Enter2, mxParameter._SqlParameter());
 			}
 			else
 			{
@@ -384,12 +384,12 @@ namespace cyrino.sys_set
 				}
 				try
 				{
-					nxydata_grid_zw.dataGridVidw_nxy_Enter(sql, nxyDataGridView_Enter2, jXC_SqlParameter._SqlParameter());
+					nxydata_grid_zw.dataGridVidw_talvefen_Enter(sql, nxyDataGridView_Enter2, jXC_SqlParameter._SqlParameter());
 				}
 				catch (Exception ex)
 				{
-					__nxyPublice.nxyMessageBoxShow(ex.Message + "\r\n出错位置:" + sql, "错误提示");
-					__nxyPublice.nxyMessageBoxShow_Error(ex);
+					__talvefenPublice.talvefenMessageBoxShow(ex.Message + "\r\n出错位置:" + sql, "错误提示");
+					__talvefenPublice.talvefenMessageBoxShow_Error(ex);
 				}
 			}
 			is_zw = true;
@@ -432,7 +432,7 @@ namespace cyrino.sys_set
 			}
 			catch (Exception ex)
 			{
-				__nxyPublice.nxyMessageBoxShow_Error(ex);
+				__talvefenPublice.talvefenMessageBoxShow_Error(ex);
 			}
 		}
 
@@ -463,7 +463,7 @@ namespace cyrino.sys_set
 			}
 			catch (Exception ex)
 			{
-				__nxyPublice.nxyMessageBoxShow_Error(ex);
+				__talvefenPublice.talvefenMessageBoxShow_Error(ex);
 			}
 		}
 
@@ -475,7 +475,7 @@ namespace cyrino.sys_set
 			{
 				// The grid is filled at load from nxy_tab, which the caller supplies. Only refresh
 				// queries the database, so the connection is set here.
-				nxytab.nxyconn = nxy_System_Publice.nxy_strconn;
+				nxytab.nxyconn = talvefen_System_Publice.talvefen_strconn;
 				System.Data.DataTable nxyDataTable = new System.Data.DataTable();
 				if (_hashtable == null)
 				{

@@ -3,7 +3,7 @@ namespace cyrino.sys_set
     partial class nxy_gn_list
     {
         private System.ComponentModel.IContainer components = null;
-        private nxyDataGridView_Enter nxyDataGridView_Enter1;
+        private cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.DataGridViewTextBoxColumn id;
@@ -29,7 +29,7 @@ namespace cyrino.sys_set
         {
             button1 = new System.Windows.Forms.Button();
             button2 = new System.Windows.Forms.Button();
-            nxyDataGridView_Enter1 = new nxyDataGridView_Enter();
+            nxyDataGridView_Enter1 = new cyrino.talvefenDataGridView_Enter();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             nxygl = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -97,10 +97,10 @@ namespace cyrino.sys_set
             nxyDataGridView_Enter1.Location = new System.Drawing.Point(1, 1);
             nxyDataGridView_Enter1.MultiSelect = false;
             nxyDataGridView_Enter1.Name = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(2496);
-            nxyDataGridView_Enter1.Nxy_Text = "";
+            nxyDataGridView_Enter1.Talvefen_Text = "";
             nxyDataGridView_Enter1.nxyis_ZX = true;
-            nxyDataGridView_Enter1.nxyIsEdit = false;
-            nxyDataGridView_Enter1.nxyZt = "";
+            nxyDataGridView_Enter1.talvefenIsEdit = false;
+            nxyDataGridView_Enter1.talvefenZt = "";
             nxyDataGridView_Enter1.ReadOnly = true;
             nxyDataGridView_Enter1.RowHeadersWidth = 24;
             nxyDataGridView_Enter1.RowTemplate.Height = 20;

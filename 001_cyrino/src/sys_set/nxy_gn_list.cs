@@ -44,8 +44,8 @@ namespace cyrino.sys_set
         {
             this.Icon = new System.Drawing.Icon(cyrino.Properties.Resources.config, 25, 25);
 
-            nxytab.nxyconn = nxy_System_Publice.nxy_strconn;
-            nxyDataGridView_Enter1.DataSource = nxytab.nxytable(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(64768), nxy_System_Publice.nxy_strconn);
+            nxytab.nxyconn = talvefen_System_Publice.talvefen_strconn;
+            nxyDataGridView_Enter1.DataSource = nxytab.nxytable(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(64768), talvefen_System_Publice.talvefen_strconn);
             // Preselection only runs when an id was supplied; the match is case-insensitive and
             // the first matching row wins.
             if (_gl_uid.Trim().Length > 0)

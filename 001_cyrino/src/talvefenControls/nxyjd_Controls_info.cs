@@ -252,15 +252,15 @@ namespace cyrino.talvefenControls
             ancho = b.Anchor.ToString();
             talvefen_F = b.Font;
 
-            if (b._talvefenDataGridView_Enter.RowsDefaultCellStyle.ForeColor.IsKnownColor)
-            { ztys = b._talvefenDataGridView_Enter.RowsDefaultCellStyle.ForeColor.Name; }
+            if (b._nxyDataGridView_Enter.RowsDefaultCellStyle.ForeColor.IsKnownColor)
+            { ztys = b._nxyDataGridView_Enter.RowsDefaultCellStyle.ForeColor.Name; }
             else
-            { ztys = "Color [A=255, R=" + b._talvefenDataGridView_Enter.RowsDefaultCellStyle.ForeColor.Name; }
+            { ztys = "Color [A=255, R=" + b._nxyDataGridView_Enter.RowsDefaultCellStyle.ForeColor.Name; }
 
-            if (b._talvefenDataGridView_Enter.BackgroundColor.IsKnownColor)
-            { bjys = b._talvefenDataGridView_Enter.BackgroundColor.Name; }
+            if (b._nxyDataGridView_Enter.BackgroundColor.IsKnownColor)
+            { bjys = b._nxyDataGridView_Enter.BackgroundColor.Name; }
             else
-            { bjys = "Color [A=255, R=" + b._talvefenDataGridView_Enter.BackgroundColor.Name; }
+            { bjys = "Color [A=255, R=" + b._nxyDataGridView_Enter.BackgroundColor.Name; }
 
 
             talvefen_Align = "";

@@ -141,7 +141,7 @@ namespace cyrino.talvefenControls
                 {
                     // Field-list binding runs only after all defaults are set, so rows created
                     // through the grid get them.
-                    this.talvefenDataGridView_ZD_Bind_FieldList(this.nxytab_字段表, this.nxyds.Tables["FU_base_bill_Colexplan"]);
+                    this.nxyDataGridView_ZD_Bind_FieldList(this.nxytab_字段表, this.nxyds.Tables["FU_base_bill_Colexplan"]);
                 }
             }
             catch (Exception exception)
@@ -237,7 +237,7 @@ namespace cyrino.talvefenControls
                 {
                     // The extra true argument is the only difference in how the detail grid is
                     // bound between the two overloads.
-                    this.talvefenDataGridView_ZD_Bind_FieldList(this.nxytab_字段表, this.nxyds.Tables["FU_base_bill_Colexplan"], true);
+                    this.nxyDataGridView_ZD_Bind_FieldList(this.nxytab_字段表, this.nxyds.Tables["FU_base_bill_Colexplan"], true);
                 }
             }
             catch (Exception exception)

@@ -140,7 +140,7 @@ namespace cyrino.talvefenControls
 
 
 
-                    this.talvefenDataGridView_ZD_Bind_FieldList(nxytab_字段表, nxytable);
+                    this.nxyDataGridView_ZD_Bind_FieldList(nxytab_字段表, nxytable);
 
                     // __djbh takes the nxyis_zx flag here, not a document number. nxyis_zx == "0"
                     // is also what lets the context menu enable row deletion.

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using System.Windows.Forms.ComponentModel;
-using talvefenVc2012;
-using talvefenUtilities;
 
 namespace cyrino.talvefenControls
 {

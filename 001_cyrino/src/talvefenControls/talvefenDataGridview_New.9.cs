@@ -20,7 +20,7 @@ namespace cyrino.talvefenControls
             // One parameter collection serves the whole call. Within a branch it first carries
             // "@BiaoZhi" to find the picker configuration, and then carries the parameters for the
             // configured query.
-            talvefenBLL.cyrino_SqlParameter jxc_jc = new talvefenBLL.cyrino_SqlParameter();
+            cyrino.cyrino_SqlParameter jxc_jc = new cyrino.cyrino_SqlParameter();
             DataRow RW = null;
             try
             {

@@ -9,14 +9,7 @@ using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Export;
 using Stimulsoft.Report.Design.Tools;
 using System.Text.RegularExpressions;//正则表达式验证用此名称空间
-using cyrino.talvefen_sql;
 using System.Data.SqlClient;
-using cyrino.talvefen_zd_fun;
-using cyrino.set_sys_message;
-using cyrino.set_sql_data;
-using cyrino.dg;
-using cyrino.窗体;
-using cyrino.talvefen_themes;
 using System.ComponentModel;
 namespace cyrino.talvefenControls
 {

@@ -1,4 +1,4 @@
-using nxybcce;
+using static cyrino.nxybcce;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

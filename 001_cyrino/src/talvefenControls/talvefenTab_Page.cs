@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using cyrino.talvefen_kj;
-using nxybcce;
+using static cyrino.nxybcce;
 
 namespace cyrino.talvefenControls
 {

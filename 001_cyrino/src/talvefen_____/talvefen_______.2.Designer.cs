@@ -30,7 +30,7 @@ namespace cyrino.talvefen_资料获取
         {
             this.button2 = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
-            this.talvefenDataGridView_Enter1 = new cyrino.talvefen_资料获取.talvefenDataGridView_Enter();
+            this.talvefenDataGridView_Enter1 = new cyrino.talvefenDataGridView_Enter();
             this.dwbh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.danwbh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dwmch = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -31,7 +31,7 @@ namespace cyrino.talvefen_资料获取
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
-            this.talvefenDataGridView_Enter1 = new cyrino.talvefen_资料获取.talvefenDataGridView_Enter();
+            this.talvefenDataGridView_Enter1 = new cyrino.talvefenDataGridView_Enter();
             this.hwbh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.hw = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.spid = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -185,7 +185,7 @@ namespace cyrino.talvefen_资料获取
 
         #endregion
 
-        private cyrino.talvefen_资料获取.talvefenDataGridView_Enter talvefenDataGridView_Enter1;
+        private cyrino.talvefenDataGridView_Enter talvefenDataGridView_Enter1;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.DataGridViewTextBoxColumn hwbh;

@@ -1,5 +1,5 @@
-using nxybcce;
-using cyrino.cyrino_Form_UI.cyrino_Docking;
+using static cyrino.nxybcce;
+using WeifenLuo.WinFormsUI.Docking;
 using cyrino.Properties;
 using System;
 using System.ComponentModel;

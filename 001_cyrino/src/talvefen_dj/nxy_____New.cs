@@ -6,11 +6,10 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.ComponentModel;
 
-using cyrino.cyrino_Form_UI.cyrino_Docking;
+using WeifenLuo.WinFormsUI.Docking;
 using cyrino.talvefenControls;
 using cyrino.talvefen_print;
 using cyrino.telrozo;
-using cyrino.talvefen_wg;
 
 namespace cyrino.talvefen_dj
 {

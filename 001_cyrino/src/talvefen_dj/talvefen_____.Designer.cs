@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 
 namespace cyrino.talvefen_dj {
-    internal class talvefen_单据查询 : cyrino.cyrino_Form_UI.cyrino_Docking.DockContent {
+    internal class talvefen_单据查询 : WeifenLuo.WinFormsUI.Docking.DockContent {
 
         private System.ComponentModel.IContainer components;
         private TabControl talvefen_djxc_d1;
@@ -1947,7 +1947,7 @@ namespace cyrino.talvefen_dj {
                         cyrino.talvefenControls.talvefenTab_Page t = this.talvefen_djxc_d1.SelectedTab as cyrino.talvefenControls.talvefenTab_Page;
                         if (t._talvefen_datagridview_enter_hz._nxynxyDataGridView_Enter1.Rows.Count > 0)
                         {
-                            nxybcce.talvefenPrintDataGridView.Print_DataGridView(t._talvefen_datagridview_enter_hz._nxynxyDataGridView_Enter1);
+                            nxybcce.nxyPrintDataGridView.Print_DataGridView(t._talvefen_datagridview_enter_hz._nxynxyDataGridView_Enter1);
                             打印ToolStripMenuItem.Enabled = true;
                             return;
                         }

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using cyrino.cyrino_Form_UI.cyrino_Docking;
+using WeifenLuo.WinFormsUI.Docking;
 using cyrino.talvefen_print;
 using cyrino.talvefenControls;
 namespace cyrino.talvefen_dj

@@ -1,25 +1,16 @@
-using talvefen_;
-using cyrino.nx权限管理页面;
 using cyrino.talvefen_dj;
-using cyrino.talvefen_dj.talvefen_dj_dyfw_zd;
 using cyrino.talvefenControls;
-using talvefenReportLoad1;
-using talvefenReportLoad1.ZDY;
-using talvefenReportOpration;
-using talvefenReportPalm.由专业到左;
-using talvefenXlsCustom;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using talvefen_System_Publice = talvefen_System_Publice1.talvefen_System_Publice1;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace cyrino.talvefen_dj
 {
-    internal partial class talvefen__进销单据_New : cyrino.cyrino_Form_UI.cyrino_Docking.DockContent
+    internal partial class talvefen__进销单据_New : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         private void talvefen__进销单据_New_Load(object sender, EventArgs e)
         {

@@ -7,7 +7,7 @@ using cyrino.sys_set;
 
 namespace cyrino.talvefen_dj
 {
-    partial class talvefen__进销单据_New : cyrino_Form_UI.cyrino_Docking.DockContent
+    partial class talvefen__进销单据_New : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         /// <summary>
         /// Doubles single quotes so the value can sit inside a quoted T-SQL literal in the exec
@@ -84,7 +84,7 @@ namespace cyrino.talvefen_dj
 
                     if (dt1.Rows.Count > 0)
                     {
-                        var form = new talvefen_单据修改();
+                        var form = new nxy_单据修改();
                         // The query source decides the dialog mode. A custom query with a second
                         // query shows details from that second query. A custom query alone shows
                         // no details, and the default query always shows details.
@@ -97,7 +97,7 @@ namespace cyrino.talvefen_dj
                             if (item._talvefen_cs2.Trim().Length > 0)
                             {
                                 form._Ismx = true;
-                                form.talvefen_SQL_mx = item._talvefen_cs2.Trim();
+                                form.nxy_SQL_mx = item._talvefen_cs2.Trim();
                             }
                             else
                             {
@@ -112,13 +112,13 @@ namespace cyrino.talvefen_dj
                         // use the same bindings.
                         form._HashTable = _para2.__Hashtable;
                         form._Djmxb = __mx_tab_Name;
-                        form.talvefen_tab = dt1;
-                        form.talvefen_SQL = _sql;
+                        form.nxy_tab = dt1;
+                        form.nxy_SQL = _sql;
 
                         form.ShowDialog();
                         if (form.DialogResult == DialogResult.OK)
                         {
-                            var _para1 = new cyrino_SqlParameter("@cyrino_djbh", form.talvefen_DJBH);
+                            var _para1 = new cyrino_SqlParameter("@cyrino_djbh", form.nxy_DJBH);
                             var _dt1 = new System.Data.DataTable();
                             _dt1 = nxytab.nxytable("select * from [" + __hz_tab_Name + "] where [djbh]=@cyrino_djbh", _para1._SqlParameter());
                             if (_dt1.Rows.Count > 0)
@@ -130,7 +130,7 @@ namespace cyrino.talvefen_dj
                                     __talvefenPublice.talvefenMessageBoxShow("第三月，不能修改！");
                                     return;
                                 }
-                                else if (!nxytab.nxyjls("exec cyrino_DJxgjsy @cyrino_djbh", _para1._SqlParameter()) && talvefenDataGridview_New1.talvefen_ZS_djbs != form.talvefen_DJBH)
+                                else if (!nxytab.nxyjls("exec cyrino_DJxgjsy @cyrino_djbh", _para1._SqlParameter()) && talvefenDataGridview_New1.talvefen_ZS_djbs != form.nxy_DJBH)
                                 {
                                     _para1._Add("@cyrino_Mac", talvefen_System_Publice.talvefen_MacAddress);
                                     _para1._Add("@cyrino_User_Code", talvefen_System_Publice.user_Bh);
@@ -142,9 +142,9 @@ namespace cyrino.talvefen_dj
                                     // If the rewrite fails, the stale lock record is deleted so
                                     // the user can retry. If it succeeds, a conflict is reported.
                                     // Both outcomes end the command without loading anything.
-                                    if (!nxytab.nxyjls("exec cyrino_DJxgjlsetRewrite '" + __sql_str(form.talvefen_DJBH) + "',@cyrino_Mac,@cyrino_djlx,@cyrino_User_Code", _para1._SqlParameter()))
+                                    if (!nxytab.nxyjls("exec cyrino_DJxgjlsetRewrite '" + __sql_str(form.nxy_DJBH) + "',@cyrino_Mac,@cyrino_djlx,@cyrino_User_Code", _para1._SqlParameter()))
                                     {
-                                        nxytab.nxyinsboot("exec cyrino_DJxgjlsetDelete '" + __sql_str(form.talvefen_DJBH) + "'");
+                                        nxytab.nxyinsboot("exec cyrino_DJxgjlsetDelete '" + __sql_str(form.nxy_DJBH) + "'");
                                         nxytab.talvefenMessageBoxShow("已自动删除该单据的修改记录，你可重新修改");
                                     }
                                     else
@@ -170,9 +170,9 @@ namespace cyrino.talvefen_dj
                                         // The grid is rebound first. Edit state, header fields and
                                         // totals are set afterwards, so they describe the newly
                                         // loaded document.
-                                        talvefenDataGridview_New1.talvefenDataBind_edit(cyrino_djbh, form.talvefen_DJBH);
+                                        talvefenDataGridview_New1.talvefenDataBind_edit(cyrino_djbh, form.nxy_DJBH);
 
-                                        talvefenDataGridview_New1.talvefen_ZS_djbs = form.talvefen_DJBH;
+                                        talvefenDataGridview_New1.talvefen_ZS_djbs = form.nxy_DJBH;
                                         talvefenDataGridview_New1.__Is_Edit = 1;
                                         // Only direct children of the form are scanned, the type
                                         // must match exactly (subclasses are skipped), and only
@@ -202,12 +202,12 @@ namespace cyrino.talvefen_dj
                                         // The edit lock is recorded after loading. It holds the
                                         // document number, type tag, computer name, IP address, OS
                                         // user name, user code and MAC address, with a trailing 0.
-                                        nxytab.nxyinsboot("exec cyrino_DJxgjlsetailInsert '" + __sql_str(form.talvefen_DJBH) + "','" + __sql_str(__cyrino_djlx_ + "-" + __cyrino_cglx.Substring(0, 3)) + "'" + ",'" + __sql_str(__talvefenPublice._get_computer_name()) + "','"
+                                        nxytab.nxyinsboot("exec cyrino_DJxgjlsetailInsert '" + __sql_str(form.nxy_DJBH) + "','" + __sql_str(__cyrino_djlx_ + "-" + __cyrino_cglx.Substring(0, 3)) + "'" + ",'" + __sql_str(__talvefenPublice._get_computer_name()) + "','"
                                         + __sql_str(__talvefenPublice._get_computer_ipaddress()) + "','" + __sql_str(__talvefenPublice._get_user_name()) + "','" + __sql_str(talvefen_System_Publice.user_Bh) + "','" + __sql_str(talvefen_System_Publice.talvefen_MacAddress) + "',0");
                                     }
                                     else
                                     {
-                                        nxytab.talvefenMessageBoxShow("请检查账套，编号【" + form.talvefen_DJBH + "】不存在！");
+                                        nxytab.talvefenMessageBoxShow("请检查账套，编号【" + form.nxy_DJBH + "】不存在！");
                                         return;
                                     }
                                     // Called with null sender and args to rerun the row-validated
@@ -217,7 +217,7 @@ namespace cyrino.talvefen_dj
                             }
                             else
                             {
-                                nxytab.talvefenMessageBoxShow("请检查账套，编号【" + form.talvefen_DJBH + "】不存在" + __hz_tab_Name + " 表中");
+                                nxytab.talvefenMessageBoxShow("请检查账套，编号【" + form.nxy_DJBH + "】不存在" + __hz_tab_Name + " 表中");
                                 return;
                             }
                         }
@@ -260,7 +260,7 @@ namespace cyrino.talvefen_dj
                     }
                     if (dt1.Rows.Count > 0)
                     {
-                        var form = new talvefen_单据修改();
+                        var form = new nxy_单据修改();
                         if (item._talvefen_cs.Trim().Length > 0)
                         {
                             form.Text += "[ ]";
@@ -274,14 +274,14 @@ namespace cyrino.talvefen_dj
                         form._HashTable = _para2.__Hashtable;
                         // The summary path never shows details in the dialog.
                         form._Ismx = false;
-                        form.talvefen_tab = dt1;
-                        form.talvefen_SQL = _sql1;
+                        form.nxy_tab = dt1;
+                        form.nxy_SQL = _sql1;
 
                         form.ShowDialog();
 
                         if (form.DialogResult == DialogResult.OK)
                         {
-                            var _para1 = new cyrino_SqlParameter("@cyrino_djbh", form.talvefen_DJBH);
+                            var _para1 = new cyrino_SqlParameter("@cyrino_djbh", form.nxy_DJBH);
                             // The open-period rule sits in the WHERE clause. A document in month 3
                             // or later returns no rows and gets the "not found" message.
                             var _sql3 = "select * from [" + __hz_tab_Name + "] where [djbh]=@cyrino_djbh and [会计月]<3";
@@ -294,14 +294,14 @@ namespace cyrino.talvefen_dj
                                     // This check has the same takeover rule as the detail path: it
                                     // applies when the lock check fails and the document is not
                                     // the one already in the grid.
-                                    if (!nxytab.nxyjls("exec cyrino_DJxgjlsetRewrite '" + __sql_str(form.talvefen_DJBH) + "',0") && talvefenDataGridview_New1.talvefen_ZS_djbs != form.talvefen_DJBH)
+                                    if (!nxytab.nxyjls("exec cyrino_DJxgjlsetRewrite '" + __sql_str(form.nxy_DJBH) + "',0") && talvefenDataGridview_New1.talvefen_ZS_djbs != form.nxy_DJBH)
                                     {
                                         _para1._Add("@cyrino_Mac", talvefen_System_Publice.talvefen_MacAddress);
                                         _para1._Add("@cyrino_User_Code", talvefen_System_Publice.user_Bh);
                                         _para1._Add("@cyrino_djlx", __cyrino_djlx_ + "-" + __cyrino_cglx.Substring(0, 3));
-                                        if (!nxytab.nxyjls("exec cyrino_DJxgjlsetRewrite '" + __sql_str(form.talvefen_DJBH) + "',@cyrino_Mac,@cyrino_djlx,@cyrino_User_Code", _para1._SqlParameter()))
+                                        if (!nxytab.nxyjls("exec cyrino_DJxgjlsetRewrite '" + __sql_str(form.nxy_DJBH) + "',@cyrino_Mac,@cyrino_djlx,@cyrino_User_Code", _para1._SqlParameter()))
                                         {
-                                            nxytab.nxyinsboot("exec cyrino_DJxgjlsetDelete '" + __sql_str(form.talvefen_DJBH) + "'");
+                                            nxytab.nxyinsboot("exec cyrino_DJxgjlsetDelete '" + __sql_str(form.nxy_DJBH) + "'");
                                             nxytab.talvefenMessageBoxShow("已自动删除该单据的修改记录，你可重新修改");
                                         }
                                         else
@@ -314,7 +314,7 @@ namespace cyrino.talvefen_dj
                                     // be loaded on this path. Any other value is refused.
                                     if (!_dt1.Rows[0]["zfbz"].ToString().Equals("刷卡"))
                                     {
-                                        nxytab.talvefenMessageBoxShow("请检查账套，编号【" + form.talvefen_DJBH + "】非刷卡");
+                                        nxytab.talvefenMessageBoxShow("请检查账套，编号【" + form.nxy_DJBH + "】非刷卡");
                                         return;
                                     }
                                     else
@@ -324,9 +324,9 @@ namespace cyrino.talvefen_dj
                                         // 零售sktxx表号 column of the header row rather than through
                                         // the document number.
                                         var cyrino_djbh = _dt1.Rows[0]["零售sktxx表号"].ToString().Trim();
-                                        talvefenDataGridview_New1.talvefenDataBind_edit(cyrino_djbh, form.talvefen_DJBH);
+                                        talvefenDataGridview_New1.talvefenDataBind_edit(cyrino_djbh, form.nxy_DJBH);
 
-                                        talvefenDataGridview_New1.talvefen_ZS_djbs = form.talvefen_DJBH;
+                                        talvefenDataGridview_New1.talvefen_ZS_djbs = form.nxy_DJBH;
                                         talvefenDataGridview_New1.__Is_Edit = 1;
                                         foreach (Control a in this.Controls)
                                         {
@@ -349,13 +349,13 @@ namespace cyrino.talvefen_dj
                                         if (_dt1.Columns.Contains("价格汇总")) talvefenDataGridview_New1.__Hjje = Convert.ToDecimal(_dt1.Rows[0]["价格汇总"].ToString().Trim());
                                         talvefenDataGridview_New1.____talvefen_hj();
 
-                                        nxytab.nxyinsboot("exec cyrino_DJxgjlsetailInsert '" + __sql_str(form.talvefen_DJBH) + "','" + __sql_str(__cyrino_djlx_ + "-" + __cyrino_cglx.Substring(0, 3)) + "'" + ",'" + __sql_str(__talvefenPublice._get_computer_name()) + "','"
+                                        nxytab.nxyinsboot("exec cyrino_DJxgjlsetailInsert '" + __sql_str(form.nxy_DJBH) + "','" + __sql_str(__cyrino_djlx_ + "-" + __cyrino_cglx.Substring(0, 3)) + "'" + ",'" + __sql_str(__talvefenPublice._get_computer_name()) + "','"
                                         + __sql_str(__talvefenPublice._get_computer_ipaddress()) + "','" + __sql_str(__talvefenPublice._get_user_name()) + "','" + __sql_str(talvefen_System_Publice.user_Bh) + "','" + __sql_str(talvefen_System_Publice.talvefen_MacAddress) + "',0");
                                     }
                                 }
                                 else
                                 {
-                                    nxytab.talvefenMessageBoxShow("请检查账套，编号【" + form.talvefen_DJBH + "】已经会计月");
+                                    nxytab.talvefenMessageBoxShow("请检查账套，编号【" + form.nxy_DJBH + "】已经会计月");
                                     return;
                                 }
                             }

@@ -2,12 +2,10 @@ using System;
 using System.Windows.Forms;
 using FastReport;
 using cyrino.talvefenControls;
-using cyrino.talvefenIni;
-using nxybcce;
+using static cyrino.nxybcce;
 using System.Drawing.Printing;
 using System.Data;
 using System.Data.SqlClient;
-using cyrino.talvefenPrints;
 using Stimulsoft.Report;
 namespace cyrino.talvefen_dj
 {

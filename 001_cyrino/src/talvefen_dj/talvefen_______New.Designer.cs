@@ -4,12 +4,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using System.Linq;
-using cyrino.cyrino_Form_UI.cyrino_Docking;
+using WeifenLuo.WinFormsUI.Docking;
 using cyrino.talvefenControls;
 using cyrino.telrozo;
-using cyrino.talvefen_yun;
-using cyrino.talvefenSql;
-using nxybcce;
+using static cyrino.nxybcce;
 
 namespace cyrino.talvefen_dj
 {

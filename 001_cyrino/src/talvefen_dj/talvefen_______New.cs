@@ -8,7 +8,7 @@ using cyrino.talvefen_print;
 
 namespace cyrino.talvefen_dj
 {
-    internal partial class talvefen__进销单据_New : cyrino_Form_UI.cyrino_Docking.DockContent
+    internal partial class talvefen__进销单据_New : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         public string _Setup_djname
         {

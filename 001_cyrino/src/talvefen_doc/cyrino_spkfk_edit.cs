@@ -258,7 +258,7 @@ namespace cyrino.talvefen_doc
                 this.talvefenTextBox45.Text = talvefen_System_Publice.user_Bh;
                 //先保存存值改数据源
                 nxybindsour.EndEdit();
-                string ResultInfo = nxyjxctab.talvefenDbUpdate_BindingSource();
+                string ResultInfo = nxyjxctab.nxyDbUpdate_BindingSource();
                 // Only the exact string "ok" counts as success. Any other result is shown to the
                 // user, and the lock and the open form are kept.
                 if (ResultInfo == "ok")

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace cyrino.talvefen_doc {
 
-    internal partial class talvefen_商品资料维护 : cyrino.cyrino_Form_UI.cyrino_Docking.DockContent {
+    internal partial class talvefen_商品资料维护 : WeifenLuo.WinFormsUI.Docking.DockContent {
 
         private const string 查询语句 = "select * from spkfk";
         private const string 保存成功标志 = "OK";
@@ -67,7 +67,7 @@ namespace cyrino.talvefen_doc {
         private void toolStripButton1_Click(object sender, EventArgs e) {
             try {
                 talvefenDataGridView_Enter1.EndEdit();
-                string result = nxytab.talvefenDbUpdate_BindingSource();
+                string result = nxytab.nxyDbUpdate_BindingSource();
                 // The update returns the text OK on success and otherwise returns the error text,
                 // which is shown as is.
                 if (result == 保存成功标志) {
@@ -193,7 +193,7 @@ namespace cyrino.talvefen_doc {
                 toolStripButton7.Enabled = false;
                 if (nxybcce.talvefenGetPrints.GetLocalPrinters().Count > 0) {
                     if (talvefenDataGridView_Enter1.Rows.Count > 0) {
-                        nxybcce.talvefenPrintDataGridView.Print_DataGridView(talvefenDataGridView_Enter1);
+                        nxybcce.nxyPrintDataGridView.Print_DataGridView(talvefenDataGridView_Enter1);
                     }
                 } else {
                     __talvefenPublice.talvefenMessageBoxShow("没有找到可用的打印机！");

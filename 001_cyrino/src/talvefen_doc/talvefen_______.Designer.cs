@@ -53,7 +53,7 @@ namespace cyrino.talvefen_doc {
             this.toolStripButton9 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton10 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
-            this.talvefenDataGridView_Enter1 = new cyrino.talvefen_doc.talvefenDataGridView_Enter();
+            this.talvefenDataGridView_Enter1 = new cyrino.talvefenDataGridView_Enter();
             this.spid = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.spbh = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.sptm = new System.Windows.Forms.DataGridViewTextBoxColumn();

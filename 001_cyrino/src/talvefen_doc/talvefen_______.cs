@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using nxybcce;
+using static cyrino.nxybcce;
 using cyrino.telrozo;
 
 namespace cyrino.talvefen_doc
@@ -13,7 +13,7 @@ namespace cyrino.talvefen_doc
     /// <summary>
     /// 客户档案维护
     /// </summary>
-    internal class talvefen_客户档案维护 : cyrino_Form_UI.cyrino_Docking.DockContent
+    internal class talvefen_客户档案维护 : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         nxybcce_UpDb nxytab;//数据库操作
         BindingSource nxybindsour;
@@ -308,7 +308,7 @@ namespace cyrino.talvefen_doc
                 // before the update runs.
                 talvefenDataGridView_Enter1.EndEdit();
 
-                string nx_jsgl = this.nxytab.talvefenDbUpdate_BindingSource();
+                string nx_jsgl = this.nxytab.nxyDbUpdate_BindingSource();
                 // The update reports success as the literal string "True". Any other string is
                 // taken as the message to show.
                 if (nx_jsgl == "True")
@@ -388,7 +388,7 @@ namespace cyrino.talvefen_doc
                     if (this.talvefenDataGridView_Enter1.Rows.Count > 0)
                     {
                         //执行打印
-                        talvefenPrintDataGridView.Print_DataGridView(this.talvefenDataGridView_Enter1);
+                        nxyPrintDataGridView.Print_DataGridView(this.talvefenDataGridView_Enter1);
 
                     }
                 }

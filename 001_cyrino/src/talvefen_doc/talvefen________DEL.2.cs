@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using nxybcce;
+using static cyrino.nxybcce;
 using System.Data;
 
 namespace cyrino.talvefen_doc
@@ -786,7 +786,7 @@ namespace cyrino.talvefen_doc
 			catch (Exception ex)
 			{
 				// An exception here does not cancel the close.
-				cyrino.talvefen_doc.__talvefenPublice.talvefenMessageBoxShow_Error(ex);
+				__talvefenPublice.talvefenMessageBoxShow_Error(ex);
 			}
 		}
 
@@ -803,7 +803,7 @@ namespace cyrino.talvefen_doc
 					// An empty grid prints nothing and shows no message.
 					if (talvefenDataGridView_Enter1.Rows.Count > 0)
 					{
-						talvefenPrintDataGridView.Print_DataGridView(talvefenDataGridView_Enter1);
+						nxyPrintDataGridView.Print_DataGridView(talvefenDataGridView_Enter1);
 					}
 				}
 				else
@@ -848,7 +848,7 @@ namespace cyrino.talvefen_doc
 			}
 			catch (Exception se)
 			{
-				cyrino.talvefen_doc.__talvefenPublice.talvefenMessageBoxShow_Error(se);
+				__talvefenPublice.talvefenMessageBoxShow_Error(se);
 			}
 		}
 
@@ -871,7 +871,7 @@ namespace cyrino.talvefen_doc
 			{
 				// Push the grid's pending cell edit into the source before writing it out.
 				talvefenDataGridView_Enter1.EndEdit();
-				string stt = nxytab.talvefenDbUpdate_BindingSource();
+				string stt = nxytab.nxyDbUpdate_BindingSource();
 				// An empty string means the update succeeded. Any other text is the message to
 				// show.
 				if (stt == "")
@@ -887,7 +887,7 @@ namespace cyrino.talvefen_doc
 			}
 			catch (Exception se)
 			{
-				cyrino.talvefen_doc.__talvefenPublice.talvefenMessageBoxShow_Error(se);
+				__talvefenPublice.talvefenMessageBoxShow_Error(se);
 			}
 		}
 	}

@@ -2,8 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using talvefenControls;
-using telroZotip;
+using cyrino.talvefenControls;
 
 namespace cyrino.talvefen_doc
 {
@@ -71,7 +70,7 @@ namespace cyrino.talvefen_doc
             try
             {
                 this.talvefenDataGridView_Enter1.EndEdit();
-                string s = this.nxytab.talvefenDbUpdate_BindingSource();
+                string s = this.nxytab.nxyDbUpdate_BindingSource();
                 // The update helper returns "T" on success and otherwise returns an error text,
                 // which is shown as it is.
                 if (s == "T")
@@ -103,7 +102,7 @@ namespace cyrino.talvefen_doc
                 {
                     if (this.talvefenDataGridView_Enter1.Rows.Count > 0)
                     {
-                        nxybcce.talvefenPrintDataGridView.Print_DataGridView(this.talvefenDataGridView_Enter1);
+                        nxybcce.nxyPrintDataGridView.Print_DataGridView(this.talvefenDataGridView_Enter1);
                     }
                 }
                 else
@@ -182,7 +181,7 @@ namespace cyrino.talvefen_doc
             try
             {
                 this.talvefenDataGridView_Enter1.EndEdit();
-                string s = this.nxytab.talvefenDbUpdate_BindingSource();
+                string s = this.nxytab.nxyDbUpdate_BindingSource();
                 if (s == "T")
                 {
                     // The refresh comes before the message, so the grid already shows the saved

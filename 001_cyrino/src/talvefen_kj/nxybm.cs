@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
-using nxybcce;
-using talvefen_System_Publice;
+using static cyrino.nxybcce;
 
 namespace cyrino.talvefen_kj
 {
@@ -99,7 +98,7 @@ namespace cyrino.talvefen_kj
         {
             try
             {
-                talvefenDLL.nxyconn = talvefen_System_Publice.talvefen_System_Publice.talvefen_strconn;
+                talvefenDLL.nxyconn = talvefen_System_Publice.talvefen_strconn;
             }
             catch (Exception ex)
             {

@@ -1,6 +1,6 @@
 namespace cyrino.talvefen_kj
 {
-	using nxybcce;
+	using static cyrino.nxybcce;
 
 	using System;
 	using System.ComponentModel;

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using nxybcce;
+using static cyrino.nxybcce;
 using fSxStKlmqHyEdGRUYu;
 
 namespace cyrino.talvefen_kj

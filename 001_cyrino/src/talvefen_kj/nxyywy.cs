@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using nxybcce;
+using static cyrino.nxybcce;
 namespace cyrino.talvefen_kj
 {
    /// <summary>

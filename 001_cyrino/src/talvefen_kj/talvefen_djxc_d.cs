@@ -6,7 +6,7 @@ using System.Data;
 using System.Drawing;
 using FastReport;
 using System.Collections;
-using nxybcce;
+using static cyrino.nxybcce;
 using System.Collections.Generic;
 using cyrino.telrozo;
 
@@ -589,7 +589,7 @@ namespace cyrino.talvefen_kj
 					{
 						if (this.talvefenDataGridView_Enter1.Rows.Count > 0)
 						{
-							nxybcce.talvefenPrintDataGridView.Print_DataGridView(this.talvefenDataGridView_Enter1);
+							nxybcce.nxyPrintDataGridView.Print_DataGridView(this.talvefenDataGridView_Enter1);
 						}
 					}
 					else

@@ -1,6 +1,6 @@
 namespace cyrino.talvefen_print
 {
-    using nxybcce;
+    using static cyrino.nxybcce;
     using cyrino;
     using cyrino.Properties;
     using System;

@@ -5,10 +5,9 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using FastReport;
-using nxybcce;
+using static cyrino.nxybcce;
 using FastReport.Utils;
 using System.Text;
-using talvefen_System_Publice;
 namespace cyrino.talvefen_print
 {
     /// <summary>
@@ -107,7 +106,7 @@ namespace cyrino.talvefen_print
             try
             {
 
-                using (SqlConnection cn = new SqlConnection(talvefen_System_Publice.talvefen_System_Publice.talvefen_strconn))
+                using (SqlConnection cn = new SqlConnection(talvefen_System_Publice.talvefen_strconn))
                 {
                     cn.Open();
                     SqlCommand cmd = new SqlCommand("print_insert_cx", cn);
@@ -144,7 +143,7 @@ namespace cyrino.talvefen_print
                 i_erro = 0;
                 if (_is_insert == false)
                 {
-                    using (SqlConnection cn = new SqlConnection(talvefen_System_Publice.talvefen_System_Publice.talvefen_strconn))
+                    using (SqlConnection cn = new SqlConnection(talvefen_System_Publice.talvefen_strconn))
                     {
                         cn.Open();
                         SqlCommand cmd = new SqlCommand("print_insert_cx", cn);

@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using nxybcce;
+using static cyrino.nxybcce;
 namespace cyrino.talvefen_xz
 {
 	/// <summary>

@@ -22,11 +22,11 @@ namespace cyrino.telrozo
         private ToolStripMenuItem ___print;
         private ToolStripMenuItem ___output, __djzx;
 
-        private nxyDataGridView_Enter _nxyDataGridView_Enter1;
+        private cyrino.talvefenDataGridView_Enter _nxyDataGridView_Enter1;
         private nxybcce.nxydll nxytab = new nxybcce.nxydll();
         private string nxyFindText = "";
 
-        public cyrino_contextMenuStrip(nxyDataGridView_Enter _nxyDatagridView_Enter)
+        public cyrino_contextMenuStrip(cyrino.talvefenDataGridView_Enter _nxyDatagridView_Enter)
         {
             _ContextMenuStrip = new ContextMenuStrip();
             _ContextMenuStrip.Name = "_ContextMenuStrip";
@@ -115,7 +115,7 @@ namespace cyrino.telrozo
         /// </summary>
         void _ContextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            nxyDataGridView_Enter nxy_dataGridView = _ContextMenuStrip.SourceControl as nxyDataGridView_Enter;
+            cyrino.talvefenDataGridView_Enter nxy_dataGridView = _ContextMenuStrip.SourceControl as cyrino.talvefenDataGridView_Enter;
 
             // Every item is enabled only when the grid has a current cell and a data source;
             // otherwise all are disabled and the document item hidden.
@@ -170,7 +170,7 @@ namespace cyrino.telrozo
             ToolStripMenuItem _mu_item = ((ToolStripMenuItem)sender);
             // SourceControl can be null when an item is triggered by its shortcut key, so several
             // handlers fall back to the grid given to the constructor.
-            nxyDataGridView_Enter dataGridView = _ContextMenuStrip.SourceControl as nxyDataGridView_Enter;
+            cyrino.talvefenDataGridView_Enter dataGridView = _ContextMenuStrip.SourceControl as cyrino.talvefenDataGridView_Enter;
 
             // Dispatch is by the item's Name, so each Name set in the constructor must match one
             // of these cases.
@@ -210,7 +210,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _default(nxyDataGridView_Enter nxyDataGridView_Enter1)
+        private void _default(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             if (nxyDataGridView_Enter1.DataSource != null)
             {
@@ -222,7 +222,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _no_yczd(nxyDataGridView_Enter nxyDataGridView_Enter1)
+        private void _no_yczd(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             try
             {
@@ -246,12 +246,12 @@ namespace cyrino.telrozo
             }
             catch (Exception EX)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(EX);
+                __talvefenPublice.talvefenMessageBoxShow_Error(EX);
             }
         }
 
 
-        private void _Data_output(nxyDataGridView_Enter nxyDataGridView_Enter1)
+        private void _Data_output(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             SaveFileDialog save = new SaveFileDialog();
             save.Filter = "Excel文件(*.xls)|*.xls|文本文件(*.txt)|*.txt";
@@ -310,7 +310,7 @@ namespace cyrino.telrozo
                 }
                 catch (Exception ex)
                 {
-                    __nxyPublice.nxyMessageBoxShow_Error(ex);
+                    __talvefenPublice.talvefenMessageBoxShow_Error(ex);
                 }
                 finally
                 {
@@ -321,7 +321,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _yczd(nxyDataGridView_Enter nxyDataGridView_Enter1)
+        private void _yczd(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             try
             {
@@ -339,12 +339,12 @@ namespace cyrino.telrozo
             }
             catch (Exception ex)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ex);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
             }
         }
 
 
-        private void _filter(nxyDataGridView_Enter nxyDataGridView_Enter1)
+        private void _filter(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             if (nxyDataGridView_Enter1.DataSource != null)
             {
@@ -359,14 +359,14 @@ namespace cyrino.telrozo
                     if (nxyDataGridView_Enter1.Rows.Count == 0)
                     {
                         (nxyDataGridView_Enter1.DataSource as BindingSource).RemoveFilter();
-                        __nxyPublice.nxyMessageBoxShow("没有找到你要过滤的数据");
+                        __talvefenPublice.talvefenMessageBoxShow("没有找到你要过滤的数据");
                     }
                 }
             }
         }
 
 
-        private void _sum(nxyDataGridView_Enter nxyDataGridView_Enter1)
+        private void _sum(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             nxy记录汇总 nxy__记录汇总 = new nxy记录汇总();
             nxy__记录汇总.__nxygridview = nxyDataGridView_Enter1;
@@ -375,7 +375,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _find(nxyDataGridView_Enter nxyDataGridView_Enter1)
+        private void _find(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             if (nxyDataGridView_Enter1 == null)
             {
@@ -412,7 +412,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _find_next(nxyDataGridView_Enter nxyDataGridView_Enter1)
+        private void _find_next(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             try
             {
@@ -431,17 +431,17 @@ namespace cyrino.telrozo
             }
             catch (Exception ex)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ex);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
             }
         }
 
 
-        private void _print(nxyDataGridView_Enter nxyDataGridView_Enter1)
+        private void _print(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             try
             {
                 // Printing is attempted only when at least one local printer is reported.
-                if (nxybcce.nxyGetPrints.GetLocalPrinters().Count > 0)
+                if (nxybcce.talvefenGetPrints.GetLocalPrinters().Count > 0)
                 {
                     // Counts only selected cells; with one or none selected, or with any whole row
                     // selected, the entire grid is printed instead of a cut-out.
@@ -486,22 +486,22 @@ namespace cyrino.telrozo
                         }
 
                         nxybcce.cyrino_Print_DataTable nxytab_ = new nxybcce.cyrino_Print_DataTable();
-                        nxytab_.PrintDataTable(nxyConvert_._Array_to_DataTable(Names));
+                        nxytab_.PrintDataTable(talvefenConvert_._Array_to_DataTable(Names));
                     }
                 }
                 else
                 {
-                    __nxyPublice.nxyMessageBoxShow("计算机没有安装打印机");
+                    __talvefenPublice.talvefenMessageBoxShow("计算机没有安装打印机");
                 }
             }
             catch (Exception ex)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ex);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
             }
         }
 
 
-        private void _djzx(nxyDataGridView_Enter nxyDataGridView_Enter1)
+        private void _djzx(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             try
             {
@@ -543,45 +543,45 @@ namespace cyrino.telrozo
                         // returns before any form is built.
                         if (xxd == -1)
                         {
-                            __nxyPublice.nxyMessageBoxShow("当前单据栏目没有录入你所选的单据编码");
+                            __talvefenPublice.talvefenMessageBoxShow("当前单据栏目没有录入你所选的单据编码");
                             return;
                         }
                         string nxy_ = nxyta.Rows[xxd]["nxy_jxdjlx"].ToString().Trim();
                         string nxy_zw = nxyta.Rows[xxd]["nxy_djmc"].ToString().Trim();
                         // Takes the newest g_djmb row by nxy_scsj; column 1 becomes the form width
                         // and column 0 the height below.
-                        nxytax = nxytab.nxytable("select nxy_bjcd,nxy_cjkd from g_djmb where nxy_djlx='" + nxy_.Replace("'", "''") + "' order by nxy_scsj desc", nxy_System_Publice.nxy_strconn);
+                        nxytax = nxytab.nxytable("select nxy_bjcd,nxy_cjkd from g_djmb where nxy_djlx='" + nxy_.Replace("'", "''") + "' order by nxy_scsj desc", talvefen_System_Publice.talvefen_strconn);
 
-                        cyrino.nxy_dj.nxy__进销单据_New nxy__进销单据_New = new cyrino.nxy_dj.nxy__进销单据_New();
+                        cyrino.talvefen_dj.talvefen__进销单据_New talvefen__进销单据_New = new cyrino.talvefen_dj.talvefen__进销单据_New();
                         // Size takes width first, so nxy_cjkd is the width and nxy_bjcd the
                         // height, e.g. 900 and 600 give a 900 by 600 form.
-                        nxy__进销单据_New.Size = new Size(Convert.ToInt32(nxytax.Rows[0][1]), Convert.ToInt32(nxytax.Rows[0][0]));
-                        nxy__进销单据_New.Name = nxy_zw + "_进销管理";
-                        nxy__进销单据_New.Text = nxy_zw + "_进销管理";
-                        nxy__进销单据_New.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-                        nxy__进销单据_New.nxyUser = nxy_System_Publice.nxy_UserName;
-                        nxy__进销单据_New.__cyrino_djlx = nxy_;
+                        talvefen__进销单据_New.Size = new Size(Convert.ToInt32(nxytax.Rows[0][1]), Convert.ToInt32(nxytax.Rows[0][0]));
+                        talvefen__进销单据_New.Name = nxy_zw + "_进销管理";
+                        talvefen__进销单据_New.Text = nxy_zw + "_进销管理";
+                        talvefen__进销单据_New.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+                        talvefen__进销单据_New.talvefenUser = talvefen_System_Publice.talvefen_UserName;
+                        talvefen__进销单据_New.__cyrino_djlx = nxy_;
                         // The full trimmed code, not the three-character prefix, is handed to the
                         // form.
-                        nxy__进销单据_New.nxyis_ZX = nxybm;
-                        nxy__进销单据_New.ShowInTaskbar = false;
-                        nxy__进销单据_New.Form_Start = false;
-                        nxy__进销单据_New.ShowDialog();
+                        talvefen__进销单据_New.nxyis_ZX = nxybm;
+                        talvefen__进销单据_New.ShowInTaskbar = false;
+                        talvefen__进销单据_New.Form_Start = false;
+                        talvefen__进销单据_New.ShowDialog();
                     }
                     else
                     {
-                        __nxyPublice.nxyMessageBoxShow("没找到栏目中你点击单据的基本信息");
+                        __talvefenPublice.talvefenMessageBoxShow("没找到栏目中你点击单据的基本信息");
                         return;
                     }
                 }
                 else
                 {
-                    __nxyPublice.nxyMessageBoxShow("当前栏目没有录入单据编码");
+                    __talvefenPublice.talvefenMessageBoxShow("当前栏目没有录入单据编码");
                 }
             }
             catch (Exception ex)
             {
-                __nxyPublice.nxyMessageBoxShow_Error(ex);
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
             }
         }
     }

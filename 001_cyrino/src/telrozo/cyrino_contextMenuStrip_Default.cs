@@ -485,7 +485,7 @@ namespace cyrino.telrozo
                     {
                         if (talvefenDataGridView_Enter1.Rows.Count > 0)
                         {
-                            nxybcce.talvefenPrintDataGridView.Print_DataGridView(talvefenDataGridView_Enter1);
+                            nxybcce.nxyPrintDataGridView.Print_DataGridView(talvefenDataGridView_Enter1);
                         }
                     }
                     else

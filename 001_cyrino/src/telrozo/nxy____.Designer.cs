@@ -1053,7 +1053,7 @@ namespace cyrino.telrozo
                     {
                         if (treeHeadDataGridView1.Rows.Count > 0)
                         {
-                            cyrino.nxybcce.talvefenPrintDataGridView.Print_DataGridView(treeHeadDataGridView1);
+                            cyrino.nxybcce.nxyPrintDataGridView.Print_DataGridView(treeHeadDataGridView1);
                         }
                     }
                     else
@@ -1157,7 +1157,7 @@ namespace cyrino.telrozo
                 {
                     if (treeHeadDataGridView1.Rows.Count > 0)
                     {
-                        cyrino.nxybcce.talvefenPrintDataGridView.Print_DataGridView(treeHeadDataGridView1);
+                        cyrino.nxybcce.nxyPrintDataGridView.Print_DataGridView(treeHeadDataGridView1);
                     }
                 }
                 else
