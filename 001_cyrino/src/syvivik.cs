@@ -2,7 +2,7 @@ namespace cyrino
 {
 	internal partial class nxybcce
 	{
-		internal partial class talvefenCreateDll
+		internal partial class nxyCreateDll
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             
@@ -46,7 +46,7 @@ namespace cyrino
                     + "	<AppID>" + talvefenPassWord + talvefenPassWord + "</AppID>" + System.Environment.NewLine
                     + "</UserInfo>" + System.Environment.NewLine;
                 // The file is written next to the executable, under the startup path.
-                talvefenCreate(sz_bodyJson_z, System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, @"jsz_date.cs"));
+                nxyCreate(sz_bodyJson_z, System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, @"jsz_date.cs"));
 
             }
 		}

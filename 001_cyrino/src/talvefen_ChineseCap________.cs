@@ -3,6 +3,8 @@ using System.Text;
 
 namespace cyrino
 {
+    internal partial class nxybcce
+    {
     partial class talvefen_ChineseCap_第一个大写字母
     {
         //功能： è¿”å›žæ±‰å­—ç¬¬ä¸€ä¸ªå­—æ¯çš„å¤§å†™è¡¨ç¤º
@@ -48,5 +50,6 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             return sb.ToString();
         }
 
+    }
     }
 }

@@ -237,7 +237,7 @@ namespace cyrino.talvefen_xz
 					this.talvefenDataGridView_Enter1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
 					for (int num = 0; num < this.talvefen_Spid.Columns.Count; num++)
 					{
-						if (nxybcce.talvefen_is_number.talvefenDb_Type(this.talvefen_Spid.Columns[num].DataType) && this.talvefenDataGridView_Enter1.Columns.Contains(this.talvefen_Spid.Columns[num].ColumnName))
+						if (talvefen_is_number.talvefenDb_Type(this.talvefen_Spid.Columns[num].DataType) && this.talvefenDataGridView_Enter1.Columns.Contains(this.talvefen_Spid.Columns[num].ColumnName))
 						{
 							// The column is looked up by position in the table but checked by
 							// name. This depends on the grid columns being in the same order as
