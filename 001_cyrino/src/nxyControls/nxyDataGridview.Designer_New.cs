@@ -42,7 +42,7 @@ namespace cyrino.talvefenControls
                     tab_case_col.HeaderText = ls_Columnname;
                     tab_case_col.DataPropertyName = ls_Columnname;
                     tab_case_col.Visible = false;
-                    tab_case_col._Type = talvefenConvert_.nxySqlTypeString2SqlType(nxy_DataSource.Columns[i].DataType);
+                    tab_case_col._Type = talvefenConvert_.talvefenSqlTypeString2SqlType(nxy_DataSource.Columns[i].DataType);
                     tab_case_col._Zd_Dk = nxy_DataSource.Columns[i].MaxLength;
                     // A MaxLength of -1 means no limit, so the input length stays at its default.
                     if (nxy_DataSource.Columns[i].MaxLength > 0)
@@ -59,12 +59,12 @@ namespace cyrino.talvefenControls
                 {
                     talvefenDataGridViewTextBoxColumn tab_case_col = talvefenDataGridView_Enter1.Columns[ls_ZD] as talvefenDataGridViewTextBoxColumn;
                     tab_case_col.HeaderText = tab_Ddbind.Rows[i]["nxy_Cap"].ToString().Trim();
-                    tab_case_col.Visible = talvefenConvert_.nxy_bool(tab_Ddbind.Rows[i]["nxy_Isxs"]);
-                    tab_case_col.ReadOnly = !talvefenConvert_.nxy_bool(tab_Ddbind.Rows[i]["nxy_Editalbe"]);
+                    tab_case_col.Visible = talvefenConvert_.talvefen_bool(tab_Ddbind.Rows[i]["nxy_Isxs"]);
+                    tab_case_col.ReadOnly = !talvefenConvert_.talvefen_bool(tab_Ddbind.Rows[i]["nxy_Editalbe"]);
                     // The width is read through nxy_bool_int, so an empty value gives whatever
                     // that helper returns for it.
-                    tab_case_col.Width = talvefenConvert_.nxy_bool_int(tab_Ddbind.Rows[i]["nxy_ColWidth"]);
-                    if (talvefenConvert_.nxy_bool_int(tab_Ddbind.Rows[i]["nxy_IsSort"]) == 0)
+                    tab_case_col.Width = talvefenConvert_.talvefen_bool_int(tab_Ddbind.Rows[i]["nxy_ColWidth"]);
+                    if (talvefenConvert_.talvefen_bool_int(tab_Ddbind.Rows[i]["nxy_IsSort"]) == 0)
                     {
                         tab_case_col.SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
@@ -72,7 +72,7 @@ namespace cyrino.talvefenControls
                     tab_case_col._bdsLr = tab_Ddbind.Rows[i]["nxy_Jsgs"].ToString().Trim();
                     tab_case_col._zd_JdQx_ds = tab_Ddbind.Rows[i]["nxy_JdQx"].ToString().Trim();
                     tab_case_col._talvefenSum = tab_Ddbind.Rows[i]["nxy_Total"].ToString().Trim();
-                    tab_case_col._Is_Yz = talvefenConvert_.nxy_bool_int(tab_Ddbind.Rows[i]["nxy_IsYz"]);
+                    tab_case_col._Is_Yz = talvefenConvert_.talvefen_bool_int(tab_Ddbind.Rows[i]["nxy_IsYz"]);
                     tab_case_col._Yzbds = tab_Ddbind.Rows[i]["nxy_YzBds"].ToString().Trim();
                     tab_case_col._Yz_mess = tab_Ddbind.Rows[i]["nxy_YzMess"].ToString().Trim();
                     tab_case_col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -92,7 +92,7 @@ namespace cyrino.talvefenControls
                             tab_case_col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
                             break;
                     }
-                    tab_case_col.DisplayIndex = talvefenConvert_.nxy_bool_int(tab_Ddbind.Rows[i]["nxy_ColIndex"]);
+                    tab_case_col.DisplayIndex = talvefenConvert_.talvefen_bool_int(tab_Ddbind.Rows[i]["nxy_ColIndex"]);
                     // A field already present in the grid is still added to the source table if
                     // absent, so the Expression assignment below can find it by name.
                     if (!nxy_DataSource.Columns.Contains(ls_ZD))
@@ -106,10 +106,10 @@ namespace cyrino.talvefenControls
                     tab_case_col.Name = tab_Ddbind.Rows[i]["nxy_Mc"].ToString().Trim();
                     tab_case_col.DataPropertyName = tab_Ddbind.Rows[i]["nxy_Mc"].ToString().Trim();
                     tab_case_col.HeaderText = tab_Ddbind.Rows[i]["nxy_Cap"].ToString().Trim();
-                    tab_case_col.Visible = talvefenConvert_.nxy_bool(tab_Ddbind.Rows[i]["nxy_Isxs"]);
-                    tab_case_col.ReadOnly = !talvefenConvert_.nxy_bool(tab_Ddbind.Rows[i]["nxy_Editalbe"]);
-                    tab_case_col.Width = talvefenConvert_.nxy_bool_int(tab_Ddbind.Rows[i]["nxy_ColWidth"]);
-                    if (talvefenConvert_.nxy_bool_int(tab_Ddbind.Rows[i]["nxy_IsSort"]) == 0)
+                    tab_case_col.Visible = talvefenConvert_.talvefen_bool(tab_Ddbind.Rows[i]["nxy_Isxs"]);
+                    tab_case_col.ReadOnly = !talvefenConvert_.talvefen_bool(tab_Ddbind.Rows[i]["nxy_Editalbe"]);
+                    tab_case_col.Width = talvefenConvert_.talvefen_bool_int(tab_Ddbind.Rows[i]["nxy_ColWidth"]);
+                    if (talvefenConvert_.talvefen_bool_int(tab_Ddbind.Rows[i]["nxy_IsSort"]) == 0)
                     {
                         tab_case_col.SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
@@ -118,7 +118,7 @@ namespace cyrino.talvefenControls
                     tab_case_col._zd_JdQx_ds = tab_Ddbind.Rows[i]["nxy_JdQx"].ToString().Trim();
                     tab_case_col._talvefenSum = tab_Ddbind.Rows[i]["nxy_Total"].ToString().Trim();
                     tab_case_col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                    tab_case_col._Is_Yz = talvefenConvert_.nxy_bool_int(tab_Ddbind.Rows[i]["nxy_IsYz"]);
+                    tab_case_col._Is_Yz = talvefenConvert_.talvefen_bool_int(tab_Ddbind.Rows[i]["nxy_IsYz"]);
                     tab_case_col._Yzbds = tab_Ddbind.Rows[i]["nxy_YzBds"].ToString().Trim();
                     tab_case_col._Yz_mess = tab_Ddbind.Rows[i]["nxy_YzMess"].ToString().Trim();
                     switch (tab_Ddbind.Rows[i]["nxy_Align"].ToString().Trim())
@@ -145,7 +145,7 @@ namespace cyrino.talvefenControls
                     talvefenDataGridView_Enter1.Columns.Add(tab_case_col);
                     // The new source column takes its type from the field's SQL type text, so a
                     // computed total or a typed cell gets a CLR type instead of string.
-                    nxy_DataSource.Columns.Add(tab_Ddbind.Rows[i]["nxy_Mc"].ToString().Trim(), talvefenConvert_.nxySqlType2CsharpType(talvefenConvert_.nxySqlTypeString2SqlType(tab_Ddbind.Rows[i]["nxy_Lx"].ToString().Trim())));
+                    nxy_DataSource.Columns.Add(tab_Ddbind.Rows[i]["nxy_Mc"].ToString().Trim(), talvefenConvert_.nxySqlType2CsharpType(talvefenConvert_.talvefenSqlTypeString2SqlType(tab_Ddbind.Rows[i]["nxy_Lx"].ToString().Trim())));
                 }
             }
 
