@@ -79,10 +79,10 @@ namespace cyrino.cyrino_Controls
 
         #endregion
 
-        private cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1;
+        private talvefenDataGridView_Enter nxyDataGridView_Enter1;
         private System.Windows.Forms.Label label1;
 
-        internal cyrino.talvefenDataGridView_Enter _nxyDataGridView_Enter { get { return nxyDataGridView_Enter1; } set { nxyDataGridView_Enter1 = value; } }
+        internal talvefenDataGridView_Enter _nxyDataGridView_Enter { get { return nxyDataGridView_Enter1; } set { nxyDataGridView_Enter1 = value; } }
         System.Data.DataSet _dataset;
         System.Data.DataTable _datatab;
         string _command_select = "";

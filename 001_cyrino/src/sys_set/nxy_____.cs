@@ -16,7 +16,7 @@ namespace cyrino.sys_set
 	{
 		private IContainer components;
 
-		private cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1;
+		private talvefenDataGridView_Enter nxyDataGridView_Enter1;
 
 		private Label label1;
 
@@ -30,7 +30,7 @@ namespace cyrino.sys_set
 
 		private Button button3;
 
-		private cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter2;
+		private talvefenDataGridView_Enter nxyDataGridView_Enter2;
 
 		private SplitContainer splitContainer1;
 

@@ -3,7 +3,7 @@ namespace cyrino.sys_set
     partial class nxy_gn_list
     {
         private System.ComponentModel.IContainer components = null;
-        private cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1;
+        private talvefenDataGridView_Enter nxyDataGridView_Enter1;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.DataGridViewTextBoxColumn id;
@@ -29,7 +29,7 @@ namespace cyrino.sys_set
         {
             button1 = new System.Windows.Forms.Button();
             button2 = new System.Windows.Forms.Button();
-            nxyDataGridView_Enter1 = new cyrino.talvefenDataGridView_Enter();
+            nxyDataGridView_Enter1 = new talvefenDataGridView_Enter();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             nxygl = new System.Windows.Forms.DataGridViewTextBoxColumn();

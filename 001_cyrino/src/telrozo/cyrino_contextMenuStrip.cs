@@ -22,11 +22,11 @@ namespace cyrino.telrozo
         private ToolStripMenuItem ___print;
         private ToolStripMenuItem ___output, __djzx;
 
-        private cyrino.talvefenDataGridView_Enter _nxyDataGridView_Enter1;
+        private talvefenDataGridView_Enter _nxyDataGridView_Enter1;
         private nxybcce.nxydll nxytab = new nxybcce.nxydll();
         private string nxyFindText = "";
 
-        public cyrino_contextMenuStrip(cyrino.talvefenDataGridView_Enter _nxyDatagridView_Enter)
+        public cyrino_contextMenuStrip(talvefenDataGridView_Enter _nxyDatagridView_Enter)
         {
             _ContextMenuStrip = new ContextMenuStrip();
             _ContextMenuStrip.Name = "_ContextMenuStrip";
@@ -115,7 +115,7 @@ namespace cyrino.telrozo
         /// </summary>
         void _ContextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            cyrino.talvefenDataGridView_Enter nxy_dataGridView = _ContextMenuStrip.SourceControl as cyrino.talvefenDataGridView_Enter;
+            talvefenDataGridView_Enter nxy_dataGridView = _ContextMenuStrip.SourceControl as talvefenDataGridView_Enter;
 
             // Every item is enabled only when the grid has a current cell and a data source;
             // otherwise all are disabled and the document item hidden.
@@ -170,7 +170,7 @@ namespace cyrino.telrozo
             ToolStripMenuItem _mu_item = ((ToolStripMenuItem)sender);
             // SourceControl can be null when an item is triggered by its shortcut key, so several
             // handlers fall back to the grid given to the constructor.
-            cyrino.talvefenDataGridView_Enter dataGridView = _ContextMenuStrip.SourceControl as cyrino.talvefenDataGridView_Enter;
+            talvefenDataGridView_Enter dataGridView = _ContextMenuStrip.SourceControl as talvefenDataGridView_Enter;
 
             // Dispatch is by the item's Name, so each Name set in the constructor must match one
             // of these cases.
@@ -210,7 +210,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _default(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
+        private void _default(talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             if (nxyDataGridView_Enter1.DataSource != null)
             {
@@ -222,7 +222,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _no_yczd(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
+        private void _no_yczd(talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             try
             {
@@ -251,7 +251,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _Data_output(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
+        private void _Data_output(talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             SaveFileDialog save = new SaveFileDialog();
             save.Filter = "Excel文件(*.xls)|*.xls|文本文件(*.txt)|*.txt";
@@ -321,7 +321,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _yczd(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
+        private void _yczd(talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             try
             {
@@ -344,7 +344,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _filter(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
+        private void _filter(talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             if (nxyDataGridView_Enter1.DataSource != null)
             {
@@ -366,7 +366,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _sum(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
+        private void _sum(talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             nxy记录汇总 nxy__记录汇总 = new nxy记录汇总();
             nxy__记录汇总.__nxygridview = nxyDataGridView_Enter1;
@@ -375,7 +375,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _find(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
+        private void _find(talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             if (nxyDataGridView_Enter1 == null)
             {
@@ -412,7 +412,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _find_next(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
+        private void _find_next(talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             try
             {
@@ -436,7 +436,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _print(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
+        private void _print(talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             try
             {
@@ -501,7 +501,7 @@ namespace cyrino.telrozo
         }
 
 
-        private void _djzx(cyrino.talvefenDataGridView_Enter nxyDataGridView_Enter1)
+        private void _djzx(talvefenDataGridView_Enter nxyDataGridView_Enter1)
         {
             try
             {
