@@ -294,9 +294,9 @@ namespace cyrino.cyrino_Controls {
                 // case casts PrimarySelection right after the pick.
                 IToolboxUser user1 = host.GetDesigner(host.RootComponent) as IToolboxUser;
 
-                // The stored type names use the cyrino.nxynxyControls prefix, not the runtime
-                // namespace. Rows with any other type, including buttons and sum labels, are
-                // skipped here and are not loaded.
+                // The stored type names are the runtime type names (cyrino.talvefenControls.X).
+                // Rows with any other type, including buttons and sum labels, are skipped here and
+                // are not loaded.
                 switch (tab.Rows[iii]["控件类型"].ToString().Trim()) {
                     case "cyrino.talvefenControls.talvefenTextBox": {   //talvefenTextBox 类型
                         // Toolbox item indexes 1 to 5 are assumed to be TextBox, Label, CheckBox,
