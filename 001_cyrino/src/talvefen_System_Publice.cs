@@ -370,5 +370,31 @@ namespace cyrino
 				talvefen_System_Publice.__Is_MDI = value;
 			}
 		}
+
+		#region 单据明细列名
+		/// <summary>
+		/// Column names of the voucher detail grid, read by the grid's calculations. The schema
+		/// script creates the detail tables with these names.
+		/// </summary>
+		public const string talvefen_sl_数量 = "sl";
+		public const string talvefen_jg_单价 = "jg";
+		public const string talvefen_je_金额 = "je";
+		public const string talvefen_sljzh_实际金额 = "sljzh";
+		public const string talvefen_shul_实际数量 = "shul";
+		public const string talvefen_jj_金价 = "jj";
+		public const string talvefen_jjje_金价金额 = "jjje";
+		public const string talvefen_jjshul_金价数量 = "jjshul";
+		public const string talvefen_jslzh_金价数量 = "jslzh";
+		public const string talvefen_jjslzh_金价数量 = "jjslzh";
+		public const string talvefen_jshl_换算1 = "jshl";
+		public const string talvefen_zhd_转换点 = "zhd";
+		public const string talvefen_sl_移出数量 = "ycsl";
+		public const string talvefen_sl_移入数量 = "yrsl";
+		public const string talvefen_ycksl_远程库存数量 = "ycksl";
+		public const string talvefen_bfkw_库位 = "bfkw";
+		public const string talvefen_txm_条形码 = "txm";
+		public const string talvefen_txm_hwbh = "txm_hwbh";
+		public const string talvefen_wlmc_物料名称 = "wlmc";
+		#endregion
 	}
 }

@@ -1,3 +1,4 @@
+using cyrino;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

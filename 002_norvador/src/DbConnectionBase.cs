@@ -1,0 +1,93 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+
+namespace norvador
+{
+    /// <summary>
+    /// 前台(POS)数据库操作的基类: 连接取当前服务器(norvador_publice_setting._server_Current);
+    /// DbUpdater 在此保存适配器、表及绑定源.
+    /// </summary>
+    internal class DbConnectionBase
+    {
+        #region 返回信息
+        public const string nxybb_ok = "ok";
+        public const string nxybb_false = "没有可更新的数据表";
+        public const string nxybb_bindingsource_no_source = "绑定源没有数据表";
+        public const string nxybb_false_需要更新的表 = "没有找到需要更新的表:";
+        #endregion
+
+        /// <summary>
+        /// 前台当前使用的数据库连接
+        /// </summary>
+        public static string nxyconn
+        {
+            get { return norvador_publice_setting._server_Current; }
+        }
+
+        protected System.Data.DataTable dataTable;
+        protected SqlDataAdapter dataAdapter;
+        protected BindingSource talvefenBindSource;
+
+        #region 执行
+        /// <summary>
+        /// 为SqlCommand加参数, 输入参数的 null 改为 DBNull
+        /// </summary>
+        public void _SqlParameter_Add(SqlCommand command, SqlParameter[] commandParameters)
+        {
+            if (commandParameters == null) return;
+            foreach (SqlParameter p in commandParameters)
+            {
+                if (p == null) continue;
+                if ((p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput) && p.Value == null)
+                    p.Value = DBNull.Value;
+                command.Parameters.Add(p);
+            }
+        }
+
+        /// <summary>
+        /// 执行SQL, 成功返回 nxybb_ok, 失败提示并返回错误信息
+        /// </summary>
+        public string nxyinstr(string nxyins)
+        {
+            try
+            {
+                using (SqlConnection _conn = new SqlConnection(nxyconn))
+                using (SqlCommand _cmd = new SqlCommand(nxyins, _conn))
+                {
+                    _conn.Open();
+                    _cmd.ExecuteNonQuery();
+                }
+                return nxybb_ok;
+            }
+            catch (Exception _ex)
+            {
+                cyrino.__talvefenPublice.talvefenMessageBoxShow_Error(_ex);
+                return _ex.Message;
+            }
+        }
+        #endregion
+
+        #region 密码加密
+        /// <summary>
+        /// 登录密码加密, 与后台(cyrino.nxybcce.nxydll.nxypassjm)结果相同: Rijndael, 密钥与初始向量补空格到算法长度, 结果 Base64.
+        /// </summary>
+        public string nxypassjm(string _nxyString)
+        {
+            using (RijndaelManaged _rijndael = new RijndaelManaged())
+            {
+                byte[] _key = Encoding.ASCII.GetBytes("ENCRYPTION_KEY_PLACEHOLDER".PadRight(_rijndael.KeySize / 8).Substring(0, _rijndael.KeySize / 8));
+                byte[] _iv = Encoding.ASCII.GetBytes("12345678".PadRight(_rijndael.BlockSize / 8));
+                using (ICryptoTransform _encryptor = _rijndael.CreateEncryptor(_key, _iv))
+                {
+                    byte[] _in = Encoding.UTF8.GetBytes(_nxyString);
+                    return Convert.ToBase64String(_encryptor.TransformFinalBlock(_in, 0, _in.Length));
+                }
+            }
+        }
+        #endregion
+    }
+}
