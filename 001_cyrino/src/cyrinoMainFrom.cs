@@ -30,7 +30,7 @@ namespace cyrino
 
         #region   定义全局对象
         private nxymenu_status nxy_Status;                    //状态栏
-        private nxybcce_Bll nxytab = new nxybcce_Bll();
+        private nxybcce.nxydll nxytab = new nxybcce.nxydll();
         #endregion
         private cyrino_ToolBox m_toolbox;
         private DataTable _user_Menu_table = new DataTable();
@@ -59,7 +59,7 @@ namespace cyrino
                 _log._update();
                 // The connection string is read only after the settings file is known to exist, or
                 // has just been created by the dialog.
-                nxytab.nxyconn = nxytab.get_xml_str_conn(nxy_System_File._sys_XML);
+                nxytab.nxyconn = nxytab.get_xml_all_string(nxy_System_File._sys_XML, 0);
                 // This is set before the login form is shown.
                 nxy_System_Publice._is_nxybcceReg = true;
                 nxylogin _login_form = new nxylogin();

@@ -7,7 +7,6 @@ using System.IO;
 using System.Drawing;
 using System.Collections;
 using System.Management;
-using nxybcce_Bll;
 using System.Runtime.CompilerServices;
 using cyrino;
 using cyrino.nxyControls;

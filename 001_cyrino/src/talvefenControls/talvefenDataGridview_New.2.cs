@@ -33,7 +33,7 @@ namespace cyrino.talvefenControls
             {
                 // The number must be fetched before the query is built, because the WHERE filter
                 // and every default below use it.
-                this.proc_xgdjbh = this.nxytab._Get_Djbh_New(xgdjtype);
+                this.proc_xgdjbh = this.nxytab.Get_Djbh_New(xgdjtype);
                 this.xgdjType = xgdjtype;
                 // Each batch runs FU_Get_Bill and then FU_Get_Colname. Tables[0] is therefore
                 // taken as the header result, and Tables[1] as the detail result only when the
@@ -46,7 +46,7 @@ namespace cyrino.talvefenControls
                 }
                 // This uses the header-only batch even when _is_mx is set, so the type information
                 // never reflects the detail table.
-                this._sqldata_type = this.nxytab._sqldata_Type("EXEC " + "FU_Get_Bill " + this.talvefen_table_hz + @" ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ");
+                this._sqldata_type = this.nxytab._Sql_Data_Type("EXEC " + "FU_Get_Bill " + this.talvefen_table_hz + @" ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ");
                 this.nxyda = new SqlDataAdapter(str, this.nxytab.nxyconn);
                 this.nxyds = new DataSet();
                 // The schema is filled before the data so that column types, keys and constraints
@@ -163,7 +163,7 @@ namespace cyrino.talvefenControls
         {
             try
             {
-                this.proc_xgdjbh = this.nxytab._Get_Djbh_New(xgdjtype);
+                this.proc_xgdjbh = this.nxytab.Get_Djbh_New(xgdjtype);
                 this.xgdjType = xgdjtype;
                 string str = "EXEC " + "FU_Get_Bill " + this.talvefen_table_hz + @" ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ";
                 if (this._is_mx)

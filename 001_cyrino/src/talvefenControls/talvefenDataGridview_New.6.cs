@@ -777,7 +777,7 @@ namespace cyrino.talvefenControls
                 {
                     #region 修改
                     //检查单据是否能编辑
-                    nxybcce_Bll._list_dj_tj tj = nxytab._dj_Tj_List(talvefen_table_hz, talvefen_table_mx, talvefen_zs_djbs);
+                    nxybcce._list_dj_tj tj = nxytab._List_Dj_Tj(talvefen_table_hz, talvefen_table_mx, talvefen_zs_djbs);
                     if (tj._is_zx != "OK")
                     {
                         // _out_text is shown as the message and _is_zx is shown in the caption. No

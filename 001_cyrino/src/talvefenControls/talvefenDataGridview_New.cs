@@ -90,7 +90,7 @@ namespace cyrino.talvefenControls
         /// The __Hjje setter depends on this instance. The field initializer creates it before any
         /// property can be set, so it must not be set to null or created later.
         /// </summary>
-        private nxybcce_Bll nxytab = new nxybcce_Bll();
+        private nxybcce.nxydll nxytab = new nxybcce.nxydll();
         private SqlDataAdapter nxyda;
         /// <summary>
         /// Both data sets are public and stay null until they are filled elsewhere.
@@ -395,7 +395,7 @@ namespace cyrino.talvefenControls
             // Setting the total always rewrites the amount-in-words through nxytab, so the two
             // stay in step. Anything assigned to __Hjje_Dx directly is lost the next time __Hjje
             // is set, so set the total first and only then override the words.
-            set { __hjje = value; __hjje_dx = nxytab.talvefenConVersion(__hjje); }
+            set { __hjje = value; __hjje_dx = nxybcce.talvefen_将数字转为大写金额.talvefenConVersion(__hjje.ToString()); }
         }
         /// <summary>
         /// 单据记录数

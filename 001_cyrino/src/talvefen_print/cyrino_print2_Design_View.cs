@@ -34,7 +34,7 @@ namespace cyrino.talvefen_print {
             get { return ds; }
         }
 
-        nxybcce_Bll nxytab = new nxybcce_Bll();
+        nxybcce.nxydll nxytab = new nxybcce.nxydll();
         string ___djlx = "";
 
         public string _DjLx {
@@ -66,7 +66,7 @@ namespace cyrino.talvefen_print {
                 StiReport1.RegData("Data", ds);
 
                 cyrino_SqlParameter SqlParameter = new cyrino_SqlParameter("@Print_Id", ___print_id);
-                StiReport1.Load(nxytab._talvefenStream("proc_pc_PrintDesign_Select", SqlParameter._SqlParameter()));
+                StiReport1.Load(nxytab._stream("proc_pc_PrintDesign_Select", SqlParameter._SqlParameter()));
 
                 // Render before handing the report to the viewer, so the viewer shows finished
                 // pages.

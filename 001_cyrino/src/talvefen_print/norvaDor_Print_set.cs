@@ -18,7 +18,7 @@ namespace cyrino.talvefen_print {
     public class norvaDor_Print_set : Form {
         DataSet ds = new DataSet();
         FastReport.Report report = new FastReport.Report();
-        nxybcce_Bll nxytab = new nxybcce_Bll();
+        nxybcce.nxydll nxytab = new nxybcce.nxydll();
         string ___dj_name = "";
         string ___djlx = "";
         /// <summary>
@@ -87,7 +87,7 @@ namespace cyrino.talvefen_print {
             if (___print_id != "") {
                 cyrino_SqlParameter SqlParameter = new cyrino_SqlParameter("@Print_Id", ___print_id);
 
-                report.Load(nxytab._talvefenStream("proc_pc_PrintDesign_Select", SqlParameter._SqlParameter()));
+                report.Load(nxytab._stream("proc_pc_PrintDesign_Select", SqlParameter._SqlParameter()));
             }
 
             designerControl1.Report = report;

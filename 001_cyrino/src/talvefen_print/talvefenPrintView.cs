@@ -19,7 +19,7 @@ namespace cyrino.talvefen_print {
         private FastReport.Preview.PreviewControl previewControl1;
         DataSet ds = new DataSet();        
         Report report;
-        nxybcce_Bll nxytab = new nxybcce_Bll();
+        nxybcce.nxydll nxytab = new nxybcce.nxydll();
         string ___djlx = "";        
         string ___print_id;
         string ___print_name = "";
@@ -74,10 +74,10 @@ namespace cyrino.talvefen_print {
                 cyrino_SqlParameter SqlParameter = new cyrino_SqlParameter("@Print_Id", ___print_id);
                 if (_is_cx_print) {
                     //打印查询单据
-                    report.Load(nxytab._talvefenStream("Reply_1_Print_Cx_Template", SqlParameter._SqlParameter()));
+                    report.Load(nxytab._stream("Reply_1_Print_Cx_Template", SqlParameter._SqlParameter()));
                 } else {
                     //打印其他单据
-                    report.Load(nxytab._talvefenStream("proc_pc_PrintDesign_Select", SqlParameter._SqlParameter()));
+                    report.Load(nxytab._stream("proc_pc_PrintDesign_Select", SqlParameter._SqlParameter()));
                 }
                 // Prepare builds the pages, and ShowPrepared only shows what Prepare built, so the
                 // order cannot be swapped.

@@ -15,7 +15,7 @@ namespace cyrino.talvefen_print
         private DataSet ds;
         private FastReport.Report report;
 
-        private nxybcce_Bll nxytab;
+        private nxybcce.nxydll nxytab;
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -83,7 +83,7 @@ namespace cyrino.talvefen_print
             InitializeComponent();
             ds = new DataSet();
             report = new FastReport.Report();
-            nxytab = new nxybcce_Bll();
+            nxytab = new nxybcce.nxydll();
         }
         #endregion
         /// <summary>
@@ -105,7 +105,7 @@ namespace cyrino.talvefen_print
             {
                 cyrino_SqlParameter para = new cyrino_SqlParameter("id", ___print_id);
 
-                report.Load(nxytab._talvefenStream(@"select * from nxysys_print where id=@id", para._SqlParameter()));
+                report.Load(nxytab._stream(@"select * from nxysys_print where id=@id", para._SqlParameter()));
             }
 
             // The control is given the report only after loading, so it opens showing the loaded
