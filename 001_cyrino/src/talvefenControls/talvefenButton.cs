@@ -7,7 +7,7 @@ namespace cyrino.talvefenControls
     /// Button that carries settings for a document form. Every string setting starts empty, hsmc
     /// starts at None and isxs starts true.
     /// </summary>
-    class talvefenButton : Button
+    class talvefenButton : Button, talvefenControlsBase
     {
         private String talvefen_text = "" ;
         private bool Isxs = true;
@@ -97,6 +97,12 @@ namespace cyrino.talvefenControls
                 Hsmc = value;
             }
         }
+        // 按键不录入数据: 按可编辑、可空、无掩码保存(与 nxyjd_Controls_info 写入的固定值相同).
+        object talvefenControlsBase.hsmc { get { return Hsmc; } }
+        object talvefenControlsBase.TextAlign { get { return TextAlign; } }
+        bool talvefenControlsBase.canedit { get { return true; } }
+        bool talvefenControlsBase.isKong { get { return true; } }
+        talvefen_MaskTypes talvefenControlsBase.talvefen_MaskType { get { return talvefen_MaskTypes.None; } }
         public String bdslr
         {
             get

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace cyrino.talvefenControls
 {
-    internal class talvefenLabel_Sum : Label
+    internal class talvefenLabel_Sum : Label, talvefenControlsBase
     {
         private string talvefen_text;
         private string _test_ssj;
@@ -123,6 +123,12 @@ namespace cyrino.talvefenControls
                 Hsmc = value;
             }
         }
+        // 合计标签不录入数据: 按可编辑、可空、无掩码保存(与 nxyjd_Controls_info 写入的固定值相同).
+        object talvefenControlsBase.hsmc { get { return Hsmc; } }
+        object talvefenControlsBase.TextAlign { get { return TextAlign; } }
+        bool talvefenControlsBase.canedit { get { return true; } }
+        bool talvefenControlsBase.isKong { get { return true; } }
+        talvefen_MaskTypes talvefenControlsBase.talvefen_MaskType { get { return talvefen_MaskTypes.None; } }
 
         public string bdslr
         {

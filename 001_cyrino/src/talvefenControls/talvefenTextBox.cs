@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace cyrino.talvefenControls
 {
-	  internal  class talvefenTextBox : System.Windows.Forms.TextBox
+	  internal  class talvefenTextBox : System.Windows.Forms.TextBox, talvefenControlsBase
 	{
 		private System.ComponentModel.Container components = null;
 
@@ -100,6 +100,8 @@ namespace cyrino.talvefenControls
             get { return Hsmc; }
             set { Hsmc = value; }
         }
+        object talvefenControlsBase.hsmc { get { return Hsmc; } }
+        object talvefenControlsBase.TextAlign { get { return TextAlign; } }
 
         private string Bdslr = "";
         public string bdslr
