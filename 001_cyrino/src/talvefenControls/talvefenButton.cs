@@ -143,6 +143,8 @@ namespace cyrino.talvefenControls
                 return type;
             }
         }
+        /// <summary>布局保存的控件类型(ccontrol)</summary>
+        public String lx { get { return talvefenConvert_.nxybutton; } }
         public String _talvefen_cs
         {
             get { return __talvefen_cs; }

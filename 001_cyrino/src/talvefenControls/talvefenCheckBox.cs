@@ -116,6 +116,12 @@ namespace cyrino.talvefenControls
             // Fixed at "CHECK" and read-only.
             get { return this.type; }
         }
+        /// <summary>布局保存的控件类型(ccontrol)</summary>
+        public string lx { get { return talvefenConvert_.nxycheckbox; } }
+        /// <summary>是否可由用户勾选</summary>
+        public bool canedit { get { return AutoCheck; } }
+        /// <summary>复选框总有值, 不会为空</summary>
+        public bool isKong { get { return true; } }
         public string _talvefen_cs
         {
             get { return this.__talvefen_cs; }

@@ -51,6 +51,10 @@ namespace cyrino.talvefenControls {
         public string Type {
             get { return type; }
         }
+        /// <summary>布局保存的控件类型(ccontrol)</summary>
+        public string lx { get { return talvefenConvert_.nxycombox; } }
+        /// <summary>是否可输入文本(下拉列表样式只能选择)</summary>
+        public bool canedit { get { return DropDownStyle != System.Windows.Forms.ComboBoxStyle.DropDownList; } }
         
         public bool isKong {
             get { return iskong; }

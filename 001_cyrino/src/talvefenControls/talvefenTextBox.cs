@@ -144,6 +144,8 @@ namespace cyrino.talvefenControls
         {
             get { return type; }
         }
+        /// <summary>布局保存的控件类型(ccontrol)</summary>
+        public string lx { get { return talvefenConvert_.nxytextbox; } }
 
 
         bool iskong = false;
