@@ -13,7 +13,7 @@ namespace cyrino
             /// <summary>开单数据集的明细表名</summary>
             public string _dj_mx_tab_name
             {
-                get { return "FU_base_bill_Colexplan"; }
+                get { return talvefenBillTab_Dbl.__talvefen_BillTab_Dbl; }
             }
             /// <summary>修改单据数据集的汇总表名</summary>
             public string _dj_hz_tab_name_edit
