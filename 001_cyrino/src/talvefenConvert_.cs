@@ -96,6 +96,14 @@ namespace cyrino
         }
 
         /// <summary>
+        /// ARGB 整数还原为颜色(Color.ToArgb 的值)
+        /// </summary>
+        public static Color talvefenColor(int _argb)
+        {
+            return Color.FromArgb(_argb);
+        }
+
+        /// <summary>
         /// 字体保存为文本(FontConverter 的固定区域格式, 如 "宋体, 9pt, style=Bold").
         /// </summary>
         public static string cyrino_FontStrint(Font _font)
