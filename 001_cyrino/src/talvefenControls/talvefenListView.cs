@@ -88,11 +88,10 @@ namespace cyrino.talvefenControls
 				string s_Extension = Functions.GetFileExtension( arr[1] );
 				if ( s_Extension != null )
 				{
-					// Only ".sql" carries the dot here; the other cases have none, so whichever
-					// form GetFileExtension returns, one group of these cases cannot match.
+					// GetFileExtension returns the lower-case extension without the dot.
 					switch ( s_Extension )
 					{
-						case ".sql": e_Type = eType.SQL; break;
+						case "sql": e_Type = eType.SQL; break;
 						case "trg": e_Type = eType.TRIGGER; break;
 						case "pro": e_Type = eType.PROCEDURE; break;
 						case "fun": e_Type = eType.FUNCTION; break;
@@ -183,7 +182,7 @@ namespace cyrino.talvefenControls
 
 			BackColor = Defaults.BkgColControl;
 
-			View = View.Details;
+			View = System.Windows.Forms.View.Details;
 			// Create only one column
 			Columns.Clear();
 			// The single column is kept 7 pixels narrower than the control; OnSizeChanged keeps
