@@ -75,7 +75,7 @@ namespace cyrino.talvefenControls
             get { return __talvefen_grid; }
         }
 
-        /// <summary>下拉表格的数据(DataTable 或 DataView)</summary>
+        /// <summary>下拉表格的数据(DataTable 或 DataView); DataTable 另建视图, 筛选不影响绑定同一表的其他控件</summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public object DataSource
@@ -83,7 +83,7 @@ namespace cyrino.talvefenControls
             get { return __talvefen_source.DataSource; }
             set
             {
-                __talvefen_source.DataSource = value;
+                __talvefen_source.DataSource = value is DataTable ? new DataView((DataTable)value) : value;
                 __talvefen_grid.DataSource = __talvefen_source;
             }
         }
