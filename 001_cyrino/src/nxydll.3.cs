@@ -25,6 +25,11 @@ namespace cyrino
             {
                 get { return "djmx_edit"; }
             }
+            /// <summary>采购汇总表名：按条码汇总的采购单据 (talvefen_key, is_delete, talvefen_Table_tj, talvefen_Table_xx)</summary>
+            public string get_wlc_select_cccgtj_tablename()
+            {
+                return "talvefen_cgtj";
+            }
             #endregion
         }
 

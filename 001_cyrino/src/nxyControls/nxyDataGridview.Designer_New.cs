@@ -145,7 +145,7 @@ namespace cyrino.talvefenControls
                     talvefenDataGridView_Enter1.Columns.Add(tab_case_col);
                     // The new source column takes its type from the field's SQL type text, so a
                     // computed total or a typed cell gets a CLR type instead of string.
-                    nxy_DataSource.Columns.Add(tab_Ddbind.Rows[i]["nxy_Mc"].ToString().Trim(), talvefenConvert_.nxySqlType2CsharpType(talvefenConvert_.talvefenSqlTypeString2SqlType(tab_Ddbind.Rows[i]["nxy_Lx"].ToString().Trim())));
+                    nxy_DataSource.Columns.Add(tab_Ddbind.Rows[i]["nxy_Mc"].ToString().Trim(), talvefenConvert_.talvefenSqlType2CsharpType(talvefenConvert_.talvefenSqlTypeString2SqlType(tab_Ddbind.Rows[i]["nxy_Lx"].ToString().Trim())));
                 }
             }
 

@@ -38,7 +38,7 @@ namespace cyrino.talvefenControls
                 ziduan2 = ziduan2.Substring(0, ziduan2.Length - 1);
                 // A number is requested before anything is written. An empty result stops the
                 // stash so that no lines without a DJBH are inserted.
-                string djbh = nxytab.Get_Djbh_New(__cyrino_djlx);
+                string djbh = nxytab.Get_Djbh_New(nxythis.__cyrino_djlx);
                 if (djbh.Length < 1)
                 {
                     MessageBox.Show("获取单据编号失败，请重新再试！");

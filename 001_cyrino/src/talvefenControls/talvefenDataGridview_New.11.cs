@@ -24,7 +24,7 @@ namespace cyrino.talvefenControls
                     // Single quotes are doubled before the barcode is spliced into the SQL text,
                     // so a quote in the barcode cannot end the literal early.
                     DataTable dt_bill = nxytab.nxytable(" select * from " +
-                                                       __Bll.get_wlc_select_cccgtj_tablename() +
+                                                       nxytab.get_wlc_select_cccgtj_tablename() +
                                                        " where  talvefen_key ='" + _cs1.Replace("'", "''") + "' and is_delete='0' ");
                     // No summary row means the barcode has not been summarized yet, so the user is
                     // told and nothing is added to the grid.

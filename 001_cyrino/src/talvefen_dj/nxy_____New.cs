@@ -77,6 +77,7 @@ namespace cyrino.talvefen_dj
         private   string  nxyis_zx = "否";
 
         public   string  __cyrino_djlx { get { return __cyrino_djlx_; } set { __cyrino_djlx_ = value; } }
+        public   string  __JXC_djName { get { return this.Text; } }
         public   string  nxyis_ZX { get { return nxyis_zx; } set { nxyis_zx = value; } }
 
         /// <summary>

@@ -1126,7 +1126,7 @@ namespace cyrino.talvefen_dj {
                                         nxcl = nx_a1;
                                         if (nxcl is cyrino.talvefenControls.talvefenTextBox)//文本框
                                         {
-                                            cyrino.talvefenControls.talvefenTextBox t = new cyrino.talvefenControls.talvefenTextBox();//文本框可编辑实体类
+                                            t = new cyrino.talvefenControls.talvefenTextBox();//文本框可编辑实体类
                                             t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
                                             string _zdmc = t.zdmc.Trim();
                                             if (nxyform._talvefenRow.Table.Columns.Contains(_zdmc))
@@ -1155,7 +1155,7 @@ namespace cyrino.talvefen_dj {
                                     nxcl = nx_a1;
                                     if (nxcl is cyrino.talvefenControls.talvefenTextBox)//文本框
                                     {
-                                        cyrino.talvefenControls.talvefenTextBox t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
+                                        t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
                                         string _zdmc = t.zdmc.Trim();
                                         if (tab_data.Columns.Contains(_zdmc))
                                         {
@@ -1251,7 +1251,7 @@ namespace cyrino.talvefen_dj {
                                         nxcl = nx_a1;
                                         if (nxcl is cyrino.talvefenControls.talvefenTextBox)//文本框
                                         {
-                                            cyrino.talvefenControls.talvefenTextBox t = new cyrino.talvefenControls.talvefenTextBox();//文本框可编辑实体类
+                                            t = new cyrino.talvefenControls.talvefenTextBox();//文本框可编辑实体类
                                             t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
                                             string _zdmc = t.zdmc.Trim();
                                             if (nxyform._talvefenRow.Table.Columns.Contains(_zdmc))
@@ -1279,7 +1279,7 @@ namespace cyrino.talvefen_dj {
                                     nxcl = nx_a1;
                                     if (nxcl is cyrino.talvefenControls.talvefenTextBox)//文本框
                                     {
-                                        cyrino.talvefenControls.talvefenTextBox t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
+                                        t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
                                         string _zdmc = t.zdmc.Trim();
                                         if (tab_data.Columns.Contains(_zdmc))
                                         {
@@ -1375,7 +1375,7 @@ namespace cyrino.talvefen_dj {
                                         nxcl = nx_a1;
                                         if (nxcl is cyrino.talvefenControls.talvefenTextBox)//文本框
                                         {
-                                            cyrino.talvefenControls.talvefenTextBox t = new cyrino.talvefenControls.talvefenTextBox();//文本框可编辑实体类
+                                            t = new cyrino.talvefenControls.talvefenTextBox();//文本框可编辑实体类
                                             t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
                                             string _zdmc = t.zdmc.Trim();
                                             if (nxyform._talvefenRow.Table.Columns.Contains(_zdmc))
@@ -1403,7 +1403,7 @@ namespace cyrino.talvefen_dj {
                                     nxcl = nx_a1;
                                     if (nxcl is cyrino.talvefenControls.talvefenTextBox)//文本框
                                     {
-                                        cyrino.talvefenControls.talvefenTextBox t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
+                                        t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
                                         string _zdmc = t.zdmc.Trim();
                                         if (tab_data.Columns.Contains(_zdmc))
                                         {
@@ -1564,7 +1564,7 @@ namespace cyrino.talvefen_dj {
                                         nxcl = nx_a1;
                                         if (nxcl is cyrino.talvefenControls.talvefenTextBox)//文本框
                                         {
-                                            cyrino.talvefenControls.talvefenTextBox t = new cyrino.talvefenControls.talvefenTextBox();//文本框可编辑实体类
+                                            t = new cyrino.talvefenControls.talvefenTextBox();//文本框可编辑实体类
                                             t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
                                             string _zdmc = t.zdmc.Trim();
                                             if (nxyform._talvefenRow.Table.Columns.Contains(_zdmc))
@@ -1591,7 +1591,7 @@ namespace cyrino.talvefen_dj {
                                     nxcl = nx_a1;
                                     if (nxcl is cyrino.talvefenControls.talvefenTextBox)//文本框
                                     {
-                                        cyrino.talvefenControls.talvefenTextBox t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
+                                        t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
                                         string _zdmc = t.zdmc.Trim();
                                         if (tab_data.Columns.Contains(_zdmc))
                                         {
@@ -1818,7 +1818,7 @@ namespace cyrino.talvefen_dj {
                                         nxcl = nx_a1;
                                         if (nxcl is cyrino.talvefenControls.talvefenTextBox)//文本框
                                         {
-                                            cyrino.talvefenControls.talvefenTextBox t = new cyrino.talvefenControls.talvefenTextBox();//文本框可编辑实体类
+                                            t = new cyrino.talvefenControls.talvefenTextBox();//文本框可编辑实体类
                                             t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
                                             string _zdmc = t.zdmc.Trim();
                                             if (nxyform._talvefenRow.Table.Columns.Contains(_zdmc))
@@ -1853,7 +1853,7 @@ namespace cyrino.talvefen_dj {
                                     nxcl = nx_a1;
                                     if (nxcl is cyrino.talvefenControls.talvefenTextBox)//文本框
                                     {
-                                        cyrino.talvefenControls.talvefenTextBox t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
+                                        t = (cyrino.talvefenControls.talvefenTextBox)nxcl;
                                         string _zdmc = t.zdmc.Trim();
                                         if (tab_data.Columns.Contains(_zdmc))
                                         {

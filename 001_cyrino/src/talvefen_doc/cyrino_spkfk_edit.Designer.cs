@@ -1,3 +1,4 @@
+using cyrino.talvefenControls;
 namespace cyrino.talvefen_doc
 {
     partial class cyrino_spkfk_edit
