@@ -102,3 +102,53 @@ GO
 INSERT INTO s_Where_Xt (gl, stor_bh) VALUES ('_Title', '进销存管理系统')
 INSERT INTO s_Where_Xt (gl, stor_bh) VALUES ('nxy_Default_Hw', '')
 GO
+
+-- 系统管理员：编号 admin，密码 123 (nxypassjm 加密后存放)，菜单模式 1。
+INSERT INTO cyrino_user_info (nid, _userbh, _username, _zjm, _pass, _user_munus, _beactive, beizhu) VALUES ('1', 'admin', '系统管理员', 'XTGLY', 'WBdnxxvjBWTfojG8ByD4cg==', '1', '1', '')
+GO
+
+-- 菜单：顶层菜单的 ID_S/uid_up 为空串；功能行 _is_new 非空、nvc_cs 非空。每一行都授权给系统管理员。
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('10', '', '基础资料', '', '', '', 1, '10', '', '基础资料', '', '')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('1001', '10', '商品资料', '1', '_Box_shangpin', '0', 2, '1001', '10', '商品资料', '0', '_Box_shangpin')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('1002', '10', '客户档案', '1', '_Box_kehu', '0', 3, '1002', '10', '客户档案', '0', '_Box_kehu')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('1003', '10', '货位资料', '1', '_Box_huowei', '0', 4, '1003', '10', '货位资料', '0', '_Box_huowei')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('1004', '10', '部门资料', '1', '_Box_bumen', '0', 5, '1004', '10', '部门资料', '0', '_Box_bumen')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('1005', '10', '人员档案', '1', '_Box_renyuan', '0', 6, '1005', '10', '人员档案', '0', '_Box_renyuan')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('1006', '10', 'BOM设置', '1', '_Data_BOM01', '0', 7, '1006', '10', 'BOM设置', '0', '_Data_BOM01')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('1007', '10', '工作项目', '1', '_Database_Project', '0', 8, '1007', '10', '工作项目', '0', '_Database_Project')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('20', '', '单据', '', '', '', 9, '20', '', '单据', '', '')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('2001', '20', '单据删除方案', '1', '_Del_Set', '0', 10, '2001', '20', '单据删除方案', '0', '_Del_Set')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('30', '', '方案设置', '', '', '', 11, '30', '', '方案设置', '', '')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('3001', '30', '单据方案设置', '1', '_Dj_setup_New_tools', '0', 12, '3001', '30', '单据方案设置', '0', '_Dj_setup_New_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('3002', '30', '查询方案设置', '1', '_Dj_setup_New_cx_tools', '0', 13, '3002', '30', '查询方案设置', '0', '_Dj_setup_New_cx_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('3003', '30', '资料录入方案设置', '1', '_Data_Edit_Set', '0', 14, '3003', '30', '资料录入方案设置', '0', '_Data_Edit_Set')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('40', '', '财务', '', '', '', 15, '40', '', '财务', '', '')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('4001', '40', '会计科目', '1', '_fi_km_view', '0', 16, '4001', '40', '会计科目', '0', '_fi_km_view')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('4002', '40', '账套设置', '1', '_fi_km_set', '0', 17, '4002', '40', '账套设置', '0', '_fi_km_set')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('50', '', '系统管理', '', '', '', 18, '50', '', '系统管理', '', '')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5001', '50', '修改密码', '1', '进销_单据WF_tools', '0', 19, '5001', '50', '修改密码', '0', '进销_单据WF_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5002', '50', '基本设置', '1', '进销_单据01新_tools', '0', 20, '5002', '50', '基本设置', '0', '进销_单据01新_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5003', '50', '操作日志', '1', '进销_单据02新_tools', '0', 21, '5003', '50', '操作日志', '0', '进销_单据02新_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5004', '50', '数据库连接', '1', '进销_单据_0_tools', '0', 22, '5004', '50', '数据库连接', '0', '进销_单据_0_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5005', '50', '功能菜单设置', '1', '进销_单据_1_tools', '0', 23, '5005', '50', '功能菜单设置', '0', '进销_单据_1_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5006', '50', '收银机设置', '1', '进销_单据_2_tools', '0', 24, '5006', '50', '收银机设置', '0', '进销_单据_2_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5007', '50', '系统功能注册', '1', '进销_单据_3_tools', '0', 25, '5007', '50', '系统功能注册', '0', '进销_单据_3_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5008', '50', '数据清理', '1', '进销_单据_4_tools', '0', 26, '5008', '50', '数据清理', '0', '进销_单据_4_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5009', '50', '操作员管理', '1', '进销_单据_5_tools', '0', 27, '5009', '50', '操作员管理', '0', '进销_单据_5_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5010', '50', '资料检索方案', '1', '进销_单据_6_tools', '0', 28, '5010', '50', '资料检索方案', '0', '进销_单据_6_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5011', '50', '字段字典', '1', '进销_单据_7_tools', '0', 29, '5011', '50', '字段字典', '0', '进销_单据_7_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5012', '50', '用户组', '1', '进销_单据_8_tools', '0', 30, '5012', '50', '用户组', '0', '进销_单据_8_tools')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5013', '50', 'xian', '', '', '', 31, '5013', '50', '-', '', '')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5014', '50', '切换用户', '1', 'mzMrtools_选项_退出', '0', 32, '5014', '50', '切换用户', '0', 'mzMrtools_选项_退出')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('5015', '50', '退出', '1', '进销_单据_5_tools1', '0', 33, '5015', '50', '退出', '0', '进销_单据_5_tools1')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('60', '', '工具', '', '', '', 34, '60', '', '工具', '', '')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('6001', '60', '计算器', '1', '_Box_柠檬计算器', '0', 35, '6001', '60', '计算器', '0', '_Box_柠檬计算器')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('6002', '60', '日历', '1', '_打开日历查询', '0', 36, '6002', '60', '日历', '0', '_打开日历查询')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('70', '', '窗口', '', '', '', 37, '70', '', '窗口', '', '')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('7001', '70', '平铺窗口', '1', '进销_单据_tools4', '0', 38, '7001', '70', '平铺窗口', '0', '进销_单据_tools4')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('7002', '70', '层叠窗口', '1', '进销_单据_tools5', '0', 39, '7002', '70', '层叠窗口', '0', '进销_单据_tools5')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('80', '', '帮助', '', '', '', 40, '80', '', '帮助', '', '')
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('8001', '80', '关于', '1', 'Help_About', '0', 41, '8001', '80', '关于', '0', 'Help_About')
+GO
+INSERT INTO nxy_qx_Menu_Cs_1 (id, nid_u, nid_m, nid_n, nid_b) SELECT ID, '1', '1', '', '' FROM nxy_qx_Menu
+GO

@@ -32,6 +32,8 @@ namespace cyrino
         public cyrinoMainFrom()
         {
             InitializeComponent();
+            // The docking panel shows nothing without a theme; it must be set before any content is shown.
+            dockPanel1.Theme = new cyrino_DockTheme();
         }
         #region  窗口加载时调用的方法 和函数
         private void cyrinoMainFrom_Load(object sender, EventArgs e)
@@ -55,6 +57,7 @@ namespace cyrino
                 // The connection string is read only after the settings file is known to exist, or
                 // has just been created by the dialog.
                 nxytab.nxyconn = nxytab.get_xml_all_string(nxy_System_File._sys_XML, 0);
+                talvefen_System_Publice.talvefen_strconn = nxytab.nxyconn;
                 // This is set before the login form is shown.
                 talvefen_System_Publice._is_nxybcceReg = true;
                 nxylogin _login_form = new nxylogin();
@@ -97,6 +100,8 @@ namespace cyrino
                     if (m_toolbox == null || m_toolbox.IsDisposed) m_toolbox = new cyrino_ToolBox(_user_Menu_table);
                     m_toolbox._cyrino_ToolBoxClick += new cyrino_Tool_Box_Click(m_toolbox__cyrino_ToolBoxClick);
                     m_toolbox.Show(dockPanel1, DockState.DockLeft);
+                    // Mono ignores Control.Region: in SystemMdi mode the MDI children stay hidden behind the docking panel.
+                    if (talvefen_System_Publice._Is_MDI) { foreach (Control c in Controls) if (c is MdiClient) c.BringToFront(); }
                 }
                 else { Close(); return; }
             }
