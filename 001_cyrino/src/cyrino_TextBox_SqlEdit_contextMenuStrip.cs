@@ -38,6 +38,9 @@ System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             // The text box that opened the menu is found later through SourceControl, so sharing
             // one menu still acts on the right box.
             _textBox.ContextMenuStrip = _ContextMenuStrip;
+            // Mono gives every TextBox an edit menu of its own, shown on right click instead of
+            // the ContextMenuStrip; without it this menu opens.
+            _textBox.ContextMenu = null;
             _ContextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(_ContextMenuStrip_Opening);
         }
         //======文本框编辑开始

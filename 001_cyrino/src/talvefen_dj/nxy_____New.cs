@@ -44,7 +44,7 @@ namespace cyrino.talvefen_dj
                 // brought to front.
                 if (( nxyjsq == null) || ( nxyjsq.IsDisposed))
                 {
-                    nxyjsq = new telrozo.talvefen_jsq();
+                    nxyjsq = new telrozo.nxy计算器();
                     // Showing with this form as owner keeps the calculator above the document
                     // form.
                     nxyjsq.Show(this);
@@ -70,7 +70,7 @@ namespace cyrino.talvefen_dj
         
         private   string  strTemp = "";
         private   char []nxyfg = { ',' };
-        private  telrozo.talvefen_jsq nxyjsq ;
+        private  telrozo.nxy计算器 nxyjsq ;
         private   string  __cyrino_djlx_ = "";
         /// <summary>
         /// Defaults to "否", the same value the grid's nxyis_ZX starts with.

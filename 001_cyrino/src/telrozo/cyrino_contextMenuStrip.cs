@@ -392,13 +392,13 @@ namespace cyrino.telrozo
                 {
                     // An empty entry keeps the previous search text and leaves the search position
                     // untouched.
-                    if (F2._nxyText.Length > 0)
+                    if (F2._talvefenText.Length > 0)
                     {
-                        nxyFindText = F2._nxyText;
+                        nxyFindText = F2._talvefenText;
                         // Resetting RowCount makes a new search start over rather than continuing
                         // from the last hit.
                         nxybcce.nxy记录查找.RowCount = 0;
-                        nxybcce.nxy记录查找.Find_Grid(F2._nxyText, nxyDataGridView_Enter1);
+                        nxybcce.nxy记录查找.Find_Grid(F2._talvefenText, nxyDataGridView_Enter1);
                     }
                 }
                 // Find next is enabled even when the dialog was cancelled, since a previous search
