@@ -139,8 +139,8 @@ namespace cyrino.Tests
                 Assert.Equal("绿茶", dialog._talvefenText);
                 // The same search the callers run after the dialog (the norvador copy of the
                 // helper, which is in the build).
-                norvador.DataAccess.nxy记录查找.RowCount = 0;
-                norvador.DataAccess.nxy记录查找.Find_Grid(dialog._talvefenText, grid);
+                global::norvador.DataAccess.nxy记录查找.RowCount = 0;
+                global::norvador.DataAccess.nxy记录查找.Find_Grid(dialog._talvefenText, grid);
                 Assert.Equal(1, grid.CurrentCell.RowIndex);
             }
         }
@@ -215,9 +215,9 @@ namespace cyrino.Tests
             {
                 var dockPanel1 = new DockPanel { Dock = DockStyle.Fill };
                 main.Controls.Add(dockPanel1);
-                // The docking theme of the program, once it is in the build (a DockPanel shows
-                // nothing without one).
-                var theme = typeof(nxyabout).Assembly.GetTypes().FirstOrDefault(t => typeof(ThemeBase).IsAssignableFrom(t) && !t.IsAbstract);
+                // The docking theme stand-in (stubs/Docking), once it is in the build: a DockPanel
+                // shows nothing without one.
+                var theme = typeof(nxyabout).Assembly.GetType("cyrino.cyrino_DockTheme");
                 if (theme != null) dockPanel1.Theme = (ThemeBase)Activator.CreateInstance(theme);
                 main.Show();
                 dockPanel1.DocumentStyle = DocumentStyle.DockingWindow;
