@@ -116,6 +116,17 @@ namespace cyrino.telrozo
         }
 
         /// <summary>
+        /// Enter is "=" also while a key button has the focus, which would otherwise take it as a
+        /// click on itself.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData != Keys.Enter) return base.ProcessDialogKey(keyData);
+            nxy计算器_KeyPress(this, new KeyPressEventArgs('\r'));
+            return true;
+        }
+
+        /// <summary>
         /// One key of the calculator; the result stands in textBox1.
         /// </summary>
         internal void _nxy按键(string _key)
