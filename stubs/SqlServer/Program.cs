@@ -20,6 +20,7 @@ static class Program
     public const string ServerName = "CYRINO-SQL";
     static string _store, _user = "sa", _password = "";
     static int _spid = 50;
+    static readonly bool Debug = Environment.GetEnvironmentVariable("SQLSTANDIN_DEBUG") == "1";
 
     static int Main(string[] args)
     {
@@ -120,6 +121,7 @@ static class Program
                     case 0x06: s.W.Done(0xFD, TdsWriter.Attn, 0, 0); break;
                     default: s.W.Message(true, 50000, 1, 20, $"替身不支持 TDS 请求类型 0x{t:X2}。"); s.W.Done(0xFD, TdsWriter.Error, 0, 0); break;
                 }
+                if (Debug) Console.Error.WriteLine($"request 0x{t:X2} reply {Convert.ToHexString(s.W.ToArray())}");
                 tds.Send(s.W.ToArray());
             }
         }
@@ -175,7 +177,7 @@ static class Program
         }
         host = Field(36); user = Field(40);
         string password = Field(44, true), database = Field(68);
-        if (Environment.GetEnvironmentVariable("SQLSTANDIN_DEBUG") == "1") Console.Error.WriteLine($"login [{user}] [{password}] [{database}]");
+        if (Debug) Console.Error.WriteLine($"login [{user}] [{password}] [{database}]");
         if (!string.Equals(user, _user, StringComparison.OrdinalIgnoreCase) || password != _password)
         {
             w.Message(true, 18456, 1, 14, $"用户 '{user}' 登录失败。");

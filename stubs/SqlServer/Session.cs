@@ -119,8 +119,24 @@ sealed partial class Session : IDisposable
         return 50000;
     }
 
-    TsqlError SqliteError(int rc) =>
-        new(ErrorNumber(raw.sqlite3_extended_errcode(_db), raw.sqlite3_errmsg(_db).utf8_to_string()), raw.sqlite3_errmsg(_db).utf8_to_string());
+    TsqlError SqliteError(int rc)
+    {
+        string msg = raw.sqlite3_errmsg(_db).utf8_to_string();
+        int n = ErrorNumber(raw.sqlite3_extended_errcode(_db), msg);
+        var m = System.Text.RegularExpressions.Regex.Match(msg, @": ([^ ]+)$");
+        string what = m.Success ? m.Groups[1].Value : "";
+        string table = what.Contains('.') ? what[..what.IndexOf('.')] : what, column = what.Contains('.') ? what[(what.IndexOf('.') + 1)..] : what;
+        return new TsqlError(n, n switch
+        {
+            208 => $"对象名 '{what}' 无效。",
+            207 => $"列名 '{what}' 无效。",
+            2627 => $"违反了 PRIMARY KEY 或 UNIQUE KEY 约束。不能在对象 'dbo.{table}' 中插入重复键。",
+            515 => $"不能将值 NULL 插入列 '{column}'，表 'dbo.{table}'；列不允许有 Null 值。INSERT 失败。",
+            547 => "语句与约束冲突。",
+            1222 => "已超过了锁请求超时时段。",
+            _ => msg
+        });
+    }
 
     sqlite3_stmt Prepare(string sql)
     {
@@ -244,6 +260,7 @@ sealed partial class Session : IDisposable
         for (int i = 0; i < cols; i++)
         {
             names[i] = raw.sqlite3_column_name(st, i).utf8_to_string() ?? "";
+            if (names[i].Length > 128) names[i] = names[i][..128];
             string decl = raw.sqlite3_column_decltype(st, i).utf8_to_string();
             types[i] = decl != null ? SqlType.FromDecl(decl) : Infer(rows, i);
             flags[i] = 0x01 | 0x08;
@@ -285,6 +302,10 @@ sealed partial class Session : IDisposable
         }
     }
 
+    // getdate()/newid() give these exact forms; an expression column holding only them goes out as datetime/uniqueidentifier
+    static readonly System.Text.RegularExpressions.Regex CanonicalDate = new(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d{3}$");
+    static readonly System.Text.RegularExpressions.Regex CanonicalGuid = new(@"^[0-9A-F]{8}-[0-9A-F]{4}-[0-9A-F]{4}-[0-9A-F]{4}-[0-9A-F]{12}$");
+
     static SqlType Infer(List<object[]> rows, int i)
     {
         bool anyLong = false, anyDouble = false, anyText = false, anyBlob = false; long maxAbs = 0; int maxLen = 0;
@@ -297,6 +318,8 @@ sealed partial class Session : IDisposable
                 case byte[]: anyBlob = true; break;
             }
         if (anyBlob && !anyText) return new SqlType { Id = 0xA5, Len = 0xFFFF };
+        if (anyText && !anyLong && !anyDouble && rows.All(r => r[i] is null || r[i] is string s && CanonicalDate.IsMatch(s))) return new SqlType { Id = 0x6F, Len = 8 };
+        if (anyText && !anyLong && !anyDouble && rows.All(r => r[i] is null || r[i] is string s && CanonicalGuid.IsMatch(s))) return new SqlType { Id = 0x24, Len = 16 };
         if (anyText || (!anyLong && !anyDouble)) return SqlType.NVarChar(maxLen > 4000 ? -1 : 4000);
         if (anyDouble) return new SqlType { Id = 0x6D, Len = 8 };
         return new SqlType { Id = 0x26, Len = maxAbs > int.MaxValue ? 8 : 4 };

@@ -214,10 +214,26 @@ sealed class Translator
                     o.RemoveRange(start, 2); j -= 2;
                     o.Insert(j, new Tok(K.Word, "as")); o.Insert(j + 1, name2); j += 2;
                 }
+                else if (j > start && !Named(o, start, j))
+                {
+                    // SQL Server gives an expression without alias no name (the DataTable calls it Column1)
+                    o.Insert(j, new Tok(K.Word, "as")); o.Insert(j + 1, new Tok(K.QIdent, "")); j += 2;
+                }
                 if (j < o.Count && o[j].IsOp(",")) { j++; continue; }
                 break;
             }
         }
+    }
+
+    /// <summary>A select item that is a column, a star, or has an alias.</summary>
+    static bool Named(List<Tok> o, int start, int end)
+    {
+        int n = end - start; var last = o[end - 1];
+        if (n == 1) return last.Kind is K.Word or K.QIdent || last.IsOp("*") || last.Kind == K.Var;
+        if (o.Skip(start).Take(n).Any(x => x.Is("as"))) return true;
+        if (n == 3 && o[start + 1].IsOp(".")) return true;
+        if (n >= 2 && o[end - 2].IsOp(".") && (last.IsOp("*") || last.Kind is K.Word or K.QIdent)) return n == 3 || n == 5;
+        return n >= 2 && (last.Kind == K.QIdent || (last.Kind == K.Word && !last.Is("end") && !last.Is("null") && !Delims.Contains(last.Text))) && !o[end - 2].IsOp(".");
     }
 
     /// <summary>Binary + and - become tsql_add/tsql_sub, which add numbers and join strings as SQL Server does.</summary>
