@@ -209,6 +209,15 @@ sealed partial class Session
                 Statement(new Translator(this).Translate(t), sc, "ddl", sc.InProc);
                 return;
             default:
+                int into = q.Verb == "select" ? t.FindIndex(x => x.Is("into")) : -1;
+                if (into > 0 && into + 1 < t.Count)
+                {
+                    // SELECT ... INTO t FROM ...: a new table (#t: a temporary one) from the query
+                    string name = t[into + 1].Text;
+                    var query = t.GetRange(0, into).Concat(t.Skip(into + 2)).ToList();
+                    Statement("create " + (name.StartsWith('#') ? "temp " : "") + "table \"" + name.Replace("\"", "\"\"") + "\" as " + new Translator(this).Translate(query), sc, "ddl", sc.InProc);
+                    return;
+                }
                 Statement(new Translator(this).Translate(t), sc, q.Verb, sc.InProc);
                 return;
         }

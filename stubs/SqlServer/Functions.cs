@@ -17,6 +17,9 @@ static class Functions
 
     static bool IsDateText(string s) => s.Length >= 8 && (s.Contains('-') || s.Contains('/')) && SqlType.ParseDate(s) != null;
 
+    // SQLite keeps decimals as REAL: sums are rounded so that 0.1 + 0.2 is stored as 0.3, as decimal columns would hold it
+    static double Tidy(double d) => Math.Abs(d) < 1e9 ? Math.Round(d, 9) : d;
+
     static object Num(double d) => d == Math.Floor(d) && Math.Abs(d) < 9e15 ? (object)(long)d : d;
 
     public static object Add(object a, object b)
@@ -34,7 +37,7 @@ static class Functions
             return n is double ? sum : Num(sum);
         }
         if (a is long x && b is long y) return x + y;
-        return SqlType.ToDouble(a).Value + SqlType.ToDouble(b).Value;
+        return Tidy(SqlType.ToDouble(a).Value + SqlType.ToDouble(b).Value);
     }
 
     public static object Sub(object a, object b)
@@ -52,7 +55,7 @@ static class Functions
             bool ints = a is not double && b is not double && long.TryParse(Convert.ToString(a, Inv).Trim(), out _) && long.TryParse(Convert.ToString(b, Inv).Trim(), out _);
             if (ints) return SqlType.ToLong(a) - SqlType.ToLong(b);
         }
-        return SqlType.ToDouble(a).Value - SqlType.ToDouble(b).Value;
+        return Tidy(SqlType.ToDouble(a).Value - SqlType.ToDouble(b).Value);
     }
 
     static string Str(object v) => v switch { null => null, double d => SqlType.FormatDouble(d), byte[] b => Convert.ToHexString(b), _ => Convert.ToString(v, Inv) };

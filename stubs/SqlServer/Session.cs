@@ -39,10 +39,17 @@ sealed partial class Session : IDisposable
         Run("PRAGMA foreign_keys=ON");
         Functions.Register(Conn);
         Run("create table if not exists main.__tsql_procs (name text primary key collate nocase, body text not null)");
-        if (!Exists("sysobjects"))
-            Run("create temp view sysobjects as select rowid as id, name, case type when 'table' then 'U' else 'V' end as xtype, case type when 'table' then 'U' else 'V' end as type, 1 as uid, 0 as parent_obj, '' as crdate from main.sqlite_master where type in ('table','view') and name not like 'sqlite%' and name not like '__tsql%' union all select 1000000 + rowid, name, 'P', 'P', 1, 0, '' from main.__tsql_procs");
-        if (!Exists("syscolumns"))
-            Run("create temp view syscolumns as select o.id as id, c.name as name, c.cid + 1 as colid, c.cid + 1 as colorder, c.type as typename, case when c.\"notnull\" then 0 else 1 end as isnullable from sysobjects o join pragma_table_info(o.name) c where o.xtype in ('U','V')");
+        Run("create temp view tsql_sysobjects as select rowid as id, name, case type when 'table' then 'U' else 'V' end as xtype, case type when 'table' then 'U' else 'V' end as type, 1 as uid, 0 as parent_obj, '' as crdate from main.sqlite_master where type in ('table','view') and name not like 'sqlite%' and substr(name, 1, 7) <> '__tsql_' union all select 1000000 + rowid, name, 'P', 'P', 1, 0, '' from main.__tsql_procs");
+        Run("create temp view tsql_syscolumns as select o.id as id, c.name as name, c.cid + 1 as colid, c.cid + 1 as colorder, c.type as typename, case when c.\"notnull\" then 0 else 1 end as isnullable from tsql_sysobjects o join pragma_table_info(o.name) c where o.xtype in ('U','V')");
+    }
+
+    readonly Dictionary<string, bool> _userTables = new(StringComparer.OrdinalIgnoreCase);
+
+    /// <summary>sysobjects/syscolumns are the stand-in's views unless the schema made a table of that name.</summary>
+    public string SystemView(string name)
+    {
+        if (!_userTables.TryGetValue(name, out bool user)) _userTables[name] = user = Exists(name);
+        return user ? name : "tsql_" + name.ToLowerInvariant();
     }
 
     bool Exists(string name)
@@ -218,6 +225,7 @@ sealed partial class Session : IDisposable
     {
         int doneToken = inProc ? 0xFF : 0xFD;
         if (_fmtOnly && verb is not ("select" or "with")) return;
+        if (verb == "ddl") _userTables.Clear();
         using var st = Prepare(sql);
         Bind(st, sc);
         int cols = raw.sqlite3_column_count(st);

@@ -148,6 +148,7 @@ sealed class Translator
                 if (w == "with" && next?.Kind == K.Group && next.Items.Count > 0 && IsHint(next.Items[0])) { i++; continue; }
                 if (next?.Kind == K.Group && next.Items.Count == 1 && IsHint(next.Items[0]) && w != "with") { o.Add(t); i++; continue; }
                 if (w is "current_timestamp") { o.Add(new Tok(K.Raw, Now)); continue; }
+                if (w is "sysobjects" or "syscolumns" && _s != null && !(next?.IsOp(".") ?? false) && !(o.Count > 0 && o[^1].IsOp("."))) { o.Add(new Tok(K.Word, _s.SystemView(w))); continue; }
                 if (w.StartsWith("@@"))
                 {
                     o.Add(w switch
@@ -323,7 +324,8 @@ sealed class Translator
                     return Call("tsql_convert", new[] { Lit(string.Join("", args.Skip(asAt + 1).Select(x => x.ToString())).ToLowerInvariant()), A(args.GetRange(0, asAt)) });
                 }
             case "object_id":
-                return new Tok(K.Raw, "(select id from sysobjects where name = tsql_objname(" + A(Args()[0]) + ") collate nocase)");
+                return new Tok(K.Raw, "(select id from tsql_sysobjects where name = tsql_objname(" + A(Args()[0]) + ") collate nocase)");
+            case "connectionproperty": return new Tok(K.Raw, "'127.0.0.1'");
             case "db_name": return new Tok(K.Raw, Lit(_s.Database));
             case "user_name": case "suser_sname": case "suser_name": case "system_user": return new Tok(K.Raw, Lit(_s.User));
             case "host_name": return new Tok(K.Raw, Lit(_s.Host));
