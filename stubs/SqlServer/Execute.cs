@@ -176,6 +176,11 @@ sealed partial class Session
                     throw new TsqlError(50000, msg, Math.Min(sev, 18));
                 }
             case CreateStmt c: Create(c); return Flow.Next;
+            case FlowStmt { Kind: "use" } u:
+                // one store: every database name is the same data
+                if (!Silent) W.EnvChange(1, u.Name, Database);
+                Database = u.Name;
+                return Flow.Next;
             case FlowStmt fl: return fl.Kind == "break" ? Flow.Break : fl.Kind == "continue" ? Flow.Continue : Flow.Next;
         }
         throw new TsqlError(50000, "替身不支持该语句。");

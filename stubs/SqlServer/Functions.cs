@@ -149,8 +149,41 @@ static class Functions
         return r;
     }
 
+    static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Regex> LikeCache = new();
+
+    /// <summary>T-SQL LIKE: % _ [abc] [a-z] [^x], case-insensitive; an optional escape character.</summary>
+    static object Like(object pattern, object value, object escape)
+    {
+        if (pattern == null || value == null) return null;
+        string p = Str(pattern), esc = Str(escape);
+        var re = LikeCache.GetOrAdd(p + "\u0001" + esc, _ =>
+        {
+            if (LikeCache.Count > 2000) LikeCache.Clear();
+            var sb = new StringBuilder("^");
+            for (int i = 0; i < p.Length; i++)
+            {
+                char ch = p[i];
+                if (esc != null && esc.Length > 0 && ch == esc[0] && i + 1 < p.Length) { sb.Append(Regex.Escape(p[++i].ToString())); continue; }
+                if (ch == '%') sb.Append(".*");
+                else if (ch == '_') sb.Append('.');
+                else if (ch == '[' && p.IndexOf(']', i + 1) > i)
+                {
+                    int end = p.IndexOf(']', i + 1);
+                    string set = p.Substring(i + 1, end - i - 1);
+                    sb.Append('[').Append(set.StartsWith('^') ? "^" + Regex.Escape(set[1..]).Replace("\\-", "-") : Regex.Escape(set).Replace("\\-", "-")).Append(']');
+                    i = end;
+                }
+                else sb.Append(Regex.Escape(ch.ToString()));
+            }
+            return new Regex(sb.Append('$').ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
+        });
+        return re.IsMatch(Str(value)) ? 1L : 0L;
+    }
+
     public static void Register(SqliteConnection c)
     {
+        c.CreateFunction("like", (object p, object v) => Like(N(p), N(v), null) ?? DBNull.Value, isDeterministic: true);
+        c.CreateFunction("like", (object p, object v, object e) => Like(N(p), N(v), N(e)) ?? DBNull.Value, isDeterministic: true);
         Reg(c, "tsql_add", a => Add(a[0], a[1]));
         Reg(c, "tsql_sub", a => Sub(a[0], a[1]));
         Reg(c, "tsql_len", a => a[0] == null ? null : (long)Str(a[0]).TrimEnd(' ').Length);

@@ -19,7 +19,7 @@ sealed class TranStmt : Stmt { public string Kind; public Tok Name; }
 sealed class PrintStmt : Stmt { public List<Tok> Expr; }
 sealed class RaiseStmt : Stmt { public List<List<Tok>> Args; }
 sealed class CreateStmt : Stmt { public string What, Name; public List<Tok> Toks; }
-sealed class FlowStmt : Stmt { public string Kind; }
+sealed class FlowStmt : Stmt { public string Kind, Name; }
 
 enum Flow { Next, Return, Break, Continue }
 
@@ -209,7 +209,7 @@ static class Parser
                     if (i < t.Count && t[i].Is("with")) { i++; while (i < t.Count && t[i].Kind == K.Word && !IsStart(t, i)) { i++; if (i < t.Count && t[i].IsOp(",")) i++; } }
                     return new RaiseStmt { Args = args };
                 }
-            case "use": i += 2; return new FlowStmt { Kind = "nop" };
+            case "use": i += 2; return new FlowStmt { Kind = "use", Name = t[i - 1].Text };
             case "go": i++; return new FlowStmt { Kind = "nop" };
             case "break": case "continue": i++; return new FlowStmt { Kind = w };
             case "create": case "alter":
