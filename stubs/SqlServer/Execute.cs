@@ -61,6 +61,9 @@ sealed class ProcDef
 
 sealed partial class Session
 {
+    /// <summary>The error that a CATCH block handles (ERROR_MESSAGE(), ERROR_NUMBER()).</summary>
+    public TsqlError LastError;
+
     #region batches
 
     /// <summary>Runs a batch of T-SQL; results go to W.</summary>
@@ -116,7 +119,7 @@ sealed partial class Session
                 return Flow.Next;
             case TryStmt t:
                 try { return Run(t.Try, sc); }
-                catch (TsqlError) { return Run(t.Catch, sc); }
+                catch (TsqlError e) { LastError = e; return Run(t.Catch, sc); }
             case DeclareStmt d:
                 foreach (var v in d.Vars)
                 {
@@ -198,7 +201,7 @@ sealed partial class Session
         switch (q.Verb)
         {
             case "create": case "alter":
-                Statement(new Translator(this).Ddl(t), sc, "ddl", sc.InProc);
+                foreach (var ddl in new Translator(this).Ddl(t)) Statement(ddl, sc, "ddl", sc.InProc);
                 return;
             case "drop":
                 if (t.Count > 1 && (t[1].Is("proc") || t[1].Is("procedure")))

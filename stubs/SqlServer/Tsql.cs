@@ -325,6 +325,9 @@ sealed class Translator
                 }
             case "object_id":
                 return new Tok(K.Raw, "(select id from tsql_sysobjects where name = tsql_objname(" + A(Args()[0]) + ") collate nocase)");
+            case "error_message": return new Tok(K.Raw, _s?.LastError == null ? "null" : Lit(_s.LastError.Message));
+            case "error_number": return new Tok(K.Raw, _s?.LastError == null ? "null" : _s.LastError.Number.ToString());
+            case "error_severity": return new Tok(K.Raw, _s?.LastError == null ? "null" : _s.LastError.Class.ToString());
             case "connectionproperty": return new Tok(K.Raw, "'127.0.0.1'");
             case "db_name": return new Tok(K.Raw, Lit(_s.Database));
             case "user_name": case "suser_sname": case "suser_name": case "system_user": return new Tok(K.Raw, Lit(_s.User));
@@ -357,16 +360,18 @@ sealed class Translator
     }
 
     /// <summary>CREATE TABLE / ALTER TABLE ADD / CREATE INDEX in SQLite's words.</summary>
-    public string Ddl(List<Tok> l)
+    public List<string> Ddl(List<Tok> l)
     {
         // l is nested; l[0] = create|alter
         if (l[0].Is("alter"))
         {
-            // alter table t add col type ...
+            // alter table t add col type ..., col2 type ...: one SQLite statement a column
             int add = l.FindIndex(x => x.Is("add"));
             if (add < 0 || add + 1 >= l.Count || l[add + 1].Is("constraint")) throw new TsqlError(50000, "替身只支持 ALTER TABLE ... ADD 列。");
-            var col = Column(l.GetRange(add + 1, l.Count - add - 1), false, out _);
-            return Emit(Rewrite(l.GetRange(0, add), false)) + " add column " + col;
+            string head = Emit(Rewrite(l.GetRange(0, add), false)) + " add column ";
+            var cols = new List<List<Tok>> { new() };
+            foreach (var x in l.Skip(add + 1)) if (x.IsOp(",")) cols.Add(new List<Tok>()); else cols[^1].Add(x);
+            return cols.Where(c => c.Count > 0).Select(c => head + Column(c, false, out _)).ToList();
         }
         int ti = l.FindIndex(x => x.Is("table"));
         if (ti >= 0)
@@ -398,7 +403,7 @@ sealed class Translator
                 }
                 defs.Add(Column(p, hasIdentity, out _));
             }
-            return "create " + (temp ? "temp " : "") + "table " + Emit(new List<Tok> { Name(l[g - 1]) }) + " (" + string.Join(", ", defs) + ")";
+            return new List<string> { "create " + (temp ? "temp " : "") + "table " + Emit(new List<Tok> { Name(l[g - 1]) }) + " (" + string.Join(", ", defs) + ")" };
         }
         // create [unique] [clustered] index ix on t (cols) [include ...] [with ...] [on ...]
         var o = new List<Tok>();
@@ -408,7 +413,7 @@ sealed class Translator
             o.Add(t.Kind == K.Group ? new Tok(K.Group, "()") { Items = t.Items.Where(x => !x.Is("asc")).ToList() } : t);
             if (t.Kind == K.Group) break;
         }
-        return Emit(Rewrite(o, false));
+        return new List<string> { Emit(Rewrite(o, false)) };
     }
 
     static Tok Name(Tok t) => new(K.QIdent, t.Text);
