@@ -20,6 +20,7 @@ static class Program
     public const string ServerName = "CYRINO-SQL";
     static string _store, _user = "sa", _password = "";
     static int _spid = 50;
+    const int MaxConnections = 256;
     static readonly bool Debug = Environment.GetEnvironmentVariable("SQLSTANDIN_DEBUG") == "1";
 
     static int Main(string[] args)
@@ -50,10 +51,12 @@ static class Program
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         Console.WriteLine($"SqlServer stand-in listening on 127.0.0.1:{port}, store {_store}");
+        var slots = new SemaphoreSlim(MaxConnections);
         while (true)
         {
             var client = listener.AcceptTcpClient();
-            var t = new Thread(() => Serve(client)) { IsBackground = true };
+            if (!slots.Wait(0)) { client.Dispose(); continue; } // bounded: no more than MaxConnections at once
+            var t = new Thread(() => { try { Serve(client); } finally { slots.Release(); } }) { IsBackground = true };
             t.Start();
         }
     }

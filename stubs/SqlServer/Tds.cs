@@ -11,6 +11,7 @@ sealed class TdsConnection
 {
     readonly NetworkStream _s;
     public int PacketSize = 4096;
+    const int MaxMessage = 256 << 20;
     public TdsConnection(NetworkStream s) { _s = s; }
 
     void ReadExact(byte[] b, int n)
@@ -33,6 +34,7 @@ sealed class TdsConnection
             var body = new byte[len - 8];
             ReadExact(body, len - 8);
             ms.Write(body);
+            if (ms.Length > MaxMessage) throw new IOException("request larger than " + MaxMessage + " bytes");
             if ((h[1] & 1) != 0) break;
         }
         return (type, first, ms.ToArray());
