@@ -333,6 +333,47 @@ sealed partial class Session : IDisposable
         return new SqlType { Id = 0x26, Len = maxAbs > int.MaxValue ? 8 : 4 };
     }
 
+    /// <summary>ALTER TABLE ... ADD DEFAULT x FOR c: SQLite keeps defaults only in the table's CREATE text, so that text
+    /// is changed in place (a default does not change how rows are stored).</summary>
+    public void SetDefault(string table, string column, string expr)
+    {
+        string sql;
+        using (var c = Conn.CreateCommand())
+        {
+            c.CommandText = "select sql from main.sqlite_master where type = 'table' and name = $t collate nocase";
+            c.Parameters.AddWithValue("$t", table);
+            sql = c.ExecuteScalar() as string ?? throw new TsqlError(4902, $"找不到对象 '{table}'。");
+        }
+        int open = sql.IndexOf('('), depth = 0, start = open + 1, found = -1, end = -1;
+        for (int i = open + 1; i < sql.Length && end < 0; i++)
+        {
+            char ch = sql[i];
+            if (ch == '\'' || ch == '"') { int j = sql.IndexOf(ch, i + 1); while (j + 1 < sql.Length && sql[j + 1] == ch) j = sql.IndexOf(ch, j + 2); i = j; continue; }
+            if (ch == '(') depth++;
+            else if (ch == ')' && depth-- == 0 || ch == ',' && depth == 0)
+            {
+                string def = sql[start..i].Trim();
+                string name = def.StartsWith('"') ? def[1..def.IndexOf('"', 1)] : def.Split(' ')[0];
+                if (string.Equals(name, column, StringComparison.OrdinalIgnoreCase)) { found = start; end = i; }
+                start = i + 1;
+            }
+        }
+        if (found < 0) throw new TsqlError(1752, $"列 '{column}' 不在表 '{table}' 中。");
+        string col = System.Text.RegularExpressions.Regex.Replace(sql[found..end], @"\s+default\s+(\([^)]*\)|'[^']*'|\S+)", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        string newSql = sql[..found] + col.TrimEnd() + " default (" + expr + ")" + sql[end..];
+        Run("PRAGMA writable_schema=ON");
+        try
+        {
+            using var c = Conn.CreateCommand();
+            c.CommandText = "update main.sqlite_master set sql = $s where type = 'table' and name = $t collate nocase";
+            c.Parameters.AddWithValue("$s", newSql); c.Parameters.AddWithValue("$t", table);
+            c.ExecuteNonQuery();
+        }
+        finally { Run("PRAGMA writable_schema=OFF"); }
+        long v; using (var c = Conn.CreateCommand()) { c.CommandText = "PRAGMA schema_version"; v = (long)c.ExecuteScalar(); }
+        Run("PRAGMA schema_version=" + (v + 1));
+    }
+
     #endregion
 
     #region session options

@@ -367,7 +367,9 @@ sealed class Translator
         {
             // alter table t add col type ..., col2 type ...: one SQLite statement a column
             int add = l.FindIndex(x => x.Is("add"));
-            if (add < 0 || add + 1 >= l.Count || l[add + 1].Is("constraint")) throw new TsqlError(50000, "替身只支持 ALTER TABLE ... ADD 列。");
+            if (add < 0 || add + 1 >= l.Count) throw new TsqlError(50000, "替身只支持 ALTER TABLE ... ADD。");
+            if (l[add + 1].Is("constraint") || l[add + 1].Is("primary") || l[add + 1].Is("unique") || l[add + 1].Is("foreign") || l[add + 1].Is("check") || l[add + 1].Is("default"))
+                return AddConstraint(l, add);
             string head = Emit(Rewrite(l.GetRange(0, add), false)) + " add column ";
             var cols = new List<List<Tok>> { new() };
             foreach (var x in l.Skip(add + 1)) if (x.IsOp(",")) cols.Add(new List<Tok>()); else cols[^1].Add(x);
@@ -417,6 +419,38 @@ sealed class Translator
     }
 
     static Tok Name(Tok t) => new(K.QIdent, t.Text);
+
+    /// <summary>ALTER TABLE t ADD [CONSTRAINT n] DEFAULT x FOR c / PRIMARY KEY|UNIQUE (cols) / FOREIGN KEY / CHECK.</summary>
+    List<string> AddConstraint(List<Tok> l, int add)
+    {
+        string table = TableOf(l, add);
+        int k = add + 1; string cname = null;
+        if (l[k].Is("constraint")) { cname = l[k + 1].Text; k += 2; }
+        if (l[k].Is("default"))
+        {
+            int f = l.FindIndex(k, x => x.Is("for"));
+            if (f < 0 || f + 1 >= l.Count) throw new TsqlError(102, "DEFAULT 约束缺少 FOR 列。");
+            string expr = Emit(Rewrite(l.GetRange(k + 1, f - k - 1), false));
+            _s.SetDefault(table, l[f + 1].Text, expr);
+            return new List<string>();
+        }
+        if (l[k].Is("primary") || l[k].Is("unique"))
+        {
+            var g = l.Skip(k).First(x => x.Kind == K.Group);
+            var cols = string.Join(", ", g.Items.Where(x => x.Kind is K.Word or K.QIdent && !x.Is("asc") && !x.Is("desc")).Select(x => Emit(new List<Tok> { Name(x) })));
+            string ix = cname ?? ("UQ_" + table + "_" + Guid.NewGuid().ToString("N")[..8]);
+            return new List<string> { $"create unique index if not exists {Emit(new List<Tok> { new(K.QIdent, ix) })} on {Emit(new List<Tok> { new(K.QIdent, table) })} ({cols})" };
+        }
+        // FOREIGN KEY and CHECK added afterwards: SQLite can't add them to a table; the stand-in does not enforce them
+        return new List<string>();
+    }
+
+    static string TableOf(List<Tok> l, int add)
+    {
+        int i = l.FindIndex(x => x.Is("table")) + 1;
+        string name = Parser.QualifiedName(l, ref i);
+        return name;
+    }
 
     static readonly HashSet<string> CharTypes = new(StringComparer.OrdinalIgnoreCase) { "char", "varchar", "nchar", "nvarchar", "text", "ntext", "sysname", "uniqueidentifier", "xml" };
 
