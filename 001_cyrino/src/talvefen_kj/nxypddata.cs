@@ -67,7 +67,7 @@ namespace cyrino.talvefen_kj {
                         DataTable table = new DataTable();
                         table = this.talvefenDLL.nxytable("select * from nxypd where spbh='" + this.talvefenDataGridView1.Rows[e.RowIndex].Cells["spbh"].Value.ToString().Replace("'", "''") + "' and (qybz=1 or isnull(qybz,1)=1) and isnull(stabz,'0')=0 and isnull(flzt,1)=1 and djlx='普通单据'");
                         if (table.Rows.Count > 1) {
-                            nxyspxz sp = new nxyspxz {
+                            talvefen_xz.nxyspxz_new sp = new talvefen_xz.nxyspxz_new { talvefen_Get_JszdName = "spid",
                                 talvefen_spid = table,
                                 StartPosition = FormStartPosition.CenterScreen
                             };
@@ -111,7 +111,7 @@ namespace cyrino.talvefen_kj {
                         DataTable table2 = new DataTable();
                         table2 = this.talvefenDLL.nxytable("select * from nxypd where spmch like '%" + this.talvefenDataGridView1.Rows[e.RowIndex].Cells["spmch"].Value.ToString().Replace("'", "''") + "%' and (qybz=1 or isnull(qybz,1)=1) and isnull(stabz,'0')=0 and isnull(flzt,1)=1 and djlx='普通单据'");
                         if (table2.Rows.Count > 1) {
-                            nxyspxz sp2 = new nxyspxz {
+                            talvefen_xz.nxyspxz_new sp2 = new talvefen_xz.nxyspxz_new { talvefen_Get_JszdName = "spid",
                                 talvefen_spid = table2,
                                 StartPosition = FormStartPosition.CenterScreen
                             };

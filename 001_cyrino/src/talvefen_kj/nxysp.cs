@@ -105,7 +105,7 @@ namespace cyrino.talvefen_kj
 177626));
                     if (tab.Rows.Count > 1)
                     {
-                        nxyspxz spxz = new nxyspxz();
+                        talvefen_xz.nxyspxz_new spxz = new talvefen_xz.nxyspxz_new { talvefen_Get_JszdName = "spid" };
                         spxz.talvefen_spid = tab;
                         spxz.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                         spxz.ShowDialog();
@@ -168,7 +168,7 @@ namespace cyrino.talvefen_kj
 177626));
                     if (tab.Rows.Count > 1)
                     {
-                        nxyspxz spxz = new nxyspxz();
+                        talvefen_xz.nxyspxz_new spxz = new talvefen_xz.nxyspxz_new { talvefen_Get_JszdName = "spid" };
                         spxz.talvefen_spid = tab;
                         spxz.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                         spxz.ShowDialog();
@@ -238,7 +238,7 @@ namespace cyrino.talvefen_kj
 177626));
                     if (tab.Rows.Count > 1)
                     {
-                        nxyspxz spxz = new nxyspxz();
+                        talvefen_xz.nxyspxz_new spxz = new talvefen_xz.nxyspxz_new { talvefen_Get_JszdName = "spid" };
                         spxz.talvefen_spid = tab;
                         spxz.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                         spxz.ShowDialog();
@@ -296,7 +296,7 @@ namespace cyrino.talvefen_kj
 177626));
                     if (tab.Rows.Count > 1)
                     {
-                        nxyspxz spxz = new nxyspxz();
+                        talvefen_xz.nxyspxz_new spxz = new talvefen_xz.nxyspxz_new { talvefen_Get_JszdName = "spid" };
                         spxz.talvefen_spid = tab;
                         spxz.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                         spxz.ShowDialog();
