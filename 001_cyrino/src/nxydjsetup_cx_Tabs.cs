@@ -1,0 +1,112 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace cyrino
+{
+    /// <summary>
+    /// 查询页设置：维护单据查询 _Djxl 的结果页（talvefen_djmk_tz_dg），选定页的字段在字段设置里维护（talvefen_djmk_zd）
+    /// </summary>
+    public partial class nxydjsetup_cx_Tabs : Form
+    {
+        nxybcce.nxybcce_UpDb nxytab = new nxybcce.nxybcce_UpDb();
+        BindingSource nxybindsour;
+
+        public string _Djxl { get; set; }
+
+        public nxydjsetup_cx_Tabs()
+        {
+            InitializeComponent();
+        }
+
+        private void nxydjsetup_cx_Tabs_Load(object sender, EventArgs e)
+        {
+            Text = "查询页设置 " + _Djxl;
+            try
+            {
+                nxybindsour = nxytab.nxytable_UP_BindingSource("select * from talvefen_djmk_tz_dg where djlx=@djlx order by jlxth", new cyrino_SqlParameter("@djlx", _Djxl)._SqlParameter());
+                ((DataTable)nxybindsour.DataSource).TableNewRow += talvefen_TableNewRow;
+                dataGridView1.DataSource = nxybindsour;
+            }
+            catch (Exception ex)
+            {
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
+            }
+        }
+
+        /// <summary>
+        /// 新页：本单据类型，新的页编号，显示
+        /// </summary>
+        private void talvefen_TableNewRow(object sender, DataTableNewRowEventArgs e)
+        {
+            e.Row["djlx"] = _Djxl;
+            e.Row["cid"] = Guid.NewGuid().ToString();
+            e.Row["jlxth"] = (nxybindsour.Count + 1).ToString();
+            e.Row["isdel"] = "0";
+            e.Row["isshow"] = "0";
+            e.Row["isjlx"] = false;
+            e.Row["isoption"] = false;
+            e.Row["isjlx_mx"] = false;
+        }
+
+        #region 保存
+        public bool talvefen_save()
+        {
+            dataGridView1.EndEdit();
+            string s = nxytab.nxyDbUpdate_BindingSource();
+            if (s == "ok") return true;
+            __talvefenPublice.talvefenMessageBoxShow(s);
+            return false;
+        }
+
+        private void toolStripButton_add_Click(object sender, EventArgs e)
+        {
+            nxybindsour.AddNew();
+        }
+
+        private void toolStripButton_del_Click(object sender, EventArgs e)
+        {
+            if (nxybindsour.Current != null && __talvefenPublice.cyrinoMessageBoxShow("确定删除当前查询页吗？", "删除") == DialogResult.Yes)
+                nxybindsour.RemoveCurrent();
+        }
+
+        private void toolStripButton_save_Click(object sender, EventArgs e)
+        {
+            if (talvefen_save()) __talvefenPublice.talvefenMessageBoxShow("保存成功!");
+        }
+
+        /// <summary>
+        /// 选定查询页的字段设置
+        /// </summary>
+        private void toolStripButton_zd_Click(object sender, EventArgs e)
+        {
+            if (nxybindsour.Current == null || !talvefen_save()) return;
+            try
+            {
+                string cid = ((DataRowView)nxybindsour.Current)["cid"].ToString();
+                cyrino_SqlParameter cs = new cyrino_SqlParameter("@djlx", _Djxl);
+                cs._Add("@cid", cid);
+                nxybcce.nxybcce_UpDb zd_tab = new nxybcce.nxybcce_UpDb();
+                BindingSource zd = zd_tab.nxytable_UP_BindingSource("select * from talvefen_djmk_zd where djlx=@djlx and tzcid=@cid order by xth", cs._SqlParameter());
+                ((DataTable)zd.DataSource).Columns["djlx"].DefaultValue = _Djxl;
+                ((DataTable)zd.DataSource).Columns["tzcid"].DefaultValue = cid;
+                talvefenDjsetup_cx_tabs_mx frm = new talvefenDjsetup_cx_tabs_mx();
+                frm._Tab_Guid = cid;
+                frm._data_bind(ref zd);
+                frm.ShowDialog();
+                string s = zd_tab.nxyDbUpdate_BindingSource();
+                if (s != "ok") __talvefenPublice.talvefenMessageBoxShow(s);
+            }
+            catch (Exception ex)
+            {
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
+            }
+        }
+
+        private void toolStripButton_close_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        #endregion
+    }
+}
