@@ -15,5 +15,13 @@ namespace cyrino
         {
             get { return Path.Combine(Application.StartupPath, "nxy_sys.xml"); }
         }
+
+        /// <summary>
+        /// pos机器设置文件(程序目录下): norvador_sys_set 保存, 由 norvaDor_Load_setting._Load_pos_setting 读取.
+        /// </summary>
+        public static string _pos_XML
+        {
+            get { return Path.Combine(Application.StartupPath, "pos_setting.xml"); }
+        }
     }
 }

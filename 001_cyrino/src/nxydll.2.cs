@@ -884,7 +884,7 @@ namespace cyrino
                         this._xml = new nxyxmlclass();
                         ArrayList listall = this._xml.GetElementValues(xmlpath, 22);
                         string nxyvalue = "";
-                        nxyvalue = "user id=" + listall[1].ToString() + ";password=" + listall[3].ToString() + ";pwd=" + this.nxypassjm2(listall[4].ToString()) + ";data source=" + listall[2].ToString();
+                        nxyvalue = "user id=" + listall[1].ToString() + ";database=" + listall[3].ToString() + ";pwd=" + this.nxypassjm2(listall[4].ToString()) + ";data source=" + listall[2].ToString();
                         return nxyvalue;
                     }
                     else

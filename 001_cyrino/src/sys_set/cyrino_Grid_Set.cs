@@ -1,0 +1,126 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace cyrino.sys_set
+{
+    /// <summary>
+    /// 表格维护窗口：刷新、保存、关闭工具栏与一张经 nxybcce_UpDb 读写的表。
+    /// 基本资料设置、字段字典、系统功能管理、用户管理、系统功能菜单设置由它派生，各自给出 SQL、关键列与列标题。
+    /// </summary>
+    internal partial class cyrino_Grid_Set : DockContent
+    {
+        #region 定义
+        protected nxybcce.nxybcce_UpDb nxyUp = new nxybcce.nxybcce_UpDb();
+        protected DataTable _table;
+        /// <summary>
+        /// 读取表格的 SQL
+        /// </summary>
+        protected string _sql = "";
+        /// <summary>
+        /// 不能为空、合起来不能重复的列
+        /// </summary>
+        protected string[] _key_columns = new string[0];
+        /// <summary>
+        /// 列名与中文标题
+        /// </summary>
+        protected string[,] _captions = new string[0, 0];
+        #endregion
+
+        public cyrino_Grid_Set()
+        {
+            InitializeComponent();
+        }
+
+        #region 读取
+        private void cyrino_Grid_Set_Load(object sender, EventArgs e)
+        {
+            _Load_Data();
+        }
+
+        /// <summary>
+        /// 读取表格；新行的文字列默认为空串，数字列为 0。
+        /// </summary>
+        protected virtual void _Load_Data()
+        {
+            BindingSource _bs = nxyUp.nxytable_UP_BindingSource(_sql);
+            _table = (DataTable)_bs.DataSource;
+            foreach (DataColumn _c in _table.Columns)
+            {
+                _c.DefaultValue = _c.DataType == typeof(string) ? (object)"" : 0;
+            }
+            dataGridView1.DataSource = _bs;
+            for (int i = 0; i < _captions.GetLength(0); i++)
+            {
+                dataGridView1.Columns[_captions[i, 0]].HeaderText = _captions[i, 1];
+                _table.Columns[_captions[i, 0]].Caption = _captions[i, 1];
+            }
+        }
+        #endregion
+
+        #region 保存
+        /// <summary>
+        /// 第一个关键列不能为空，关键列合起来不能重复；否则提示并返回 false。
+        /// </summary>
+        public static bool _Check_Keys(DataTable _dt, string[] _keys, string _title)
+        {
+            Hashtable _values = new Hashtable();
+            foreach (DataRow _row in _dt.Rows)
+            {
+                if (_row.RowState == DataRowState.Deleted) continue;
+                string _value = "";
+                if (_row[_keys[0]].ToString().Trim().Length == 0)
+                {
+                    __talvefenPublice.talvefenMessageBoxShow(_dt.Columns[_keys[0]].Caption + "不能为空", _title, 2);
+                    return false;
+                }
+                foreach (string _k in _keys)
+                {
+                    _value += _row[_k].ToString().Trim().ToLower() + "\n";
+                }
+                if (_values.ContainsKey(_value))
+                {
+                    __talvefenPublice.talvefenMessageBoxShow("重复：" + _value.Replace("\n", " "), _title, 2);
+                    return false;
+                }
+                _values.Add(_value, null);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 检查关键列后保存表格的修改，成功返回 true。
+        /// </summary>
+        public virtual bool _Save()
+        {
+            dataGridView1.EndEdit();
+            if (!_Check_Keys(_table, _key_columns, Text)) return false;
+            string _r = nxyUp.nxyDbUpdate_BindingSource();
+            if (_r != "ok")
+            {
+                __talvefenPublice.talvefenMessageBoxShow_Error(_r, Text);
+                return false;
+            }
+            __talvefenPublice.talvefenMessageBoxShow("保存成功", Text);
+            return true;
+        }
+
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            _Load_Data();
+        }
+
+        private void toolStripButton2_Click(object sender, EventArgs e)
+        {
+            _Save();
+        }
+
+        private void toolStripButton3_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        #endregion
+    }
+}
