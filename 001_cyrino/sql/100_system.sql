@@ -89,17 +89,6 @@ GO
 INSERT INTO cyrino_data_del (tab_name, tab_mc) VALUES ('cyrino_sys_log', '操作日志')
 GO
 
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn01', '进销_单据WF_tools', '用户密码修改', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn02', '进销_单据01新_tools', '基本资料设置', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn03', '进销_单据02新_tools', '日志', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn04', '进销_单据_0_tools', '连接设置', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn05', '进销_单据_1_tools', '系统功能菜单设置', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn06', '进销_单据_2_tools', 'pos机器设置', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn07', '进销_单据_3_tools', '系统功能管理', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn08', '进销_单据_4_tools', '数据删除', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn09', '进销_单据_5_tools', '用户管理', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn10', '进销_单据_6_tools', '资料快速查询', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn11', '进销_单据_7_tools', '字段修改', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn12', '进销_单据_8_tools', '用户组管理', '')
-INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) VALUES ('gn13', 'mzMrtools_选项_退出', '更换身份登录', '')
+-- 系统功能登记取 050_start.sql 菜单中的各项功能。
+INSERT INTO nxy_sys_gn (NXY_UID, NXY_GL, NXY_NAME, NXY_CS) SELECT ID, GL, NAME_S, CS FROM nxy_qx_Menu WHERE GL <> ''
 GO
