@@ -71,7 +71,7 @@ namespace cyrino.cyrino_qx
             DataTable _members = nxytab.nxytable("select _cyrino_user_info_nid from cyrino_UserGroup_user where _cyrino_UserGroup_info_nid=@nid", _sp._SqlParameter());
             for (int i = 0; i < _user_table.Rows.Count; i++)
             {
-                checkedListBox1.SetItemChecked(i, _members.Select("_cyrino_user_info_nid='" + _user_table.Rows[i]["nid"].ToString().Replace("'", "''") + "'").Length > 0);
+                checkedListBox1.SetItemChecked(i, _members.Select("[_cyrino_user_info_nid]='" + _user_table.Rows[i]["nid"].ToString().Replace("'", "''") + "'").Length > 0);
             }
         }
 
