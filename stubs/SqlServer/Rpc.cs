@@ -110,7 +110,11 @@ sealed partial class Session
             if (!sc.Vars.TryGetValue(n, out var v)) sc.Vars[n] = v = new Var { Type = p.Type };
             v.Value = p.Value;
         }
-        Batch(sql, sc);
+        // As in SQL Server, SET options changed inside the statement last only while it runs (Mono sends a
+        // parameterised SELECT's KeyInfo query as SET FMTONLY ON; SELECT ... without the closing SET FMTONLY OFF).
+        var (noCount, fmtOnly, browse) = (_noCount, _fmtOnly, _browse);
+        try { Batch(sql, sc); }
+        finally { (_noCount, _fmtOnly, _browse) = (noCount, fmtOnly, browse); }
         W.U8(0x79); W.I32(0);
         for (int i = 0; i < values.Count; i++)
             if (values[i].Output) ReturnValue(firstOrdinal + i, values[i], sc.Get(values[i].Name.ToLowerInvariant()).Value);

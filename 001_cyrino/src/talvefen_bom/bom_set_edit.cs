@@ -62,7 +62,7 @@ namespace cyrino.talvefen_bom
         {
             if (e.RowIndex < 0 || talvefenDataGridView_Enter1.Columns[e.ColumnIndex].Name != "zj_spbh") return;
             DataGridViewRow _row = talvefenDataGridView_Enter1.Rows[e.RowIndex];
-            string _bh = _row.Cells["zj_spbh"].Value.ToString().Trim();
+            string _bh = Convert.ToString(_row.Cells["zj_spbh"].Value).Trim();
             if (_bh.Length == 0) return;
             DataTable _tab = nxytab.nxytable("select spid,spbh,spmch,shpgg,dw from cyrino_edt_sp where spbh=@spbh", new cyrino_SqlParameter("spbh", _bh)._SqlParameter());
             DataRow _sp = null;
@@ -93,9 +93,14 @@ namespace cyrino.talvefen_bom
                 talvefenDataGridView_Enter1.EndEdit();
                 nxybindsour.EndEdit();
                 List<string> _zj = new List<string>();
-                foreach (DataRow dr in ((DataTable)nxybindsour.DataSource).Rows)
+                foreach (DataRow dr in ((DataTable)nxybindsour.DataSource).Select())
                 {
-                    if (dr.RowState == DataRowState.Deleted) continue;
+                    // 未填组件编号的新行是空行，不保存
+                    if (dr.RowState == DataRowState.Added && dr["zj_spbh"].ToString().Length == 0)
+                    {
+                        dr.Delete();
+                        continue;
+                    }
                     decimal _shl;
                     if (dr["zj_spid"].ToString().Length == 0 || !decimal.TryParse(dr["shl"].ToString(), out _shl) || _shl <= 0)
                     {

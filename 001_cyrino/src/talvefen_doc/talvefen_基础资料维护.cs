@@ -66,7 +66,7 @@ namespace cyrino.talvefen_doc
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             nxybindsour.AddNew();
-            talvefenDataGridView_Enter1.CurrentCell = talvefenDataGridView_Enter1.Rows[nxybindsour.Position].Cells[_key];
+            talvefenDataGridView_Enter1.CurrentCell = talvefenDataGridView_Enter1.Rows[talvefenDataGridView_Enter1.Rows.Count - 1].Cells[_key];
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e)

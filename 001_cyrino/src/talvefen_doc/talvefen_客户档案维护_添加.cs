@@ -11,6 +11,9 @@ namespace cyrino.talvefen_doc
     internal class talvefen_客户档案维护_添加 : talvefen_资料录入
     {
         BindingSource _nxybinds;
+        DataRow _row;
+        object[] _old;
+        DataRowState _state;
         public BindingSource __nxybinds
         {
             get { return _nxybinds; }
@@ -26,11 +29,14 @@ namespace cyrino.talvefen_doc
 
         private void talvefen_客户档案维护_添加_Load(object sender, EventArgs e)
         {
+            _row = ((DataRowView)_nxybinds.Current).Row;
+            _old = _row.ItemArray;
+            _state = _row.RowState;
             // 列表的列名就是标题(往来档案以中文别名查询)
             foreach (DataColumn _col in ((DataTable)_nxybinds.DataSource).Columns)
             {
                 TextBox _box = new TextBox() { Name = _col.ColumnName, Width = 200 };
-                _box.DataBindings.Add("Text", _nxybinds, _col.ColumnName);
+                _box.DataBindings.Add("Text", _nxybinds, _col.ColumnName, false, DataSourceUpdateMode.OnPropertyChanged);
                 _Add(_col.ColumnName, _box);
             }
         }
@@ -43,7 +49,11 @@ namespace cyrino.talvefen_doc
 
         private void talvefen_客户档案维护_添加_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this.DialogResult != DialogResult.OK) _nxybinds.CancelEdit();
+            if (this.DialogResult == DialogResult.OK) return;
+            _nxybinds.CancelEdit();
+            _row.ItemArray = _old;
+            // 打开前未改动的行恢复后仍算未改动，列表关闭时不再提示保存
+            if (_state == DataRowState.Unchanged) _row.AcceptChanges();
         }
     }
 }

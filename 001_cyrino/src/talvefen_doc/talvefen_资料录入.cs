@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace cyrino.talvefen_doc
 {
     /// <summary>
-    /// 资料录入对话框：新增商品(talvefen_商品资料维护_添加)、新增与修改往来单位(talvefen_客户档案维护_添加_ADD、_添加)共用。
+    /// 资料录入对话框：新增商品(talvefen_商品资料维护_添加)、新增与修改往来单位(talvefen_客户档案维护_添加_ADD、_添加)、
+    /// 账务设置(fi_sys)和新建工程(cyrino_create_pro)共用。
     /// 按列名与标题生成输入框，保存成功后 DialogResult 为 OK。
     /// </summary>
     internal abstract partial class talvefen_资料录入 : Form
