@@ -124,7 +124,8 @@ namespace cyrino.cyrino_project
 
                     bindss_mxzd_cd.Filter = @"cyrino_id='" + talvefenDataGridView_Enter_Save1.Rows[0].Cells[@"cyrino_id1"].Value.ToString() + @"'";
                     talvefenDataGridView_Enter2.AllowUserToAddRows = true;
-                    talvefenDataGridView_Enter2.CurrentCell = talvefenDataGridView_Enter2.Rows[0].Cells[@"_index2"];
+                    // Only a saved storage row takes the cursor; under Mono the cursor on the empty new row adds a row.
+                    if (!talvefenDataGridView_Enter2.Rows[0].IsNewRow) talvefenDataGridView_Enter2.CurrentCell = talvefenDataGridView_Enter2.Rows[0].Cells[@"_index2"];
                 }
             }
             _isyz = true;
