@@ -19,6 +19,8 @@ namespace cyrino
         protected DataTable _tab_mx;
         /// <summary>单据编号列（没有此列时取第一列）</summary>
         protected string _talvefen_zd = "DJBH";
+        /// <summary>打开时选定的单据编号</summary>
+        protected string _talvefen_mr = "";
         /// <summary>确定时返回的结果</summary>
         protected DialogResult _talvefen_ok = DialogResult.OK;
 
@@ -44,6 +46,10 @@ namespace cyrino
                 if (_tab_hz == null) _tab_hz = nxytab.nxytable(_sql_hz, _talvefen_cs._SqlParameter());
                 dataGridView_hz.DataSource = _tab_hz;
                 talvefen_yc(dataGridView_hz, _sql_yc_1);
+                foreach (DataGridViewRow row in dataGridView_hz.Rows)
+                {
+                    if (talvefen_djbh(((DataRowView)row.DataBoundItem).Row) == _talvefen_mr) dataGridView_hz.CurrentCell = row.Cells[0];
+                }
                 if (_sql_mx.Trim().Length > 0)
                 {
                     _tab_mx = nxytab.nxytable(_sql_mx, _talvefen_cs._SqlParameter());

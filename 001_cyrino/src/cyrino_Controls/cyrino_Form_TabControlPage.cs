@@ -302,7 +302,7 @@ namespace cyrino.cyrino_Controls {
                         // Toolbox item indexes 1 to 5 are assumed to be TextBox, Label, CheckBox,
                         // ComboBox and the grid, in that order. If the toolbox order changes, the
                         // cast below fails with an InvalidCastException.
-                        user1.ToolPicked(toolBoxService.ToolBox.Items[1]);
+                        user1.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[1]);
                         cyrino.talvefenControls.talvefenTextBox ctrl = (cyrino.talvefenControls.talvefenTextBox)(this.selectionService.PrimarySelection);   //控件引用
 
                         ctrl.Name = tab.Rows[iii]["控件名称"].ToString().Trim();
@@ -336,7 +336,7 @@ namespace cyrino.cyrino_Controls {
                         break;
                     }
                     case "cyrino.talvefenControls.talvefenLabel": {   //talvefenLabel 类型
-                        user1.ToolPicked(toolBoxService.ToolBox.Items[2]);
+                        user1.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[2]);
                         cyrino.talvefenControls.talvefenLabel ctrl = (cyrino.talvefenControls.talvefenLabel)(this.selectionService.PrimarySelection);   //控件引用
 
                         ctrl.Name = tab.Rows[iii]["控件名称"].ToString().Trim();
@@ -361,7 +361,7 @@ namespace cyrino.cyrino_Controls {
                         break;
                     }
                     case "cyrino.talvefenControls.talvefenCheckBox": {   //talvefenCheckBox 类型
-                        user1.ToolPicked(toolBoxService.ToolBox.Items[3]);
+                        user1.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[3]);
                         cyrino.talvefenControls.talvefenCheckBox ctrl = (cyrino.talvefenControls.talvefenCheckBox)(this.selectionService.PrimarySelection);   //控件引用
 
                         ctrl.Name = tab.Rows[iii]["控件名称"].ToString().Trim();
@@ -387,7 +387,7 @@ namespace cyrino.cyrino_Controls {
                         break;
                     }
                     case "cyrino.talvefenControls.talvefenComboBox": {   //talvefenComboBox 类型
-                        user1.ToolPicked(toolBoxService.ToolBox.Items[4]);
+                        user1.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[4]);
                         cyrino.talvefenControls.talvefenComboBox ctrl = (cyrino.talvefenControls.talvefenComboBox)(this.selectionService.PrimarySelection);   //控件引用
 
                         // DropDownStyle is set before the size. Changing the style can change the
@@ -419,7 +419,7 @@ namespace cyrino.cyrino_Controls {
                         break;
                     }
                     case "cyrino.talvefenControls.talvefenDataGridview_New": {   //talvefenDataGridView 类型
-                        user1.ToolPicked(toolBoxService.ToolBox.Items[5]);
+                        user1.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[5]);
                         // The toolbox grid item must produce a cyrino_DataGridView_01, even
                         // though the stored type name reads talvefenDataGridview_New.
                         cyrino_DataGridView_01 ctrl = (cyrino_DataGridView_01)(this.selectionService.PrimarySelection);   //控件引用

@@ -208,7 +208,7 @@ namespace cyrino.talvefenControls
                         // label, check box and combo box in that order. Reordering the toolbox
                         // items changes which type is created, and the cast on the next line then
                         // throws.
-                        iTool.ToolPicked(toolBoxService.ToolBox.Items[1]);
+                        iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[1]);
                         talvefenButton talvefenButton = (talvefenButton)selectionService.PrimarySelection;
                         talvefenButton.Name = dt.Rows[i]["cname"].ToString().Trim();
                         talvefenButton.Location = new Point(Convert.ToInt32(dt.Rows[i]["nleft"]), Convert.ToInt32(dt.Rows[i]["ntop"]));
@@ -234,7 +234,7 @@ namespace cyrino.talvefenControls
                         talvefenButton.BringToFront();
                         break;
                     case talvefenConvert_.nxytextbox:
-                        iTool.ToolPicked(toolBoxService.ToolBox.Items[2]);
+                        iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[2]);
                         talvefenTextBox talvefenTextBox = (talvefenTextBox)selectionService.PrimarySelection;
                         talvefenTextBox.Name = dt.Rows[i]["cname"].ToString().Trim();
                         talvefenTextBox.Location = new Point(Convert.ToInt32(dt.Rows[i]["nleft"]), Convert.ToInt32(dt.Rows[i]["ntop"]));
@@ -264,7 +264,7 @@ namespace cyrino.talvefenControls
                         talvefenTextBox.BringToFront();
                         break;
                     case talvefenConvert_.nxylabel:
-                        iTool.ToolPicked(toolBoxService.ToolBox.Items[3]);
+                        iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[3]);
                         talvefenLabel talvefenLabel = (talvefenLabel)selectionService.PrimarySelection;
                         talvefenLabel.Name = dt.Rows[i]["cname"].ToString().Trim();
                         talvefenLabel.Location = new Point(Convert.ToInt32(dt.Rows[i]["nleft"]), Convert.ToInt32(dt.Rows[i]["ntop"]));
@@ -287,7 +287,7 @@ namespace cyrino.talvefenControls
                         talvefenLabel.BringToFront();
                         break;
                     case talvefenConvert_.nxylabel_sum:
-                        iTool.ToolPicked(toolBoxService.ToolBox.Items[4]);
+                        iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[4]);
                         talvefenLabel_Sum talvefenLabel_Sum = (talvefenLabel_Sum)selectionService.PrimarySelection;
                         talvefenLabel_Sum.Name = dt.Rows[i]["cname"].ToString().Trim();
                         talvefenLabel_Sum.Location = new Point(Convert.ToInt32(dt.Rows[i]["nleft"]), Convert.ToInt32(dt.Rows[i]["ntop"]));
@@ -313,7 +313,7 @@ namespace cyrino.talvefenControls
                         talvefenLabel_Sum.BringToFront();
                         break;
                     case talvefenConvert_.nxycheckbox:
-                        iTool.ToolPicked(toolBoxService.ToolBox.Items[5]);
+                        iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[5]);
                         talvefenCheckBox talvefenCheckBox = (talvefenCheckBox)selectionService.PrimarySelection;
                         talvefenCheckBox.Name = dt.Rows[i]["cname"].ToString().Trim();
                         talvefenCheckBox.Location = new Point(Convert.ToInt32(dt.Rows[i]["nleft"]), Convert.ToInt32(dt.Rows[i]["ntop"]));
@@ -336,7 +336,7 @@ namespace cyrino.talvefenControls
                         talvefenCheckBox.BringToFront();
                         break;
                     case talvefenConvert_.nxycombox:
-                        iTool.ToolPicked(toolBoxService.ToolBox.Items[6]);
+                        iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[6]);
                         talvefenComboBox talvefenComboBox = (talvefenComboBox)selectionService.PrimarySelection;
                         // DropDownStyle is read from the talvefen_MaskType column, which the combo
                         // box row uses for its style.
@@ -423,7 +423,7 @@ namespace cyrino.talvefenControls
                 switch (dt.Rows[i]["ccontrol"].ToString().Trim())
                 {
                     case talvefenConvert_.nxybutton:
-                        iTool.ToolPicked(toolBoxService.ToolBox.Items[1]);
+                        iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[1]);
                         talvefenButton talvefenButton = (talvefenButton)selectionService.PrimarySelection;
                         talvefenButton.Name = dt.Rows[i]["cname"].ToString().Trim();
                         talvefenButton.Location = new Point(Convert.ToInt32(dt.Rows[i]["nleft"]), Convert.ToInt32(dt.Rows[i]["ntop"]));
@@ -445,7 +445,7 @@ namespace cyrino.talvefenControls
                         talvefenButton.BringToFront();
                         break;
                     case talvefenConvert_.nxytextbox:
-                        iTool.ToolPicked(toolBoxService.ToolBox.Items[2]);
+                        iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[2]);
                         talvefenTextBox talvefenTextBox = (talvefenTextBox)selectionService.PrimarySelection;
                         talvefenTextBox.Name = dt.Rows[i]["cname"].ToString().Trim();
                         talvefenTextBox.Location = new Point(Convert.ToInt32(dt.Rows[i]["nleft"]), Convert.ToInt32(dt.Rows[i]["ntop"]));
@@ -473,7 +473,7 @@ namespace cyrino.talvefenControls
                         talvefenTextBox.BringToFront();
                         break;
                     case talvefenConvert_.nxylabel:
-                        iTool.ToolPicked(toolBoxService.ToolBox.Items[3]);
+                        iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[3]);
                         talvefenLabel talvefenLabel = (talvefenLabel)selectionService.PrimarySelection;
                         talvefenLabel.Name = dt.Rows[i]["cname"].ToString().Trim();
                         talvefenLabel.Location = new Point(Convert.ToInt32(dt.Rows[i]["nleft"]), Convert.ToInt32(dt.Rows[i]["ntop"]));
@@ -496,7 +496,7 @@ namespace cyrino.talvefenControls
                         talvefenLabel.BringToFront();
                         break;
                     case talvefenConvert_.nxylabel_sum:
-                        iTool.ToolPicked(toolBoxService.ToolBox.Items[4]);
+                        iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[4]);
                         talvefenLabel_Sum talvefenLabel_Sum = (talvefenLabel_Sum)selectionService.PrimarySelection;
                         talvefenLabel_Sum.Name = dt.Rows[i]["cname"].ToString().Trim();
                         talvefenLabel_Sum.Location = new Point(Convert.ToInt32(dt.Rows[i]["nleft"]), Convert.ToInt32(dt.Rows[i]["ntop"]));
@@ -1078,7 +1078,7 @@ namespace cyrino.talvefenControls
                             this.__dj_this._menu_is_mx(_isxs);
                             break;
                         case talvefenConvert_.nxybutton:
-                            iTool.ToolPicked(toolBoxService.ToolBox.Items[1]);
+                            iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[1]);
                             talvefenButton talvefenButton = (talvefenButton)selectionService.PrimarySelection;
                             // Name is not taken from the table, so each imported control keeps the
                             // name the designer gave it and cannot collide with a control already
@@ -1102,7 +1102,7 @@ namespace cyrino.talvefenControls
                             talvefenButton.BringToFront();
                             break;
                         case talvefenConvert_.nxytextbox:
-                            iTool.ToolPicked(toolBoxService.ToolBox.Items[2]);
+                            iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[2]);
                             talvefenTextBox talvefenTextBox = (talvefenTextBox)selectionService.PrimarySelection;
                             talvefenTextBox.Location = new Point(Convert.ToInt32(tab.Rows[i]["nleft"]), Convert.ToInt32(tab.Rows[i]["ntop"]));
                             talvefenTextBox.Width = Convert.ToInt32(tab.Rows[i]["cwidth"]);
@@ -1129,7 +1129,7 @@ namespace cyrino.talvefenControls
                             talvefenTextBox.BringToFront();
                             break;
                         case talvefenConvert_.nxylabel:
-                            iTool.ToolPicked(toolBoxService.ToolBox.Items[3]);
+                            iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[3]);
                             talvefenLabel talvefenLabel = (talvefenLabel)selectionService.PrimarySelection;
                             talvefenLabel.Location = new Point(Convert.ToInt32(tab.Rows[i]["nleft"]), Convert.ToInt32(tab.Rows[i]["ntop"]));
                             talvefenLabel.Width = Convert.ToInt32(tab.Rows[i]["cwidth"]);
@@ -1151,7 +1151,7 @@ namespace cyrino.talvefenControls
                             talvefenLabel.BringToFront();
                             break;
                         case talvefenConvert_.nxylabel_sum:
-                            iTool.ToolPicked(toolBoxService.ToolBox.Items[4]);
+                            iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[4]);
                             talvefenLabel_Sum talvefenLabel_Sum = (talvefenLabel_Sum)selectionService.PrimarySelection;
                             talvefenLabel_Sum.Location = new Point(Convert.ToInt32(tab.Rows[i]["nleft"]), Convert.ToInt32(tab.Rows[i]["ntop"]));
                             talvefenLabel_Sum.Width = Convert.ToInt32(tab.Rows[i]["cwidth"]);
@@ -1173,7 +1173,7 @@ namespace cyrino.talvefenControls
                             talvefenLabel_Sum.BringToFront();
                             break;
                         case talvefenConvert_.nxycheckbox:
-                            iTool.ToolPicked(toolBoxService.ToolBox.Items[5]);
+                            iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[5]);
                             talvefenCheckBox talvefenCheckBox = (talvefenCheckBox)selectionService.PrimarySelection;
                             talvefenCheckBox.Location = new Point(Convert.ToInt32(tab.Rows[i]["nleft"]), Convert.ToInt32(tab.Rows[i]["ntop"]));
                             talvefenCheckBox.Width = Convert.ToInt32(tab.Rows[i]["cwidth"]);
@@ -1197,7 +1197,7 @@ namespace cyrino.talvefenControls
                             talvefenCheckBox.BringToFront();
                             break;
                         case talvefenConvert_.nxycombox:
-                            iTool.ToolPicked(toolBoxService.ToolBox.Items[6]);
+                            iTool.ToolPicked((ToolboxItem)toolBoxService.ToolBox.Items[6]);
                             talvefenComboBox talvefenComboBox = (talvefenComboBox)selectionService.PrimarySelection;
                             talvefenComboBox.DropDownStyle = talvefenConvert_.talvefen_ComBoxStyle(tab.Rows[i]["talvefen_MaskType"].ToString().Trim());
                             talvefenComboBox.Location = new Point(Convert.ToInt32(tab.Rows[i]["nleft"]), Convert.ToInt32(tab.Rows[i]["ntop"]));
