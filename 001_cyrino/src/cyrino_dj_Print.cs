@@ -45,7 +45,8 @@ namespace cyrino
             DataView view = new DataView(_data_tab, "dwmc = '" + dwmc.Replace("'", "''") + "'", "", DataViewRowState.CurrentRows);
             DataSet ds = new DataSet();
             DataTable hz = view.ToTable("dwdj", true, "dwmc", "bqdh");
-            hz.Columns.Add("zm").DefaultValue = label_name.Text;
+            hz.Columns.Add("zm");
+            foreach (DataRow row in hz.Rows) row["zm"] = label_name.Text;
             ds.Tables.Add(hz);
             ds.Tables.Add(view.ToTable("Tabs"));
             return ds;
