@@ -59,6 +59,9 @@ namespace cyrino.talvefen_doc
             {
                 talvefenDataGridView_Enter1.Columns[i].HeaderText = _captions[i];
             }
+            // 简拼、全拼在保存时由名称生成
+            foreach (DataGridViewColumn _col in talvefenDataGridView_Enter1.Columns)
+                _col.ReadOnly = _col.Name == "jianpin" || _col.Name == "quanpin";
         }
         #endregion
 
