@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,14 +10,14 @@ using Xunit;
 namespace cyrino.Tests
 {
     /// <summary>
-    /// The system-management screens the main menu opens (jobs M08-M19, S02, M32).
+    /// Opening the system screens as the main form does, and answering the modal windows they raise.
     /// </summary>
-    public class SystemScreenTests
+    static class SystemScreens
     {
         /// <summary>
         /// Shows a screen the way the main form does in docking mode: Name = menu id, Show into the dock panel.
         /// </summary>
-        private static T _Open<T>(T frm, string uid) where T : DockContent
+        public static T Open<T>(T frm, string uid) where T : DockContent
         {
             Form host = new Form();
             DockPanel dock = new DockPanel { Dock = DockStyle.Fill, Theme = new cyrino_DockTheme(), DocumentStyle = DocumentStyle.DockingWindow };
@@ -29,21 +30,26 @@ namespace cyrino.Tests
         }
 
         /// <summary>
-        /// Runs act; every modal window it opens (message boxes, dialogs) is answered with the button of the
-        /// given result, or closed. Returns the captions of the windows answered.
+        /// Runs act; each modal window it opens is given once to handle, if handle takes it (returns true);
+        /// any other (a message box) is answered with Yes (or OK), or with No when no is set. Returns the
+        /// captions of the message boxes answered. The timer also ticks inside the modal loops that handle opens.
         /// </summary>
-        private static List<string> _Answer(Action act, DialogResult answer = DialogResult.OK)
+        public static List<string> Answer(Action act, Func<Form, bool> handle = null, bool no = false)
         {
             List<string> seen = new List<string>();
-            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> done = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Timer t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (before.Contains(f) || !f.Modal) continue;
+                    if (done.Contains(f) || !f.Modal || !f.Visible) continue;
+                    done.Add(f);
+                    if (handle != null && handle(f)) continue;
                     seen.Add(f.Text);
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == answer);
+                    // Mono's message box sets no DialogResult on its Yes and OK buttons: they are found by their text.
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == (no ? "No" : "Yes"))
+                        ?? f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == "OK");
                     if (b != null) b.PerformClick(); else f.Close();
                 }
             };
@@ -53,29 +59,35 @@ namespace cyrino.Tests
             return seen;
         }
 
-        private static void _Set_Cell(DataGridView dgv, string keyColumn, string key, string column, object value)
+        public static DataGridViewRow Row(DataGridView dgv, string column, string value)
         {
-            dgv.Rows.Cast<DataGridViewRow>().First(r => !r.IsNewRow && r.Cells[keyColumn].Value.ToString() == key).Cells[column].Value = value;
+            return dgv.Rows.Cast<DataGridViewRow>().First(r => !r.IsNewRow && Convert.ToString(r.Cells[column].Value) == value);
         }
+    }
 
+    /// <summary>
+    /// The POS settings screen (M13): a file only.
+    /// </summary>
+    public class SystemScreenTests
+    {
         [Fact]
         public void Pos_settings_are_saved_where_the_pos_loader_reads_them()
         {
             if (File.Exists(nxy_System_File._pos_XML)) File.Delete(nxy_System_File._pos_XML);
-            var frm = _Open(new norvador.norvador_sys_set(), "5006");
-            _Set_Cell(frm.dataGridView1, "项目", "s_server", "设置值", "127.0.0.1,14333");
-            _Set_Cell(frm.dataGridView1, "项目", "s_database", "设置值", "cyrino");
-            _Set_Cell(frm.dataGridView1, "项目", "is_win", "设置值", "True");
-            _Set_Cell(frm.dataGridView1, "项目", "_Title", "设置值", "收银一号");
-            Assert.Equal(new[] { "pos机器设置" }, _Answer(() => frm._Save()));
+            var frm = SystemScreens.Open(new norvador.norvador_sys_set(), "5006");
+            SystemScreens.Row(frm.dataGridView1, "项目", "s_server").Cells["设置值"].Value = "127.0.0.1,14333";
+            SystemScreens.Row(frm.dataGridView1, "项目", "s_database").Cells["设置值"].Value = "cyrino";
+            SystemScreens.Row(frm.dataGridView1, "项目", "is_win").Cells["设置值"].Value = "True";
+            SystemScreens.Row(frm.dataGridView1, "项目", "_Title").Cells["设置值"].Value = "收银一号";
+            Assert.Equal(new[] { "pos机器设置" }, SystemScreens.Answer(() => frm._Save()));
             frm.Close();
 
             new global::norvador.norvaDor_Load_setting()._Load_pos_setting(nxy_System_File._pos_XML);
             Assert.Equal("收银一号", global::norvador.norvador_publice_setting._Title);
             Assert.Equal("Data Source=127.0.0.1,14333;Initial Catalog=cyrino;Integrated Security=true;", global::norvador.norvador_publice_setting._server_l);
 
-            var again = _Open(new norvador.norvador_sys_set(), "5006");
-            Assert.Equal("收银一号", again.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => r.Cells["项目"].Value.ToString() == "_Title").Cells["设置值"].Value);
+            var again = SystemScreens.Open(new norvador.norvador_sys_set(), "5006");
+            Assert.Equal("收银一号", SystemScreens.Row(again.dataGridView1, "项目", "_Title").Cells["设置值"].Value);
             again.Close();
         }
     }

@@ -7,7 +7,7 @@ namespace cyrino.sys_set
     /// <summary>
     /// 修改当前操作员的密码：旧密码、新密码、确认密码；密码按登录的核对方式 (nxydll.nxypassjm) 存入 cyrino_user_info._pass。
     /// </summary>
-    public partial class nxy_edit_userPass : Form
+    internal partial class nxy_edit_userPass : Form
     {
         #region 定义
         private nxybcce.nxydll nxytab = new nxybcce.nxydll();
