@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -32,7 +31,8 @@ namespace cyrino.Tests
         /// <summary>
         /// Runs act; each modal window it opens is given once to handle, if handle takes it (returns true);
         /// any other (a message box) is answered with Yes (or OK), or with No when no is set. Returns the
-        /// captions of the message boxes answered. The timer also ticks inside the modal loops that handle opens.
+        /// captions of the message boxes answered. Both run from the window's own message loop, not inside
+        /// the timer's tick: Mono does not tick a timer again while its tick runs.
         /// </summary>
         public static List<string> Answer(Action act, Func<Form, bool> handle = null, bool no = false)
         {
@@ -45,12 +45,15 @@ namespace cyrino.Tests
                 {
                     if (done.Contains(f) || !f.Modal || !f.Visible) continue;
                     done.Add(f);
-                    if (handle != null && handle(f)) continue;
-                    seen.Add(f.Text);
-                    // Mono's message box sets no DialogResult on its Yes and OK buttons: they are found by their text.
-                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == (no ? "No" : "Yes"))
-                        ?? f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == "OK");
-                    if (b != null) b.PerformClick(); else f.Close();
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        if (handle != null && handle(f)) return;
+                        seen.Add(f.Text);
+                        // Mono's message box sets no DialogResult on its Yes and OK buttons: they are found by their text.
+                        Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == (no ? "No" : "Yes"))
+                            ?? f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == "OK");
+                        if (b != null) b.PerformClick(); else f.Close();
+                    }));
                 }
             };
             t.Start();
