@@ -36,6 +36,8 @@ static class Parser
         if (k.Kind != K.Word) return false;
         if (k.Is("with")) return i + 2 < t.Count && t[i + 1].Kind is K.Word or K.QIdent && (t[i + 2].Is("as") || t[i + 2].Kind == K.Group);
         if (!Starters.Contains(k.Text)) return false;
+        // "SET NOCOUNT ON" / "SET IDENTITY_INSERT t ON" end before the next statement
+        if (i >= 3 && t[i - 1].Is("on") && (t[i - 3].Is("set") || i >= 4 && t[i - 4].Is("set"))) return true;
         if (i > 0 && (t[i - 1].Is("on") || t[i - 1].Is("for") || t[i - 1].Is("after") || t[i - 1].Is("instead") || t[i - 1].IsOp(","))
             && (k.Is("delete") || k.Is("update") || k.Is("insert"))) return false;
         return true;
