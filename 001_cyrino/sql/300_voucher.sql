@@ -218,3 +218,63 @@ CREATE TABLE cyrino_printfa (
     talvefen_bm nvarchar(50) NOT NULL PRIMARY KEY
 )
 GO
+
+-- 查询页设置 (nxydjsetup_cx_Tabs)：单据查询的结果页，以及每页的字段 (talvefenDjsetup_cx_tabs_mx 编辑)；
+-- 查询界面设计读 talvefen_djmk_tz_dg 和视图 talvefen_djmk_zd。
+CREATE TABLE talvefen_djmk_tz_dg (
+    cid nvarchar(50) NOT NULL PRIMARY KEY,
+    djlx nvarchar(50) NOT NULL,
+    jlxth nvarchar(10) NOT NULL DEFAULT '',
+    tzmc nvarchar(100) NOT NULL DEFAULT '',
+    isdel nvarchar(10) NOT NULL DEFAULT '0',
+    isshow nvarchar(10) NOT NULL DEFAULT '0',
+    backcolor nvarchar(50) NOT NULL DEFAULT '',
+    forecolor nvarchar(50) NOT NULL DEFAULT '',
+    isjlx bit NOT NULL DEFAULT 0,
+    isoption bit NOT NULL DEFAULT 0,
+    isjlx_mx bit NOT NULL DEFAULT 0
+)
+GO
+CREATE TABLE talvefen_djmk_tz_zd (
+    id int IDENTITY(1,1) PRIMARY KEY,
+    dj_Type_ds nvarchar(50) NOT NULL,
+    dj_page_id nvarchar(50) NOT NULL,
+    zd_mc_ds nvarchar(100) NOT NULL DEFAULT '',
+    zdmc_zw_ds nvarchar(100) NOT NULL DEFAULT '',
+    zd_lx nvarchar(50) NOT NULL DEFAULT '',
+    zd_kd int NOT NULL DEFAULT 100,
+    zd_jd int NOT NULL DEFAULT 0,
+    zd_xx_ds int NOT NULL DEFAULT 0,
+    zd_is_xs_ds bit NOT NULL DEFAULT 1,
+    zd_is_bj_ds bit NOT NULL DEFAULT 0,
+    zd_is_kd_ds int NOT NULL DEFAULT 100,
+    zd_is_px bit NOT NULL DEFAULT 0,
+    zd_jdqx_ds nvarchar(50) NOT NULL DEFAULT '',
+    zd_pl_ds nvarchar(50) NOT NULL DEFAULT '',
+    hsmc nvarchar(100) NOT NULL DEFAULT '',
+    bdslr nvarchar(100) NOT NULL DEFAULT ''
+)
+GO
+CREATE VIEW talvefen_djmk_zd AS
+    SELECT dj_Type_ds AS djlx, '0' AS ismx, zd_xx_ds AS xth, dj_page_id AS tzcid, z.* FROM talvefen_djmk_tz_zd z
+GO
+
+-- 录入方案 (cyrino_Form_new / cyrino_form_add / cyrino_Form_open / cyrino_form_seelct)：一行一个窗口，
+-- 主窗口 单据类型=大类=ID=方案编号，附加窗口的 ID 为所属方案的编号。
+CREATE TABLE jxc_xt_tcdz_qx_head (
+    单据类型 nvarchar(50) NOT NULL,
+    大类 nvarchar(50) NOT NULL,
+    ID nvarchar(50) NOT NULL,
+    大类名称 nvarchar(100) NOT NULL DEFAULT '',
+    修改窗体ID nvarchar(4000) NOT NULL DEFAULT '',
+    新增窗体ID nvarchar(4000) NOT NULL DEFAULT '',
+    删除窗体ID nvarchar(100) NOT NULL DEFAULT '',
+    增减类型 nvarchar(50) NOT NULL DEFAULT '',
+    关键词字段 nvarchar(100) NOT NULL DEFAULT '',
+    app_BackColor nvarchar(50) NOT NULL DEFAULT '',
+    是否明细 bit NOT NULL DEFAULT 0,
+    app_w int NOT NULL DEFAULT 800,
+    app_h int NOT NULL DEFAULT 600,
+    PRIMARY KEY (单据类型, 大类)
+)
+GO

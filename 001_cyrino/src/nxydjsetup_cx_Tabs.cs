@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace cyrino
 {
     /// <summary>
-    /// 查询页设置：维护单据查询 _Djxl 的结果页（talvefen_djmk_tz_dg），选定页的字段在字段设置里维护（talvefen_djmk_zd）
+    /// 查询页设置：维护单据查询 _Djxl 的结果页（talvefen_djmk_tz_dg），选定页的字段在字段设置里维护（talvefen_djmk_tz_zd）
     /// </summary>
     public partial class nxydjsetup_cx_Tabs : Form
     {
@@ -24,7 +24,9 @@ namespace cyrino
             Text = "查询页设置 " + _Djxl;
             try
             {
-                nxybindsour = nxytab.nxytable_UP_BindingSource("select * from talvefen_djmk_tz_dg where djlx=@djlx order by jlxth", new cyrino_SqlParameter("@djlx", _Djxl)._SqlParameter());
+                // 带参数的查询经 SqlCommandBuilder 保存时新增行不入库（Mono），故取全表再按单据类型过滤
+                nxybindsour = nxytab.nxytable_UP_BindingSource("select * from talvefen_djmk_tz_dg order by jlxth");
+                nxybindsour.Filter = "djlx = '" + _Djxl.Replace("'", "''") + "'";
                 ((DataTable)nxybindsour.DataSource).TableNewRow += talvefen_TableNewRow;
                 dataGridView1.DataSource = nxybindsour;
             }
@@ -44,6 +46,8 @@ namespace cyrino
             e.Row["jlxth"] = (nxybindsour.Count + 1).ToString();
             e.Row["isdel"] = "0";
             e.Row["isshow"] = "0";
+            e.Row["backcolor"] = "";
+            e.Row["forecolor"] = "";
             e.Row["isjlx"] = false;
             e.Row["isoption"] = false;
             e.Row["isjlx_mx"] = false;
@@ -53,6 +57,8 @@ namespace cyrino
         public bool talvefen_save()
         {
             dataGridView1.EndEdit();
+            // 新增的行不一定是当前行，逐行结束编辑
+            foreach (DataRowView row in (DataView)nxybindsour.List) row.EndEdit();
             string s = nxytab.nxyDbUpdate_BindingSource();
             if (s == "ok") return true;
             __talvefenPublice.talvefenMessageBoxShow(s);
@@ -84,12 +90,11 @@ namespace cyrino
             try
             {
                 string cid = ((DataRowView)nxybindsour.Current)["cid"].ToString();
-                cyrino_SqlParameter cs = new cyrino_SqlParameter("@djlx", _Djxl);
-                cs._Add("@cid", cid);
                 nxybcce.nxybcce_UpDb zd_tab = new nxybcce.nxybcce_UpDb();
-                BindingSource zd = zd_tab.nxytable_UP_BindingSource("select * from talvefen_djmk_zd where djlx=@djlx and tzcid=@cid order by xth", cs._SqlParameter());
-                ((DataTable)zd.DataSource).Columns["djlx"].DefaultValue = _Djxl;
-                ((DataTable)zd.DataSource).Columns["tzcid"].DefaultValue = cid;
+                BindingSource zd = zd_tab.nxytable_UP_BindingSource("select * from talvefen_djmk_tz_zd order by zd_xx_ds");
+                zd.Filter = "dj_page_id = '" + cid.Replace("'", "''") + "'";
+                ((DataTable)zd.DataSource).Columns["dj_Type_ds"].DefaultValue = _Djxl;
+                ((DataTable)zd.DataSource).Columns["dj_page_id"].DefaultValue = cid;
                 talvefenDjsetup_cx_tabs_mx frm = new talvefenDjsetup_cx_tabs_mx();
                 frm._Tab_Guid = cid;
                 frm._data_bind(ref zd);

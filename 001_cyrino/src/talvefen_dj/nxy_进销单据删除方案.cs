@@ -39,7 +39,8 @@ namespace cyrino.talvefen_dj
         public bool talvefen_save()
         {
             dataGridView1.EndEdit();
-            nxybindsour.EndEdit();
+            // 新增的行不一定是当前行，逐行结束编辑
+            foreach (DataRowView row in (DataView)nxybindsour.List) row.EndEdit();
             DataTable tab = (DataTable)nxybindsour.DataSource;
             System.Collections.Generic.List<string> bh_list = new System.Collections.Generic.List<string>();
             foreach (DataRow row in tab.Select())

@@ -47,7 +47,7 @@ namespace cyrino.talvefen_print
 
         protected override void OnLoad(EventArgs e)
         {
-            _sql_hz = _is_one ? "Sp_cyrino_print1_id" : "Sp_cyrino_print2_id";
+            _sql_hz = (_is_one ? "exec Sp_cyrino_print1_id" : "exec Sp_cyrino_print2_id") + " @系统标识=@系统标识";
             textBox_name.Visible = button_new.Visible = _is_Admin;
             base.OnLoad(e);
         }
