@@ -552,5 +552,55 @@ namespace cyrino.Tests
             ShowDialog(select, () => Find<Button>(select, "button_ok").PerformClick());
             Assert.Equal("FA01_1", select._From_ID);
         }
+
+        [Fact]
+        public void Reverse_picker_lists_the_schemes_vouchers_and_purchase_picker_runs_the_transfer_query()
+        {
+            Sql("create table jxc_syqj_test (ID int, Zb_Dj nvarchar(50), Zb_Bm nvarchar(50), Zb_DwBh nvarchar(50), Zb_Ywy nvarchar(50), Zb_HjJe decimal(18,2), Zb_RiQi nvarchar(20))");
+            Sql("insert into jxc_syqj_test values (1, 'DH901', '01', 'DW01', 'Y1', 5, '2024-03-01')");
+            Sql("insert into jxc_syqj_test values (2, 'DH902', '01', 'DW02', 'Y1', 6, '2024-03-02')");
+            var frmcrkgh = new talvefen_dj.talvefen_进销单据冲红();
+            frmcrkgh.__nxydjlx = "1";
+            frmcrkgh.__nxydanjlx = "采购入库";
+            frmcrkgh.__nxyhz = "jxc_syqj_test";
+            frmcrkgh.__nxymx = "jxc_syqj_test";
+            ShowDialog(frmcrkgh, () =>
+            {
+                Pick(Find<DataGridView>(frmcrkgh, "dataGridView_hz"), "Zb_Dj", "DH902");
+                Find<Button>(frmcrkgh, "button_ok").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, frmcrkgh.DialogResult);
+            Assert.Equal("DH902", frmcrkgh.__nxydjbh);
+
+            Sql("insert into talvefen_table (talvefen_ksmc, is_delete, talvefen_Table_name, talvefen_Table_ycmc) values ('DBRK', '0', 'select DJBH, DWBH, hjje from jxc_dj_hz where DJLX=''DBRK''', 'DWBH')");
+            Voucher("DH903", "DBRK", "1");
+            DataTable dt_bill_1 = new nxybcce.nxydll().nxytable("select * from talvefen_table where talvefen_ksmc ='DBRK' and is_delete='0'");
+            var _cyrino_wlckcsq = new sys_set.cyrino_生成采购单据选择();
+            _cyrino_wlckcsq.Text = _cyrino_wlckcsq.Text + "\n(根据调拨单生成)";
+            _cyrino_wlckcsq._sql_hz = dt_bill_1.Rows[0]["talvefen_Table_name"].ToString();
+            _cyrino_wlckcsq._sql_yc_1 = dt_bill_1.Rows[0]["talvefen_Table_ycmc"].ToString();
+            bool dwbh_shown = true;
+            ShowDialog(_cyrino_wlckcsq, () =>
+            {
+                dwbh_shown = Find<DataGridView>(_cyrino_wlckcsq, "dataGridView_hz").Columns["DWBH"].Visible;
+                Find<Button>(_cyrino_wlckcsq, "button_ok").PerformClick();
+            });
+            Assert.Equal("DH903", _cyrino_wlckcsq.__Djbh);
+            Assert.False(dwbh_shown);
+        }
+
+        [Fact]
+        public void Lookup_scheme_picker_starts_on_the_cells_scheme_and_gives_nothing_when_cancelled()
+        {
+            Sql("insert into nx_jxc_xzfa (fa_bh, fa_mc) values ('FAX1', '商品方案')");
+            Sql("insert into nx_jxc_xzfa (fa_bh, fa_mc) values ('FAX2', '单位方案')");
+            var frm = new cyrino_Controls.Select_资料方案选择("FAX2");
+            ShowDialog(frm, () => Find<Button>(frm, "button_ok").PerformClick());
+            Assert.Equal("FAX2", frm.talvefenEmnu);
+
+            var cancel = new cyrino_Controls.Select_资料方案选择("FAX1");
+            ShowDialog(cancel, () => Find<Button>(cancel, "button_cancel").PerformClick());
+            Assert.Equal("", cancel.talvefenEmnu);
+        }
     }
 }
