@@ -236,13 +236,13 @@ namespace cyrino.Tests
             Pick(hz, "DJBH", "DA902");
             Assert.Equal(1, Find<DataGridView>(_form, "dataGridView_mx").Rows.Count);
 
-            _form.talvefen_run(_form._sql_mx_1, _form._sql_hz_1);
+            _form.talvefen_run(true, _form._sql_mx_1, _form._sql_hz_1);
             Assert.Equal(0, Convert.ToInt32(Sql("select count(*) from jxc_dj_hz where DJBH='DA902'")));
             Assert.Equal(0, Convert.ToInt32(Sql("select count(*) from jxc_dj_mx where DJBH='DA902'")));
 
             // DA901 is pulled into the sales voucher DA903: the exception check refuses the delete
             Pick(hz, "DJBH", "DA901");
-            Assert.Equal(1, ClosingMessages(() => _form.talvefen_run(_form._sql_mx_1, _form._sql_hz_1)));
+            Assert.Equal(1, ClosingMessages(() => _form.talvefen_run(true, _form._sql_mx_1, _form._sql_hz_1)));
             Assert.Equal(1, Convert.ToInt32(Sql("select count(*) from jxc_dj_hz where DJBH='DA901'")));
 
             // voiding and restoring keep the voucher

@@ -100,9 +100,9 @@ namespace cyrino
         }
 
         /// <summary>
-        /// 执行方案SQL（物理删除、逻辑删除或反删），成功后重新查询
+        /// 执行方案SQL（物理删除、逻辑删除或反删），删除前先做异常检查，完成后重新查询
         /// </summary>
-        public void talvefen_run(params string[] sqls)
+        public void talvefen_run(bool is_del, params string[] sqls)
         {
             string djbh = talvefen_djbh();
             if (djbh == "")
@@ -112,7 +112,7 @@ namespace cyrino
             }
             try
             {
-                if (!talvefen_yc(djbh)) return;
+                if (is_del && !talvefen_yc(djbh)) return;
                 foreach (string sql in sqls)
                 {
                     if (sql != "") nxytab.cyrino_RowsCount(sql, new cyrino_SqlParameter("@djbh", djbh)._SqlParameter());
@@ -133,17 +133,17 @@ namespace cyrino
         private void button_del_Click(object sender, EventArgs e)
         {
             if (__talvefenPublice.cyrinoMessageBoxShow("确定要删除选定的单据吗？删除后不能恢复！", "删除") != DialogResult.Yes) return;
-            talvefen_run(_sql_mx_1, _sql_hz_1);
+            talvefen_run(true, _sql_mx_1, _sql_hz_1);
         }
 
         private void button_ljsc_Click(object sender, EventArgs e)
         {
-            talvefen_run(_sql_del);
+            talvefen_run(true, _sql_del);
         }
 
         private void button_ljfs_Click(object sender, EventArgs e)
         {
-            talvefen_run(_sql_undel);
+            talvefen_run(false, _sql_undel);
         }
 
         private void button_close_Click(object sender, EventArgs e)
