@@ -457,6 +457,15 @@ namespace cyrino.Tests
             Assert.Equal(DialogResult.OK, zl_form.DialogResult);
             Assert.Equal("2", zl_form._talvefenRow["bm_id"]);
 
+            var hw = new DataTable();
+            hw.Columns.Add("hw_id");
+            hw.Columns.Add("hw_mc");
+            hw.Rows.Add("H1", "一号货位");
+            var hw_form = new talvefen_资料获取.talvefen_获取货位资料();
+            hw_form._Tab = hw;
+            ShowDialog(hw_form, () => Find<Button>(hw_form, "button_ok").PerformClick());
+            Assert.Equal("一号货位", hw_form._talvefenRow["hw_mc"]);
+
             var bm = new DataTable();
             bm.Columns.Add("序号");
             bm.Columns.Add("名称");
