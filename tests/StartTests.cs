@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using cyrino.talvefenControls;
+using WeifenLuo.WinFormsUI.Docking;
+using Xunit;
+
+namespace cyrino.Tests
+{
+    /// <summary>
+    /// The start as the program runs it: settings file, splash and login, main window with the menus of the
+    /// seeded grants, and the menu dispatch.
+    /// </summary>
+    [Collection(SqlServerFixture.Collection)]
+    public class StartTests
+    {
+        private readonly SqlServerFixture db;
+
+        public StartTests(SqlServerFixture db)
+        {
+            this.db = db;
+        }
+
+        /// <summary>
+        /// A control of a form or user control by its designer field (the designers set no Name).
+        /// </summary>
+        private static T Find<T>(object owner, string field) where T : Control
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Answers the first-run connection dialog with the stand-in's address and the login with the seeded
+        /// administrator.
+        /// </summary>
+        private bool Answer(Form f, string password)
+        {
+            var cs = new SqlConnectionStringBuilder(db.ConnectionString);
+            if (f is nxyDataConn)
+            {
+                var edit = Find<nxyDataConn_Edit>(f, "nxyDataConn_Edit1");
+                Find<TextBox>(edit, "textBox1").Text = cs.DataSource;
+                Find<TextBox>(edit, "textBox2").Text = "cyrino";
+                Find<TextBox>(edit, "textBox3").Text = cs.UserID;
+                Find<TextBox>(edit, "textBox4").Text = cs.Password;
+                Find<Button>(f, "button2").PerformClick();
+                return true;
+            }
+            if (f is nxylogin)
+            {
+                Find<TextBox>(f, "txtUser").Text = "admin";
+                Find<TextBox>(f, "txtPass").Text = password;
+                Find<Button>(f, "btnOK").PerformClick();
+                if (f.Visible) Find<Button>(f, "btnCancel").PerformClick();
+                return true;
+            }
+            return false;
+        }
+
+        private cyrinoMainFrom Start(string password, List<string> boxes = null)
+        {
+            if (File.Exists(nxy_System_File._sys_XML)) File.Delete(nxy_System_File._sys_XML);
+            // A fresh start: no user is logged in yet (the session values are static).
+            talvefen_System_Publice.talvefen_UserName = "";
+            var main = new cyrinoMainFrom();
+            var seen = SystemScreens.Answer(() => main.Show(), f => Answer(f, password));
+            if (boxes != null) boxes.AddRange(seen);
+            return main;
+        }
+
+        private static void Stop(cyrinoMainFrom main)
+        {
+            if (!main.IsDisposed) SystemScreens.Answer(() => main.Close());
+            if (File.Exists(nxy_System_File._sys_XML)) File.Delete(nxy_System_File._sys_XML);
+        }
+
+        [Fact]
+        public void First_start_writes_the_settings_file_logs_in_and_builds_the_granted_menus_and_toolbox()
+        {
+            var main = Start("123");
+            try
+            {
+                Assert.True(File.Exists(nxy_System_File._sys_XML));
+                var menu = Find<MenuStrip>(main, "menuStrip1");
+                Assert.Equal(new[] { "基础资料", "单据", "方案设置", "财务", "系统管理", "工具", "窗口", "帮助" },
+                    menu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+                var items = menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<telroZoStripMenuItem>()).ToList();
+                Assert.Contains(items, i => i.Text == "货位资料" && i._nxygl == "_Box_huowei");
+                Assert.Equal("admin", talvefen_System_Publice.user_Bh);
+                Assert.Equal("进销存管理系统", main.Text);
+
+                var dock = Find<DockPanel>(main, "dockPanel1");
+                Assert.Contains(dock.Contents, c => c is cyrino.cyrino_Form_UI.cyrino_ToolBox);
+
+                DataTable log = new nxybcce.nxydll(db.ConnectionString).nxytable("select * from cyrino_sys_log where _process='登录' and _operator='admin'");
+                Assert.NotEmpty(log.Rows.Cast<DataRow>());
+            }
+            finally { Stop(main); }
+        }
+
+        [Fact]
+        public void A_wrong_password_is_refused_and_the_main_window_closes()
+        {
+            var boxes = new List<string>();
+            var main = Start("wrong", boxes);
+            Assert.Equal(new[] { "登录" }, boxes);
+            Assert.True(main.IsDisposed || !main.Visible);
+            Stop(main);
+        }
+
+        [Fact]
+        public void A_menu_click_opens_its_screen_and_a_second_click_brings_it_forward()
+        {
+            var main = Start("123");
+            try
+            {
+                var menu = Find<MenuStrip>(main, "menuStrip1");
+                var item = menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<telroZoStripMenuItem>()).Single(i => i.Text == "货位资料");
+                var dock = Find<DockPanel>(main, "dockPanel1");
+
+                item.PerformClick();
+                Assert.Single(dock.Documents);
+                var first = dock.Documents.Single();
+                Assert.IsType<talvefen_doc.nxy_货位资料维护>(first);
+
+                item.PerformClick();
+                Assert.Same(first, dock.Documents.Single());
+                Assert.Same(first, dock.ActiveDocument);
+            }
+            finally { Stop(main); }
+        }
+    }
+}
