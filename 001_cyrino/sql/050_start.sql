@@ -152,3 +152,8 @@ INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, 
 GO
 INSERT INTO nxy_qx_Menu_Cs_1 (id, nid_u, nid_m, nid_n, nid_b) SELECT ID, '1', '1', '', '' FROM nxy_qx_Menu
 GO
+
+-- 单据删除 (M01) 按 300_voucher.sql 的删除方案 CGRK。
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('2030', '20', '采购入库单删除', '1', '_Box_drugDel', 'CGRK', 6, '2030', '20', '采购入库单删除', 'CGRK', '_Box_drugDel')
+INSERT INTO nxy_qx_Menu_Cs_1 (id, nid_u, nid_m, nid_n, nid_b) VALUES ('2030', '1', '1', '', '')
+GO
