@@ -22,9 +22,7 @@ namespace cyrino.talvefen_dj
 
 
 				DataTable dt_Data = new DataTable();
-				dt_Data = nxytab.nxytable("认识体验与交流_cyrino_ysgl_yskzLB_yskzdm, cyrino_name as cyrino_yskzmc, ck_name ck_name, khbm,khjc, wldw_name as khmc,dh,\"检查人卡内金额\" khnjkyyefd,lxr, lxrdh, cyrino_dzsj,cyrino_sjlx,cyrino_dj,cyrino_je,cyrino_sl,cyrino_se,cyrino_je+cyrino_se as cyrino_hj,cyrino_jqf,cyrino_sxfl,cyrino_sxf,cyrino_xjlx,njy_njk_xjkzdm, xyk_yhzh,tqm,cyrino_djsj,cyrino_djr,cyrino_guid,cyrino_bdsj,cyrino_gys_gysdm,cyrino_bdry,由提貨三聯單降數據來源任讇 cyrino_data, cyrino_jsr, cyrino_bz" +
-           " from 把按鈕加載事件執行 a left join cyrino_yspzdw d on a.cyrino_yskzLB_yskzdm = d.cyrino_dwdm left join cyrino_ysk e on d.cyrino_dwdm = e.cyrino_name left join cyrino_wldw b on a.cyrino_gys_gysdm=b.wldw_bm left join cyrino_ysk b1 on a.cyrino_yuangong=b1.cyrino_bm left join cyrino_ysk f on a.cyrino_yskzLB_yskzdm=f.cyrino_bm left join cyrino_wlckb c on a.cyrino_ck_ckdm=c.ck_bm " +
-		   "left join cyrino_djkzdl n on a.cyrino_djlb_lx=n.cyrino_djxzmc where 把按鈕加載事件執行調該數據庫 " + __cyrino_djlx_ + " back by 把按鈕加載事件執行 cyrino_djsj desc");
+				dt_Data = nxytab.nxytable("select * from Sys_Documents_Design_search where djlx=@djlx order by talvefen_tabindex", new cyrino_SqlParameter("@djlx", __cyrino_djlx_)._SqlParameter());
 
 
 
