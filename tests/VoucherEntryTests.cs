@@ -76,5 +76,40 @@ namespace cyrino.Tests
                 finally { frm.Close(); }
             }
         }
+    
+        [Fact]
+        public void A_layout_saved_in_the_voucher_designer_is_what_voucher_entry_shows()
+        {
+            var boxes = new List<string>();
+            var tools = SystemScreens.Open(new nxydjsetup_run(), "3001");
+            try
+            {
+                boxes.AddRange(SystemScreens.Answer(() => tools.talvefen_open("XSCK")));
+                var page = tools._page;
+                var root = (talvefen__进销单据_New)page.talvefenSelect;
+                var dw = root.Controls.OfType<talvefenTextBox>().Single(c => c.Name == "txt_dw");
+                Assert.Equal(new Point(80, 40), dw.Location);
+                Assert.Equal("DWBH", dw.zdmc);
+                dw.Location = new Point(96, 44);
+                dw.Width = 200;
+                boxes.AddRange(SystemScreens.Answer(() => tools.talvefen_save(page)));
+                Assert.Empty(boxes);
+            }
+            finally { tools.Close(); }
+
+            DataTable saved = new nxybcce.nxydll().nxytable("select * from talvefen_djjmk where djlx='XSCK' and cname='txt_dw'");
+            Assert.Equal(96, Convert.ToInt32(saved.Rows.Cast<DataRow>().Single()["nleft"]));
+
+            var frm = Open("XSCK", "2011", boxes);
+            try
+            {
+                var entry = Control<talvefenTextBox>(frm, "txt_dw");
+                // the window scrolls its controls with AutoScroll: the layout position is Location less the scroll
+                Assert.Equal(new Point(96, 44), entry.Location - (Size)frm.AutoScrollPosition);
+                Assert.Equal(200, entry.Width);
+                Assert.Equal("客户", Control<talvefenLabel>(frm, "lab_dw").Text);
+            }
+            finally { frm.Close(); }
+        }
     }
 }

@@ -282,12 +282,12 @@ INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, ta
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex, cyrino_isnull, talvefen_note) VALUES ('CGRK', 'txt_dw', '[nxyTextBox]', 'talvefen_TextBox', 'txt_dw', 80, 40, 160, 21, 'DWBH', '获取单位__根据编号或名称', 2, 0, '请选择供应商')
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('CGRK', 'lab_rq', '[nxyLabel]', 'talvefen_Label', 'lab_rq', 260, 40, 70, 21, '开票日期', 3)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex) VALUES ('CGRK', 'txt_rq', '[nxyTextBox]', 'talvefen_TextBox', 'txt_rq', 330, 40, 100, 21, 'kprq', '获取日期', 4)
-INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_tabindex, cyrino_ForeColor, cyrino_backcolor) VALUES ('CGRK', 'talvefenDataGridview_New1', 'DataGrid', 'talvefen_DataGridView', 'talvefenDataGridview_New1', 10, 80, 820, 360, 5, 'WindowText', 'Window')
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_tabindex, cyrino_ForeColor, cyrino_backcolor) VALUES ('CGRK', 'talvefenDataGridView_New', 'DataGrid', 'talvefen_DataGridView', 'talvefenDataGridView_New', 10, 80, 820, 360, 5, 'WindowText', 'Window')
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('XSCK', 'lab_dw', '[nxyLabel]', 'talvefen_Label', 'lab_dw', 10, 40, 70, 21, '客户', 1)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex, cyrino_isnull, talvefen_note) VALUES ('XSCK', 'txt_dw', '[nxyTextBox]', 'talvefen_TextBox', 'txt_dw', 80, 40, 160, 21, 'DWBH', '获取单位__根据编号或名称', 2, 0, '请选择客户')
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('XSCK', 'lab_rq', '[nxyLabel]', 'talvefen_Label', 'lab_rq', 260, 40, 70, 21, '开票日期', 3)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex) VALUES ('XSCK', 'txt_rq', '[nxyTextBox]', 'talvefen_TextBox', 'txt_rq', 330, 40, 100, 21, 'kprq', '获取日期', 4)
-INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_tabindex, cyrino_ForeColor, cyrino_backcolor) VALUES ('XSCK', 'talvefenDataGridview_New1', 'DataGrid', 'talvefen_DataGridView', 'talvefenDataGridview_New1', 10, 80, 820, 360, 5, 'WindowText', 'Window')
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_tabindex, cyrino_ForeColor, cyrino_backcolor) VALUES ('XSCK', 'talvefenDataGridView_New', 'DataGrid', 'talvefen_DataGridView', 'talvefenDataGridView_New', 10, 80, 820, 360, 5, 'WindowText', 'Window')
 GO
 
 -- 保存时先逐个写控件，再按单据类型清空此表 (DELETE Sys_Documents_Design WHERE Lx=单据类型)。
@@ -314,15 +314,16 @@ INSERT INTO Sys_Documents_Design_Setup (Lx, Height, Width, Form_Start, BackColor
 GO
 
 CREATE PROCEDURE talvefen_SysDocumentsDesign_Add
-    @Lx nvarchar(50), @kj_lx nvarchar(50), @X int, @Y int, @Kd int, @G int, @text nvarchar(200), @Is3D int, @is_edit int,
-    @hsmc nvarchar(100), @bdslr nvarchar(2000), @is_xs int, @bz nvarchar(200), @jdxx int, @textType nvarchar(100),
-    @ancho nvarchar(100), @ztys nvarchar(100), @bjys nvarchar(100), @talvefen_Align nvarchar(50), @zdmc nvarchar(100),
-    @isKong int, @Otext nvarchar(200), @talvefen_id nvarchar(100), @isexp int, @Default nvarchar(200),
-    @talvefen_cs nvarchar(2000) = '', @talvefen_cs2 nvarchar(2000) = '', @talvefen_F nvarchar(200) = ''
+    @Lx nvarchar(50), @kj_lx nvarchar(50) = NULL, @X int, @Y int, @Kd int, @G int, @text nvarchar(200) = NULL, @Is3D int, @is_edit int,
+    @hsmc nvarchar(100) = NULL, @bdslr nvarchar(2000) = NULL, @is_xs int, @bz nvarchar(200) = NULL, @jdxx int, @textType nvarchar(100) = NULL,
+    @ancho nvarchar(100) = NULL, @ztys nvarchar(100) = NULL, @bjys nvarchar(100) = NULL, @talvefen_Align nvarchar(50) = NULL, @zdmc nvarchar(100) = NULL,
+    @isKong int, @Otext nvarchar(200) = NULL, @talvefen_id nvarchar(100) = NULL, @isexp int, @Default nvarchar(200) = NULL,
+    @talvefen_cs nvarchar(2000) = NULL, @talvefen_cs2 nvarchar(2000) = NULL, @talvefen_F nvarchar(200) = NULL
 AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @lx_dj nvarchar(50)
+    SET @kj_lx = ISNULL(@kj_lx, 'DataGrid')
     SET @lx_dj = CASE @kj_lx WHEN '[nxyButton]' THEN 'talvefen_Button' WHEN '[nxyTextBox]' THEN 'talvefen_TextBox'
         WHEN '[nxyLabel]' THEN 'talvefen_Label' WHEN 'Label_Sum' THEN 'talvefen_Sum' WHEN '[nxyCheckBox]' THEN 'talvefen_CheckBox'
         WHEN '[nxyComboBox]' THEN 'talvefen_ComboBox' WHEN 'DataGrid' THEN 'talvefen_DataGridView' ELSE @kj_lx END
@@ -341,10 +342,10 @@ GO
 
 -- 查询界面的控件：与单据界面同表，没有按钮参数。
 CREATE PROCEDURE talvefen_SysDocumentsDesign_cx_add
-    @Lx nvarchar(50), @kj_lx nvarchar(50), @X int, @Y int, @Kd int, @G int, @text nvarchar(200), @Is3D int, @is_edit int,
-    @hsmc nvarchar(100), @bdslr nvarchar(2000), @is_xs int, @bz nvarchar(200), @jdxx int, @textType nvarchar(100),
-    @ancho nvarchar(100), @ztys nvarchar(100), @bjys nvarchar(100), @talvefen_Align nvarchar(50), @zdmc nvarchar(100),
-    @isKong int, @Otext nvarchar(200), @talvefen_id nvarchar(100), @isexp int, @Default nvarchar(200), @talvefen_F nvarchar(200) = ''
+    @Lx nvarchar(50), @kj_lx nvarchar(50) = NULL, @X int, @Y int, @Kd int, @G int, @text nvarchar(200) = NULL, @Is3D int, @is_edit int,
+    @hsmc nvarchar(100) = NULL, @bdslr nvarchar(2000) = NULL, @is_xs int, @bz nvarchar(200) = NULL, @jdxx int, @textType nvarchar(100) = NULL,
+    @ancho nvarchar(100) = NULL, @ztys nvarchar(100) = NULL, @bjys nvarchar(100) = NULL, @talvefen_Align nvarchar(50) = NULL, @zdmc nvarchar(100) = NULL,
+    @isKong int, @Otext nvarchar(200) = NULL, @talvefen_id nvarchar(100) = NULL, @isexp int, @Default nvarchar(200) = NULL, @talvefen_F nvarchar(200) = NULL
 AS
 BEGIN
     SET NOCOUNT ON

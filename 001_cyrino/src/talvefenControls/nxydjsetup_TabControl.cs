@@ -90,6 +90,10 @@ namespace cyrino.talvefenControls
                     this.talvefenSelect1 = surface.ComponentContainer.Components[i];
                 }
             }
+            // Mono's design surface does not put the voucher form's own grid into the container:
+            // it is then taken from the root's controls.
+            foreach (Control c in ((Control)this.talvefenSelect).Controls)
+                if (this.talvefenSelect1 == null && c is talvefenDataGridview_New) this.talvefenSelect1 = c;
             // The layout is loaded only after talvefenSelect and talvefenSelect1 are found,
             // because talvefenKjadd_dj writes into both.
             talvefenKjadd_dj(__DjLx);
