@@ -30,6 +30,52 @@ namespace cyrino.Tests
         }
 
         /// <summary>
+        /// Runs SQL with name/value parameter pairs through the program's own data helper.
+        /// </summary>
+        private static DataTable Sql(string sql, params object[] nameValues)
+        {
+            var p = new cyrino_SqlParameter();
+            for (int i = 0; i < nameValues.Length; i += 2) p._Add((string)nameValues[i], nameValues[i + 1]);
+            return new nxybcce.nxydll().nxytable(sql, p._SqlParameter());
+        }
+
+        /// <summary>
+        /// Posts a purchase receipt as the save does: final number from proc_gendjbh, then the type's posting
+        /// procedure on the unsaved voucher. Returns the number.
+        /// </summary>
+        private string Post(string tmp, string dwbh, string spid, decimal sl, decimal dj)
+        {
+            Sql("insert into jxc_dj_hz (DJBH, DJLX, DJBS, ZDY) values (@b, 'CGRK', '0', 'admin')", "@b", tmp);
+            Sql("insert into jxc_dj_mx (DJBH, DJBS, spid, 货品编码, 货品, sl, 单价, 金额) values (@b, '0', @s, @s, '螺丝', @l, @d, @j)", "@b", tmp, "@s", spid, "@l", sl, "@d", dj, "@j", sl * dj);
+            using (SqlConnection c = new SqlConnection(_fx.ConnectionString))
+            {
+                c.Open();
+                SqlCommand cmd = new SqlCommand("proc_gendjbh", c) { CommandType = CommandType.StoredProcedure };
+                cmd.Parameters.Add(new SqlParameter("@dj_type", SqlDbType.Char, 3) { Value = "CGRK" });
+                cmd.Parameters.Add(new SqlParameter("@dj_id", SqlDbType.VarChar, 50) { Direction = ParameterDirection.Output });
+                cmd.Parameters.Add(new SqlParameter("retcode", SqlDbType.Int) { Direction = ParameterDirection.ReturnValue });
+                cmd.ExecuteNonQuery();
+                Assert.Equal(0, (int)cmd.Parameters["retcode"].Value);
+                string djbh = cmd.Parameters["@dj_id"].Value.ToString();
+                Assert.StartsWith("CGR" + DateTime.Now.ToString("yyyyMMdd"), djbh);
+
+                string proc = Sql("select 存储过程名称 from xs_djlx2 where 销售单据编号='CGRK'").Rows[0][0].ToString();
+                cmd = new SqlCommand(proc, c) { CommandType = CommandType.StoredProcedure };
+                cmd.Parameters.Add(new SqlParameter("@proc_xgdjbh", SqlDbType.VarChar, 50) { Value = tmp });
+                cmd.Parameters.Add(new SqlParameter("@odjbh", SqlDbType.VarChar, 50) { Value = djbh });
+                cmd.Parameters.Add(new SqlParameter("@dwbh", SqlDbType.VarChar, 50) { Value = dwbh });
+                cmd.Parameters.Add(new SqlParameter("@hjje", SqlDbType.Decimal) { Value = sl * dj });
+                cmd.Parameters.Add(new SqlParameter("@czybh", SqlDbType.VarChar, 50) { Value = "admin" });
+                cmd.Parameters.Add(new SqlParameter("@kprq", SqlDbType.VarChar, 20) { Value = DateTime.Now.ToString("yyyy-MM-dd") });
+                cmd.Parameters.Add(new SqlParameter("@proctype", SqlDbType.VarChar, 50) { Value = "CGRK" });
+                cmd.Parameters.Add(new SqlParameter("retcode", SqlDbType.Int) { Direction = ParameterDirection.ReturnValue });
+                cmd.ExecuteNonQuery();
+                Assert.Equal(0, (int)cmd.Parameters["retcode"].Value);
+                return djbh;
+            }
+        }
+
+        /// <summary>
         /// Opens the voucher window of a type as the main form's cyrino_Dj_Run_New does in docking mode;
         /// returns the window and the captions of the message boxes it raised.
         /// </summary>
@@ -77,6 +123,42 @@ namespace cyrino.Tests
             }
         }
     
+        [Fact]
+        public void The_window_shows_the_users_last_posted_voucher_of_its_type_with_its_lines()
+        {
+            string djbh = Post("CGRK-TMP1", "GYS01", "SP01", 10m, 2.5m);
+            DataTable hz = Sql("select * from jxc_dj_hz where DJBH=@b", "@b", djbh);
+            Assert.Equal("1", hz.Rows[0]["DJBS"].ToString());
+            Assert.Equal(25m, Convert.ToDecimal(hz.Rows[0]["hjje"]));
+            Assert.Empty(Sql("select * from jxc_dj_mx where DJBH='CGRK-TMP1'").Rows.Cast<DataRow>());
+
+            var boxes = new List<string>();
+            var frm = Open("CGRK", "2010", boxes);
+            try
+            {
+                Assert.Empty(boxes);
+                Assert.Equal("GYS01", Control<talvefenTextBox>(frm, "txt_dw").Text);
+                var grid = frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1;
+                var line = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
+                Assert.Equal("螺丝", line.Cells["货品"].Value.ToString());
+                Assert.Equal(10m, Convert.ToDecimal(line.Cells["sl"].Value));
+                Assert.True(grid.ReadOnly);
+            }
+            finally { frm.Close(); }
+        }
+
+        [Fact]
+        public void The_stock_check_passes_what_posted_receipts_hold_and_refuses_more()
+        {
+            Post("CGRK-TMP2", "GYS01", "SP02", 10m, 1m);
+            var kc = new nxybcce.nxykclj(_fx.ConnectionString);
+            Assert.Equal("OK", kc.nxyiskc("SP02", 8m, _fx.ConnectionString));
+            Assert.Contains("库存不足", kc.nxyiskc("SP02", 12m, _fx.ConnectionString));
+            Assert.Equal("OK", kc.nxyiskc("SP02", 8m, "1", "", "", ""));
+            Sql("update jxc_dj_hz set zfbz='1' where DJBH=(select DJBH from jxc_dj_mx where spid='SP02')");
+            Assert.Contains("库存不足", kc.nxyiskc("SP02", 1m, _fx.ConnectionString));
+        }
+
         [Fact]
         public void A_layout_saved_in_the_voucher_designer_is_what_voucher_entry_shows()
         {

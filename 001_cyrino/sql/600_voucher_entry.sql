@@ -46,7 +46,8 @@ INSERT INTO proc_YXEglsbds (销售单据编号, 表名称, 表达式) VALUES ('C
 INSERT INTO proc_YXEglsbds (销售单据编号, 表名称, 表达式) VALUES ('XSCK', '金额', 'sl*单价')
 GO
 
--- 单据明细表格的字段 (指定表='xs_djzttb')：nxy_Mc 为单身列名。
+-- 单据明细表格的字段 (指定表='xs_djzttb')：nxy_Mc 为单身列名；查看单据时表格另按 field_Name/field_desc/is_view/
+-- view_width/sort_type 显示 (talvefenDataGridView_ZD_Bind)。
 CREATE TABLE nxy字段表 (
     指定表 nvarchar(50) NOT NULL,
     序号 nvarchar(10) NOT NULL,
@@ -65,14 +66,19 @@ CREATE TABLE nxy字段表 (
     nxy_YzMess nvarchar(200) NOT NULL DEFAULT '',
     nxy_Align nvarchar(50) NOT NULL DEFAULT '',
     nxy_ColIndex int NOT NULL DEFAULT 0,
-    nxy_Lx nvarchar(50) NOT NULL DEFAULT 'nvarchar'
+    nxy_Lx nvarchar(50) NOT NULL DEFAULT 'nvarchar',
+    field_Name nvarchar(100) NOT NULL DEFAULT '',
+    field_desc nvarchar(100) NOT NULL DEFAULT '',
+    is_view bit NOT NULL DEFAULT 1,
+    view_width int NOT NULL DEFAULT 100,
+    sort_type int NOT NULL DEFAULT 0
 )
 GO
-INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx) VALUES ('xs_djzttb', '01', '货品编码', '货品编码', 1, 100, 1, 'nvarchar')
-INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx) VALUES ('xs_djzttb', '02', '货品', '货品', 0, 160, 2, 'nvarchar')
-INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx) VALUES ('xs_djzttb', '03', 'sl', '数量', 1, 80, 3, 'decimal')
-INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx) VALUES ('xs_djzttb', '04', '单价', '单价', 1, 80, 4, 'decimal')
-INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx) VALUES ('xs_djzttb', '05', '金额', '金额', 0, 100, 5, 'decimal')
+INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx, field_Name, field_desc, view_width) VALUES ('xs_djzttb', '01', '货品编码', '货品编码', 1, 100, 1, 'nvarchar', '货品编码', '货品编码', 100)
+INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx, field_Name, field_desc, view_width) VALUES ('xs_djzttb', '02', '货品', '货品', 0, 160, 2, 'nvarchar', '货品', '货品', 160)
+INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx, field_Name, field_desc, view_width) VALUES ('xs_djzttb', '03', 'sl', '数量', 1, 80, 3, 'decimal', 'sl', '数量', 80)
+INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx, field_Name, field_desc, view_width) VALUES ('xs_djzttb', '04', '单价', '单价', 1, 80, 4, 'decimal', '单价', '单价', 80)
+INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx, field_Name, field_desc, view_width) VALUES ('xs_djzttb', '05', '金额', '金额', 0, 100, 5, 'decimal', '金额', '金额', 100)
 GO
 
 -- 单据菜单：TALVEFEN_menu='djcd' 为窗口菜单，'开单' 为表格右键菜单；TALVEFEN_GJ 为单据功能
@@ -111,11 +117,8 @@ INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('开单', 'XSCK', 'XSCK_K01', '', '删除选定行', '删除选定行')
 GO
 
--- 单头、单身还要的列：统一编号 为 FU_Get_Bill 的取单条件，列关联编号/rowid/ynsl/qcsl/extsetdbm 为新单据的默认值，
--- ck_shl/wc_shl/rk_shl/is_zk 为查看单据时的默认值。
-ALTER TABLE jxc_dj_hz ADD 统一编号 nvarchar(50) NOT NULL DEFAULT '', 凭证日期 nvarchar(20) NOT NULL DEFAULT '', proc_xgdjbh nvarchar(50) NOT NULL DEFAULT ''
-GO
-ALTER TABLE jxc_dj_mx ADD 统一编号 nvarchar(50) NOT NULL DEFAULT '', 列关联编号 nvarchar(50) NOT NULL DEFAULT '', rowid int NOT NULL DEFAULT 0, ynsl int NOT NULL DEFAULT 0, qcsl int NOT NULL DEFAULT 0, extsetdbm nvarchar(20) NOT NULL DEFAULT '', ck_shl int NOT NULL DEFAULT 0, wc_shl int NOT NULL DEFAULT 0, rk_shl int NOT NULL DEFAULT 0, is_zk nvarchar(10) NOT NULL DEFAULT '1'
+-- 查看单据时单身还要的列：行号 DY_LINENO 与 talvefenDataBind_djzx 给默认值的 ck_shl/wc_shl/rk_shl/is_zk。
+ALTER TABLE jxc_dj_mx ADD DY_LINENO int NOT NULL DEFAULT 0, ck_shl int NOT NULL DEFAULT 0, wc_shl int NOT NULL DEFAULT 0, rk_shl int NOT NULL DEFAULT 0, is_zk nvarchar(10) NOT NULL DEFAULT '1'
 GO
 
 -- 单据类型的过账过程和查看单据的 SQL (@ywybm = 操作员编号：本人最近过账的一张单据)；
@@ -128,25 +131,6 @@ UPDATE xs_djlx2 SET 存储过程类型 = 'XSCK', 存储过程名称 = 'proc_jxc_
     主表过账后根据BS编码找到能显示的BH = 'select top 1 * from jxc_dj_hz where DJLX=''XSCK'' and DJBS=''1'' and czybh=@ywybm order by id desc',
     主表显示SQL = 'select * from jxc_dj_mx where DJBH=(select top 1 DJBH from jxc_dj_hz where DJLX=''XSCK'' and DJBS=''1'' and czybh=@ywybm order by id desc)'
     WHERE 销售单据编号 = 'XSCK'
-GO
-
--- 新单据：FU_Get_Bill 取某表按条件的行 (条件为空时取出表结构)；FU_Get_Colname 不另给结果集，
--- 这样单头、单身的结果依次为 Tables[0]、Tables[1]。
-CREATE PROCEDURE FU_Get_Bill
-    @table nvarchar(100),
-    @where nvarchar(1000)
-AS
-BEGIN
-    SET NOCOUNT ON
-    EXEC ('select * from ' + @table + ' ' + @where)
-END
-GO
-CREATE PROCEDURE FU_Get_Colname
-AS
-BEGIN
-    SET NOCOUNT ON
-    RETURN 0
-END
 GO
 
 -- 存盘时的单据编号：与 proc_dj 同一流水。返回 0 = 成功。
@@ -209,8 +193,8 @@ BEGIN
     SET NOCOUNT ON
     IF NOT EXISTS (SELECT 1 FROM jxc_dj_hz WHERE DJBH = @proc_xgdjbh OR DJBH = @odjbh)
         RETURN 1
-    UPDATE jxc_dj_mx SET DJBH = @odjbh, DJBS = '1', 统一编号 = @odjbh WHERE DJBH = @proc_xgdjbh OR DJBH = @odjbh
-    UPDATE jxc_dj_hz SET DJBH = @odjbh, 统一编号 = @odjbh, proc_xgdjbh = @proc_xgdjbh, DJBS = '1',
+    UPDATE jxc_dj_mx SET DJBH = @odjbh, DJBS = '1', dj_num = @odjbh WHERE DJBH = @proc_xgdjbh OR DJBH = @odjbh
+    UPDATE jxc_dj_hz SET DJBH = @odjbh, dj_num = @odjbh, DJLX = REPLACE(@proctype, '_TEMP', ''), DJBS = '1',
         DWBH = @dwbh, bmbh = @bmbh, ywy = @ywy, hjje = @hjje, czybh = @czybh, kprq = @kprq
         WHERE DJBH = @proc_xgdjbh OR DJBH = @odjbh
     RETURN 0
