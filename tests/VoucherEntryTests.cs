@@ -76,6 +76,36 @@ namespace cyrino.Tests
         }
 
         /// <summary>
+        /// A control of a dialog by its designer field (the designers set no Name).
+        /// </summary>
+        private static T Field<T>(object owner, string field) where T : class
+        {
+            return (T)owner.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Adds one variable row in a designer's variable dialog (F55 / F57) and saves it; returns the captions of the
+        /// message boxes.
+        /// </summary>
+        private static List<string> AddVariable(Form dlg, string mc, string value)
+        {
+            dlg.StartPosition = FormStartPosition.CenterScreen;
+            dlg.ShowInTaskbar = false;
+            return SystemScreens.Answer(() => dlg.ShowDialog(), f =>
+            {
+                if (f != dlg) return false;
+                var grid = Field<DataGridView>(dlg, "talvefenDataGridView_Enter1");
+                Field<Button>(dlg, "button2").PerformClick();
+                var row = grid.Rows[grid.Rows.Count - 1];
+                row.Cells["bl_mc"].Value = mc;
+                row.Cells["bl_value"].Value = value;
+                Field<Button>(dlg, "button1").PerformClick();
+                dlg.Close();
+                return true;
+            });
+        }
+
+        /// <summary>
         /// Opens the voucher window of a type as the main form's cyrino_Dj_Run_New does in docking mode;
         /// returns the window and the captions of the message boxes it raised.
         /// </summary>
@@ -157,6 +187,38 @@ namespace cyrino.Tests
             Assert.Equal("OK", kc.nxyiskc("SP02", 8m, "1", "", "", ""));
             Sql("update jxc_dj_hz set zfbz='1' where DJBH=(select DJBH from jxc_dj_mx where spid='SP02')");
             Assert.Contains("库存不足", kc.nxyiskc("SP02", 1m, _fx.ConnectionString));
+        }
+
+        [Fact]
+        public void Voucher_variables_start_with_percent_and_are_kept_per_voucher_type()
+        {
+            AddVariable(new nxydjsetup_run_bl("CGRK"), "运费", "0.1");
+            Assert.Empty(Sql("select * from jxc_dj_bl where dj_Type_ds='CGRK'").Rows.Cast<DataRow>());
+
+            AddVariable(new nxydjsetup_run_bl("CGRK"), "%运费", "0.1");
+            DataTable bl = Sql("select * from jxc_dj_bl where dj_Type_ds='CGRK'");
+            Assert.Equal("%运费", bl.Rows.Cast<DataRow>().Single()["bl_mc"]);
+
+            var again = new nxydjsetup_run_bl("CGRK");
+            var shown = new List<string>();
+            SystemScreens.Answer(() => again.ShowDialog(), f =>
+            {
+                if (f != again) return false;
+                var grid = Field<DataGridView>(again, "talvefenDataGridView_Enter1");
+                shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["bl_mc"].Value.ToString()));
+                again.Close();
+                return true;
+            });
+            Assert.Equal(new[] { "%运费" }, shown);
+        }
+
+        [Fact]
+        public void Query_run_parameters_start_with_at()
+        {
+            AddVariable(new nxydjsetup_cx_run_bl("CGRK_CX"), "ksrq", "2024-01-01");
+            Assert.Empty(Sql("select * from jxc_runbl where dj_Type_ds='CGRK_CX'").Rows.Cast<DataRow>());
+            AddVariable(new nxydjsetup_cx_run_bl("CGRK_CX"), "@ksrq", "2024-01-01");
+            Assert.Equal("2024-01-01", Sql("select bl_value from jxc_runbl where dj_Type_ds='CGRK_CX' and bl_mc='@ksrq'").Rows[0][0]);
         }
 
         [Fact]

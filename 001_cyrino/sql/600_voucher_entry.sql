@@ -406,13 +406,12 @@ CREATE VIEW talvefen_djjmk_zd AS
     FROM 内销xx客户自定义字段
 GO
 
--- 单据变量 (nxydjsetup_run_bl)：bl_mc 以 % 开头。DJ_TYPE 与 dj_Type_ds 同为单据类型。
+-- 单据变量 (nxydjsetup_run_bl)：bl_mc 以 % 开头。
 CREATE TABLE jxc_dj_bl (
-    id int IDENTITY(1,1) PRIMARY KEY,
-    DJ_TYPE nvarchar(50) NOT NULL DEFAULT '',
-    dj_Type_ds nvarchar(50) NOT NULL DEFAULT '',
-    bl_mc nvarchar(100) NOT NULL DEFAULT '',
-    bl_value nvarchar(2000) NOT NULL DEFAULT ''
+    dj_Type_ds nvarchar(50) NOT NULL,
+    bl_mc nvarchar(100) NOT NULL,
+    bl_value nvarchar(2000) NOT NULL DEFAULT '',
+    PRIMARY KEY (dj_Type_ds, bl_mc)
 )
 GO
 

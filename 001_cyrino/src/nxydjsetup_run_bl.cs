@@ -32,7 +32,7 @@ namespace cyrino
 
             // Single quotes in the type code are doubled so the value stays inside the SQL string
             // literal; a null type code is read as an empty string.
-            nxybindsour = nxytab.nxytable_UP_BindingSource("select * from jxc_dj_bl where DJ_TYPE='" + (_Djlx ?? "").Replace("'", "''") + "'  ");
+            nxybindsour = nxytab.nxytable_UP_BindingSource("select * from jxc_dj_bl where dj_Type_ds='" + (_Djlx ?? "").Replace("'", "''") + "'  ");
             talvefenDataGridView_Enter1.DataSource = nxybindsour;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(talvefen_jjjxxxqqq);
         }
