@@ -222,6 +222,27 @@ namespace cyrino.Tests
         }
 
         [Fact]
+        public void Grid_field_set_up_lists_the_type_fields_and_saves_a_changed_caption()
+        {
+            var dlg = new nxydjsetup_mx("XSCK") { StartPosition = FormStartPosition.CenterScreen, ShowInTaskbar = false };
+            var fields = new List<string>();
+            var boxes = SystemScreens.Answer(() => dlg.ShowDialog(), f =>
+            {
+                if (f != dlg) return false;
+                var grid = Field<DataGridView>(dlg, "talvefenDataGridView_Enter1");
+                fields.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["zd_mc"].Value.ToString()));
+                grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && r.Cells["zd_mc"].Value.ToString() == "sl").Cells["zdmc_zw"].Value = "出库数量";
+                Field<ToolStripMenuItem>(dlg, "保存修改ToolStripMenuItem").PerformClick();
+                if (dlg.Visible) dlg.Close();
+                return true;
+            });
+            Assert.Equal(new[] { "sl", "单价", "货品", "货品编码", "金额" }, fields.OrderBy(x => x, StringComparer.Ordinal).ToArray());
+            Assert.Single(boxes);
+            Assert.Equal("出库数量", Sql("select field_desc from talvefen_djjmk_zd where djlx='XSCK' and field_Name='sl'").Rows[0][0]);
+            Assert.Equal("数量", Sql("select field_desc from talvefen_djjmk_zd where djlx='CGRK' and field_Name='sl'").Rows[0][0]);
+        }
+
+        [Fact]
         public void A_layout_saved_in_the_voucher_designer_is_what_voucher_entry_shows()
         {
             var boxes = new List<string>();

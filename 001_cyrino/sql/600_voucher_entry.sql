@@ -364,7 +364,8 @@ CREATE VIEW talvefen_djmk_djsetup AS
     FROM Sys_Documents_Design_Setup WHERE Is_Print IS NOT NULL
 GO
 
--- 单据明细表格字段设置 (nxydjsetup_mx)：talvefen_id 为行标识，zd_xx 为顺序。
+-- 单据明细表格字段设置 (nxydjsetup_mx)：talvefen_id 为行标识，zd_xx 为顺序；取值方式、默认值、精度取值、验证式
+-- 不可为空，缺省 '0' (与窗口给新行的缺省相同)。
 CREATE TABLE 内销xx客户自定义字段 (
     talvefen_id uniqueidentifier NOT NULL PRIMARY KEY,
     dj_Type_id nvarchar(50) NOT NULL,
@@ -373,10 +374,10 @@ CREATE TABLE 内销xx客户自定义字段 (
     zd_kd nvarchar(20) NOT NULL DEFAULT '100',
     zd_jd nvarchar(20) NOT NULL DEFAULT '0',
     zd_lx nvarchar(50) NOT NULL DEFAULT '',
-    hsmc nvarchar(100) NOT NULL DEFAULT '',
-    bdslr nvarchar(2000) NOT NULL DEFAULT '',
-    zd_jdqx_id nvarchar(50) NOT NULL DEFAULT '',
-    yzbds nvarchar(500) NOT NULL DEFAULT '',
+    hsmc nvarchar(100) NOT NULL DEFAULT '0',
+    bdslr nvarchar(2000) NOT NULL DEFAULT '0',
+    zd_jdqx_id nvarchar(50) NOT NULL DEFAULT '0',
+    yzbds nvarchar(500) NOT NULL DEFAULT '0',
     yz_mess nvarchar(200) NOT NULL DEFAULT '',
     zd_pl nvarchar(50) NOT NULL DEFAULT '',
     talvefen_Sum nvarchar(50) NOT NULL DEFAULT '',
