@@ -744,7 +744,7 @@ namespace cyrino.cyrino_qx
                 if (is_clear)
                 {
                     a = nxyjxctab._talvefenTreeClear_user(_user, _is_system_Menu);
-                    if (a != "操作成功！")
+                    if (a != "suc")
                     {
                         __talvefenPublice.talvefenMessageBoxShow_Error(a);
                         return;

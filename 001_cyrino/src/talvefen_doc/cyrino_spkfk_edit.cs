@@ -124,50 +124,50 @@ namespace cyrino.talvefen_doc
 
 
 
-                this.talvefenTextBox1.DataBindings.Add("talvefen_Text", nxybindsour, "id");
-                this.talvefenTextBox2.DataBindings.Add("talvefen_Text", nxybindsour, "bm");
-                this.talvefenTextBox3.DataBindings.Add("talvefen_Text", nxybindsour, "mc");
-                this.talvefenTextBox4.DataBindings.Add("talvefen_Text", nxybindsour, "mc2");
-                this.talvefenTextBox5.DataBindings.Add("talvefen_Text", nxybindsour, "tm");
-                this.talvefenTextBox6.DataBindings.Add("talvefen_Text", nxybindsour, "lbbm");
-                this.talvefenTextBox7.DataBindings.Add("talvefen_Text", nxybindsour, "gg");
-                this.talvefenTextBox8.DataBindings.Add("talvefen_Text", nxybindsour, "xh");
-                this.talvefenTextBox9.DataBindings.Add("talvefen_Text", nxybindsour, "cd");
-                this.talvefenTextBox10.DataBindings.Add("talvefen_Text", nxybindsour, "pica");
-                this.talvefenTextBox11.DataBindings.Add("talvefen_Text", nxybindsour, "pich");
-                this.talvefenTextBox12.DataBindings.Add("talvefen_Text", nxybindsour, "pice");
-                this.talvefenTextBox13.DataBindings.Add("talvefen_Text", nxybindsour, "dw");
-                this.talvefenTextBox14.DataBindings.Add("talvefen_Text", nxybindsour, "cbj");
-                this.talvefenTextBox15.DataBindings.Add("talvefen_Text", nxybindsour, "xbj");
-                this.talvefenTextBox16.DataBindings.Add("talvefen_Text", nxybindsour, "fbj");
-                this.talvefenTextBox17.DataBindings.Add("talvefen_Text", nxybindsour, "dbj");
-                this.talvefenTextBox18.DataBindings.Add("talvefen_Text", nxybindsour, "dbj2");
-                this.talvefenTextBox19.DataBindings.Add("talvefen_Text", nxybindsour, "zjlrh");
-                this.talvefenTextBox20.DataBindings.Add("talvefen_Text", nxybindsour, "zjlrz");
-                this.talvefenTextBox40.DataBindings.Add("talvefen_Text", nxybindsour, "sl");
-                this.talvefenTextBox39.DataBindings.Add("talvefen_Text", nxybindsour, "sl2");
-                this.talvefenTextBox38.DataBindings.Add("talvefen_Text", nxybindsour, "txclzq");
-                this.talvefenTextBox37.DataBindings.Add("talvefen_Text", nxybindsour, "tzzq");
-                this.talvefenTextBox36.DataBindings.Add("talvefen_Text", nxybindsour, "bz");
-                this.talvefenTextBox35.DataBindings.Add("talvefen_Text", nxybindsour, "ph");
-                this.talvefenTextBox34.DataBindings.Add("talvefen_Text", nxybindsour, "sqts");
-                this.talvefenTextBox33.DataBindings.Add("talvefen_Text", nxybindsour, "tjts");
-                this.talvefenTextBox32.DataBindings.Add("talvefen_Text", nxybindsour, "zzts");
-                this.talvefenTextBox31.DataBindings.Add("talvefen_Text", nxybindsour, "rkts");
-                this.talvefenTextBox30.DataBindings.Add("talvefen_Text", nxybindsour, "curcbj");
-                this.talvefenTextBox29.DataBindings.Add("talvefen_Text", nxybindsour, "curxsj");
-                this.talvefenTextBox28.DataBindings.Add("talvefen_Text", nxybindsour, "curpfj");
-                this.talvefenTextBox27.DataBindings.Add("talvefen_Text", nxybindsour, "mj_sj");
-                this.talvefenTextBox26.DataBindings.Add("talvefen_Text", nxybindsour, "cost");
-                this.talvefenTextBox25.DataBindings.Add("talvefen_Text", nxybindsour, "profit");
-                this.talvefenTextBox24.DataBindings.Add("talvefen_Text", nxybindsour, "profitper");
-                this.talvefenTextBox23.DataBindings.Add("talvefen_Text", nxybindsour, "buytax");
-                this.talvefenTextBox22.DataBindings.Add("talvefen_Text", nxybindsour, "retailtax");
-                this.talvefenTextBox21.DataBindings.Add("talvefen_Text", nxybindsour, "pfj_tax");
-                this.talvefenTextBox41.DataBindings.Add("talvefen_Text", nxybindsour, "minprice");
+                this.talvefenTextBox1.DataBindings.Add("Text", nxybindsour, "id");
+                this.talvefenTextBox2.DataBindings.Add("Text", nxybindsour, "bm");
+                this.talvefenTextBox3.DataBindings.Add("Text", nxybindsour, "mc");
+                this.talvefenTextBox4.DataBindings.Add("Text", nxybindsour, "mc2");
+                this.talvefenTextBox5.DataBindings.Add("Text", nxybindsour, "tm");
+                this.talvefenTextBox6.DataBindings.Add("Text", nxybindsour, "lbbm");
+                this.talvefenTextBox7.DataBindings.Add("Text", nxybindsour, "gg");
+                this.talvefenTextBox8.DataBindings.Add("Text", nxybindsour, "xh");
+                this.talvefenTextBox9.DataBindings.Add("Text", nxybindsour, "cd");
+                this.talvefenTextBox10.DataBindings.Add("Text", nxybindsour, "pica");
+                this.talvefenTextBox11.DataBindings.Add("Text", nxybindsour, "pich");
+                this.talvefenTextBox12.DataBindings.Add("Text", nxybindsour, "pice");
+                this.talvefenTextBox13.DataBindings.Add("Text", nxybindsour, "dw");
+                this.talvefenTextBox14.DataBindings.Add("Text", nxybindsour, "cbj");
+                this.talvefenTextBox15.DataBindings.Add("Text", nxybindsour, "xbj");
+                this.talvefenTextBox16.DataBindings.Add("Text", nxybindsour, "fbj");
+                this.talvefenTextBox17.DataBindings.Add("Text", nxybindsour, "dbj");
+                this.talvefenTextBox18.DataBindings.Add("Text", nxybindsour, "dbj2");
+                this.talvefenTextBox19.DataBindings.Add("Text", nxybindsour, "zjlrh");
+                this.talvefenTextBox20.DataBindings.Add("Text", nxybindsour, "zjlrz");
+                this.talvefenTextBox40.DataBindings.Add("Text", nxybindsour, "sl");
+                this.talvefenTextBox39.DataBindings.Add("Text", nxybindsour, "sl2");
+                this.talvefenTextBox38.DataBindings.Add("Text", nxybindsour, "txclzq");
+                this.talvefenTextBox37.DataBindings.Add("Text", nxybindsour, "tzzq");
+                this.talvefenTextBox36.DataBindings.Add("Text", nxybindsour, "bz");
+                this.talvefenTextBox35.DataBindings.Add("Text", nxybindsour, "ph");
+                this.talvefenTextBox34.DataBindings.Add("Text", nxybindsour, "sqts");
+                this.talvefenTextBox33.DataBindings.Add("Text", nxybindsour, "tjts");
+                this.talvefenTextBox32.DataBindings.Add("Text", nxybindsour, "zzts");
+                this.talvefenTextBox31.DataBindings.Add("Text", nxybindsour, "rkts");
+                this.talvefenTextBox30.DataBindings.Add("Text", nxybindsour, "curcbj");
+                this.talvefenTextBox29.DataBindings.Add("Text", nxybindsour, "curxsj");
+                this.talvefenTextBox28.DataBindings.Add("Text", nxybindsour, "curpfj");
+                this.talvefenTextBox27.DataBindings.Add("Text", nxybindsour, "mj_sj");
+                this.talvefenTextBox26.DataBindings.Add("Text", nxybindsour, "cost");
+                this.talvefenTextBox25.DataBindings.Add("Text", nxybindsour, "profit");
+                this.talvefenTextBox24.DataBindings.Add("Text", nxybindsour, "profitper");
+                this.talvefenTextBox23.DataBindings.Add("Text", nxybindsour, "buytax");
+                this.talvefenTextBox22.DataBindings.Add("Text", nxybindsour, "retailtax");
+                this.talvefenTextBox21.DataBindings.Add("Text", nxybindsour, "pfj_tax");
+                this.talvefenTextBox41.DataBindings.Add("Text", nxybindsour, "minprice");
                 // gysbm is bound by value against the ids of bcce_b_xh, while xhmc is what is
                 // shown.
-                this.talvefenTextBox42.DataBindings.Add("talvefen_SelectedValue", nxybindsour, "gysbm");
+                this.talvefenTextBox42.DataBindings.Add("SelectedValue", nxybindsour, "gysbm");
                 this.checkBox1.DataBindings.Add("Checked", nxybindsour, "is_mt");
                 this.checkBox2.DataBindings.Add("Checked", nxybindsour, "is_jg");
                 this.checkBox3.DataBindings.Add("Checked", nxybindsour, "is_pd");
@@ -175,15 +175,15 @@ namespace cyrino.talvefen_doc
                 // column.
                 this.talvefenComBox_DataGridView_Win1.DataBindings.Add("talvefen_Text", nxybindsour, "bm");
                 // dw is also bound to talvefenTextBox13; both controls write the same column.
-                this.talvefenComboBox1.DataBindings.Add("talvefen_SelectedValue", nxybindsour, "dw");
-                this.talvefenTextBox43.DataBindings.Add("talvefen_Text", nxybindsour, "flgycs");
-                this.talvefenTextBox44.DataBindings.Add("talvefen_Text", nxybindsour, "sy");
-                this.talvefenTextBox45.DataBindings.Add("talvefen_Text", nxybindsour, "Bill_BmId");
-                this.talvefenTextBox46.DataBindings.Add("talvefen_Text", nxybindsour, "remcode");
-                this.talvefenTextBox47.DataBindings.Add("talvefen_Text", nxybindsour, "sl3");
-                this.talvefenTextBox48.DataBindings.Add("talvefen_Text", nxybindsour, "sl4");
-                this.talvefenTextBox49.DataBindings.Add("talvefen_Text", nxybindsour, "spxh");
-                this.talvefenTextBox50.DataBindings.Add("talvefen_Text", nxybindsour, "yflh");
+                this.talvefenComboBox1.DataBindings.Add("SelectedValue", nxybindsour, "dw");
+                this.talvefenTextBox43.DataBindings.Add("Text", nxybindsour, "flgycs");
+                this.talvefenTextBox44.DataBindings.Add("Text", nxybindsour, "sy");
+                this.talvefenTextBox45.DataBindings.Add("Text", nxybindsour, "Bill_BmId");
+                this.talvefenTextBox46.DataBindings.Add("Text", nxybindsour, "remcode");
+                this.talvefenTextBox47.DataBindings.Add("Text", nxybindsour, "sl3");
+                this.talvefenTextBox48.DataBindings.Add("Text", nxybindsour, "sl4");
+                this.talvefenTextBox49.DataBindings.Add("Text", nxybindsour, "spxh");
+                this.talvefenTextBox50.DataBindings.Add("Text", nxybindsour, "yflh");
 
                 // Any lock row for this id makes the form read-only, including one left by the
                 // same user. _id_user_edit then makes save and delete return at once.

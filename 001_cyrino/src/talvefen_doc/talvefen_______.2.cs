@@ -9,7 +9,7 @@ namespace cyrino.talvefen_doc {
     internal partial class talvefen_商品资料维护 : WeifenLuo.WinFormsUI.Docking.DockContent {
 
         private const string 查询语句 = "select * from spkfk";
-        private const string 保存成功标志 = "OK";
+        private const string 保存成功标志 = "ok";
         private const string 字段显示列 = "header";
         private const string 字段值列 = "name";
 
@@ -28,7 +28,7 @@ namespace cyrino.talvefen_doc {
                 // This must be set before the DataSource is assigned, or the grid would add a
                 // column for every field of the select * result alongside the designer columns.
                 talvefenDataGridView_Enter1.AutoGenerateColumns = false;
-                nxybindsour = nxytab.nxytable_UP_BindingSource_CX(查询语句);
+                nxybindsour = nxytab.nxytable_UP_BindingSource(查询语句);
                 talvefenDataGridView_Enter1.DataSource = nxybindsour;
 
                 DataTable fieldTable = new DataTable();
@@ -68,7 +68,7 @@ namespace cyrino.talvefen_doc {
             try {
                 talvefenDataGridView_Enter1.EndEdit();
                 string result = nxytab.nxyDbUpdate_BindingSource();
-                // The update returns the text OK on success and otherwise returns the error text,
+                // The update returns the text ok on success and otherwise returns the error text,
                 // which is shown as is.
                 if (result == 保存成功标志) {
                     // Reloading first means the grid shows the saved state when the message
@@ -86,7 +86,7 @@ namespace cyrino.talvefen_doc {
         private void toolStripButton5_Click(object sender, EventArgs e) {
             // This builds a new binding source, so any filter set on the old one is dropped after
             // a refresh.
-            nxybindsour = nxytab.nxytable_UP_BindingSource_CX(查询语句);
+            nxybindsour = nxytab.nxytable_UP_BindingSource(查询语句);
             talvefenDataGridView_Enter1.DataSource = nxybindsour;
         }
 

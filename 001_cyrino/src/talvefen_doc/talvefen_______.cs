@@ -129,7 +129,7 @@ namespace cyrino.talvefen_doc
                     "jibzd  as 专访类型," +
                     "ckbs, ckmc," +
                     "sckbs, sckmc," +
-                    "jsdj,scjsdj,zkl as 折扣,scfstk as 可否返利拆零,sxfdz as 省详细地址,scxfdz as 市详细地址,qdmj as 期点末结,qdfl as 期点返利,bridgecode as 桥码" +
+                    "jsdj,scjsdj,zkl as 折扣,scfstk as 可否返利拆零,sxfdz as 省详细地址,scxfdz as 市详细地址,qdmj as 期点末结,qdfl as 期点返利,bridgecode as 桥码,disable as NEWOLD" +
                     " from [往来档案]  where  disable= '否' order by wlbm desc");
                 // Binding must happen before the loop below, because the dropdown is built from
                 // the grid's columns.
@@ -233,7 +233,7 @@ namespace cyrino.talvefen_doc
                     "jibzd  as 专访类型," +
                     "ckbs, ckmc," +
                     "sckbs, sckmc," +
-                    "jsdj,scjsdj,zkl as 折扣,scfstk as 可否返利拆零,sxfdz as 省详细地址,scxfdz as 市详细地址,qdmj as 期点末结,qdfl as 期点返利,bridgecode as 桥码" +
+                    "jsdj,scjsdj,zkl as 折扣,scfstk as 可否返利拆零,sxfdz as 省详细地址,scxfdz as 市详细地址,qdmj as 期点末结,qdfl as 期点返利,bridgecode as 桥码,disable as NEWOLD" +
                     " from [往来档案]  where  disable= '否' order by wlbm desc");
             this.talvefenDataGridView_Enter1.DataSource = nxybindsour;
         }
@@ -309,9 +309,9 @@ namespace cyrino.talvefen_doc
                 talvefenDataGridView_Enter1.EndEdit();
 
                 string nx_jsgl = this.nxytab.nxyDbUpdate_BindingSource();
-                // The update reports success as the literal string "True". Any other string is
+                // The update reports success as the literal string "ok". Any other string is
                 // taken as the message to show.
-                if (nx_jsgl == "True")
+                if (nx_jsgl == "ok")
                 {
 
                     // Reloads from the database after a successful save. The grid then shows

@@ -746,7 +746,7 @@ namespace cyrino.talvefen_doc
 		{
 			this.Icon = new System.Drawing.Icon(Properties.Resources.config, 25, 25);
 			nxytab.nxyconn = talvefen_System_Publice.talvefen_strconn;
-			nxybindsour = nxytab.nxytable_UP_BindingSource("talvefen_view_客户档案维护_查询");
+			nxybindsour = nxytab.nxytable_UP_BindingSource("exec talvefen_view_客户档案维护_查询");
 			talvefenDataGridView_Enter1.DataSource = nxybindsour;
 			// The close prompt is attached only after the binding source exists, because the
 			// handler reads it and would fail if attached before Load.
@@ -822,7 +822,7 @@ namespace cyrino.talvefen_doc
 		private void toolStripButton5_Click(object sender, EventArgs e)
 		{
 			// Reloading replaces the binding source without asking, so unsaved edits are dropped.
-			nxybindsour = nxytab.nxytable_UP_BindingSource("talvefen_view_客户档案维护_查询");
+			nxybindsour = nxytab.nxytable_UP_BindingSource("exec talvefen_view_客户档案维护_查询");
 			talvefenDataGridView_Enter1.DataSource = nxybindsour;
 		}
 
@@ -872,9 +872,9 @@ namespace cyrino.talvefen_doc
 				// Push the grid's pending cell edit into the source before writing it out.
 				talvefenDataGridView_Enter1.EndEdit();
 				string stt = nxytab.nxyDbUpdate_BindingSource();
-				// An empty string means the update succeeded. Any other text is the message to
+				// The string "ok" means the update succeeded. Any other text is the message to
 				// show.
-				if (stt == "")
+				if (stt == "ok")
 				{
 					// Reload after a successful save so the grid shows the stored values.
 					toolStripButton5_Click(null, null);

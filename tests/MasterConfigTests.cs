@@ -1,0 +1,315 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace cyrino.Tests
+{
+    /// <summary>
+    /// Product master and product library, partner master and approval, projects, BOM, menu definition and
+    /// calendar, opened as the main form opens them, against the SQL Server stand-in.
+    /// </summary>
+    [Collection(SqlServerFixture.Collection)]
+    public class MasterConfigTests
+    {
+        private readonly string conn;
+
+        public MasterConfigTests(SqlServerFixture db)
+        {
+            conn = db.ConnectionString;
+            talvefen_System_Publice.talvefen_strconn = conn;
+            talvefen_System_Publice.user_Bh = "admin";
+        }
+
+        #region helpers
+        private object Scalar(string sql)
+        {
+            using (var c = new SqlConnection(conn))
+            {
+                c.Open();
+                return new SqlCommand(sql, c).ExecuteScalar();
+            }
+        }
+
+        /// <summary>A designer field of a form (the designers set no control Names).</summary>
+        private static T Field<T>(object owner, string name) where T : class
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void Invoke(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Runs act through SystemScreens.Answer and returns the texts of the message boxes it answered.
+        /// </summary>
+        private static List<string> Messages(Action act, Func<Form, bool> handle = null)
+        {
+            var texts = new List<string>();
+            SystemScreens.Answer(act, f =>
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (text != null) { texts.Add((string)text.GetValue(f)); return false; }
+                return handle != null && handle(f);
+            });
+            return texts;
+        }
+
+        /// <summary>Types a value into a grid cell as a user does.</summary>
+        private static void Type(DataGridView grid, DataGridViewCell cell, string text)
+        {
+            grid.CurrentCell = cell;
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        private talvefen_doc.talvefen_商品资料维护 ProductMaster()
+        {
+            return SystemScreens.Open(new talvefen_doc.talvefen_商品资料维护 { WindowState = FormWindowState.Maximized }, "1001");
+        }
+        #endregion
+
+        #region 商品资料、商品库、共用商品
+        [Fact]
+        public void Product_master_saves_a_suspended_product_and_the_list_shows_it_suspended()
+        {
+            Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('MC-1','MC01','板蓝根','是')");
+            Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('MC-2','MC02','感冒灵','是')");
+            var frm = ProductMaster();
+            var grid = Field<DataGridView>(frm, "talvefenDataGridView_Enter1");
+            grid.ClearSelection();
+            SystemScreens.Row(grid, "spbh", "MC02").Selected = true;
+            Field<ToolStripButton>(frm, "toolStripButton4").PerformClick();
+
+            Assert.Contains("数据保存成功！", Messages(() => Field<ToolStripButton>(frm, "toolStripButton1").PerformClick()));
+            Assert.Equal("否", Scalar("select beactive from spkfk where spid='MC-2'"));
+            Assert.Equal("是", Scalar("select beactive from spkfk where spid='MC-1'"));
+            grid = Field<DataGridView>(frm, "talvefenDataGridView_Enter1");
+            Assert.Equal("否", SystemScreens.Row(grid, "spbh", "MC02").Cells["beactive"].Value);
+            frm.Close();
+        }
+
+        [Fact]
+        public void Product_library_record_opens_from_the_product_list_saves_and_releases_its_lock()
+        {
+            Scalar("insert into spkfk(spid,spbh,spmch,dw,beactive) values ('LIB-1','LB01','阿莫西林','盒','是')");
+            Scalar("insert into bcce_d_spk(id,bm,mc,dw) values ('LIB-1','LB01','阿莫西林','盒')");
+            var frm = ProductMaster();
+            var grid = Field<DataGridView>(frm, "talvefenDataGridView_Enter1");
+            var row = SystemScreens.Row(grid, "spbh", "LB01");
+            grid.CurrentCell = row.Cells["spmch"];
+
+            int locks = -1;
+            string shown = null;
+            var texts = Messages(() => Invoke(frm, "talvefenDataGridView_Enter1_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, row.Index)), f =>
+            {
+                if (!(f is talvefen_doc.cyrino_spkfk_edit)) return false;
+                locks = Convert.ToInt32(Scalar("select count(*) from bcce_d_spk_lock where id='LIB-1' and lock_user='admin'"));
+                var name = Field<TextBox>(f, "talvefenTextBox3");
+                shown = name.Text;
+                name.Text = "阿莫西林胶囊";
+                name.DataBindings["Text"].WriteValue();
+                Field<ToolStripButton>(f, "toolStripButton1").PerformClick();
+                return true;
+            });
+            Assert.Equal(1, locks);
+            Assert.Equal("阿莫西林", shown);
+            Assert.Contains("保存成功。", texts);
+            Assert.Equal("阿莫西林胶囊", Scalar("select mc from bcce_d_spk where id='LIB-1'"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from bcce_d_spk_lock")));
+            frm.Close();
+        }
+
+        [Fact]
+        public void A_library_record_locked_by_another_window_opens_read_only_and_keeps_that_lock()
+        {
+            Scalar("insert into bcce_d_spk(id,bm,mc) values ('LIB-2','LB02','头孢')");
+            Scalar("insert into bcce_d_spk_lock(id,lock_user,lock_state,lock_pc) values ('LIB-2','admin',1,'PC-9')");
+            var edit = new talvefen_doc.cyrino_spkfk_edit("LIB-2");
+            edit.Show();
+            Assert.Equal("数据正在编辑，操作员:系统管理员，计算机:PC-9。", Field<Label>(edit, "label49").Text);
+            Assert.False(Field<ToolStrip>(edit, "toolStrip1").Enabled);
+            edit.Close();
+            Assert.Equal("PC-9", Scalar("select lock_pc from bcce_d_spk_lock where id='LIB-2'"));
+            Scalar("delete from bcce_d_spk_lock where id='LIB-2'");
+        }
+
+        [Fact]
+        public void Shared_products_list_the_library_and_delete_a_record_after_confirmation()
+        {
+            Scalar("insert into bcce_d_spk(id,bm,mc) values ('LIB-3','LB03','维生素C')");
+            var frm = ProductMaster();
+            bool listed = false;
+            var texts = Messages(() => Field<ToolStripButton>(frm, "toolStripButton13").PerformClick(), f =>
+            {
+                if (f is talvefen_doc.talvefen_商品资料维护_DEL)
+                {
+                    var list = Field<DataGridView>(f, "talvefenDataGridView_Enter1");
+                    list.CurrentCell = SystemScreens.Row(list, "spid", "LIB-3").Cells["spmch"];
+                    listed = (string)list.CurrentRow.Cells["spmch"].Value == "维生素C";
+                    Field<ToolStripButton>(f, "toolStripButton8").PerformClick();
+                    f.Close();
+                    return true;
+                }
+                if (f is talvefen_doc.cyrino_spkfk_edit)
+                {
+                    Field<ToolStripButton>(f, "toolStripButton4").PerformClick();
+                    return true;
+                }
+                return false;
+            });
+            Assert.True(listed);
+            Assert.Contains("商品库数据删除成功。当前窗体也将关闭", texts);
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from bcce_d_spk where id='LIB-3'")));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from bcce_d_spk_lock")));
+            frm.Close();
+        }
+        #endregion
+
+        #region 往来单位
+        [Fact]
+        public void Partner_master_saves_an_edit_and_a_stopped_partner_leaves_the_list()
+        {
+            Scalar("insert into 往来档案(wlbm,wldwmc,disable) values ('KH21','华北商贸','否')");
+            Scalar("insert into 往来档案(wlbm,wldwmc,disable) values ('KH22','西南商贸','否')");
+            var frm = SystemScreens.Open(new talvefen_doc.talvefen_客户档案维护(), "1002");
+            var grid = Field<DataGridView>(frm, "talvefenDataGridView_Enter1");
+            Type(grid, SystemScreens.Row(grid, "往来编码", "KH21").Cells["往来单位名称"], "华北商贸公司");
+            grid.ClearSelection();
+            SystemScreens.Row(grid, "往来编码", "KH22").Selected = true;
+            Field<ToolStripButton>(frm, "toolStripButton4").PerformClick();
+
+            Assert.Contains("数据更新完成!", Messages(() => Field<ToolStripButton>(frm, "toolStripButton1").PerformClick()));
+            Assert.Equal("华北商贸公司", Scalar("select wldwmc from 往来档案 where wlbm='KH21'"));
+            Assert.Equal("O", Scalar("select disable from 往来档案 where wlbm='KH22'"));
+            grid = Field<DataGridView>(frm, "talvefenDataGridView_Enter1");
+            Assert.DoesNotContain("KH22", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["往来编码"].Value)));
+            frm.Close();
+        }
+
+        [Fact]
+        public void The_approval_list_marks_the_chosen_partner_approved()
+        {
+            Scalar("insert into 往来档案(wlbm,wldwmc,disable) values ('KH23','东北商贸','否')");
+            var frm = SystemScreens.Open(new talvefen_doc.talvefen_客户档案维护(), "1002");
+            var texts = Messages(() => Field<ToolStripButton>(frm, "toolStripButton13").PerformClick(), f =>
+            {
+                if (!(f is talvefen_doc.talvefen_客户档案维护_DEL)) return false;
+                var list = Field<DataGridView>(f, "talvefenDataGridView_Enter1");
+                list.ClearSelection();
+                SystemScreens.Row(list, "dwbh", "KH23").Selected = true;
+                Field<ToolStripButton>(f, "toolStripButton13").PerformClick();
+                Field<ToolStripButton>(f, "toolStripButton1").PerformClick();
+                f.Close();
+                return true;
+            });
+            Assert.Contains("数据保存成功!", texts);
+            Assert.Equal("1", Scalar("select beactive from 往来档案 where wlbm='KH23'"));
+            frm.Close();
+        }
+        #endregion
+
+        #region 工作项目、BOM
+        [Fact]
+        public void A_project_keeps_its_handler_and_batch_after_saving_the_current_tab()
+        {
+            var pro = SystemScreens.Open(new cyrino_project.cyrinoProject(), "1007");
+            Messages(() => Field<ToolStripMenuItem>(pro, "新建工程ToolStripMenuItem").PerformClick(), f =>
+            {
+                f.Controls.Find("pro_bh", true)[0].Text = "P21";
+                f.Controls.Find("pro_name", true)[0].Text = "二期工程";
+                Messages(() => ((Button)f.Controls.Find("button1", true)[0]).PerformClick());
+                if (f.Visible) f.Close();
+                return true;
+            });
+            string djbh = (string)Scalar("select djbh from cyrino_kc_pro_jl where pro_bh='P21'");
+            Messages(() => Field<ToolStripMenuItem>(pro, "打开工程ToolStripMenuItem").PerformClick(), f =>
+            {
+                var list = (DataGridView)f.Controls.Find("nxyDataGridView_Enter1", true)[0];
+                list.CurrentCell = SystemScreens.Row(list, "djbh", djbh).Cells["djbh"];
+                ((Button)f.Controls.Find("button1", true)[0]).PerformClick();
+                if (f.Visible) f.Close();
+                return true;
+            });
+            var page = (cyrino_project.cyrino_Pro_TabPage)Field<TabControl>(pro, "tabControl1").SelectedTab;
+            Field<TextBox>(page._cyrinoPro1, "textBox4").Text = "李四";
+            Field<TextBox>(page._cyrinoPro1, "textBox1").Text = "B-01";
+            Assert.Contains(djbh + "保存成功！", Messages(() => Field<ToolStripMenuItem>(pro, "保存当前项ToolStripMenuItem").PerformClick()));
+            Assert.Equal("李四", Scalar("select jbr from cyrino_crkd_xq where djbh='" + djbh + "'"));
+            Assert.Equal("B-01", Scalar("select pc from cyrino_crkd_xq where djbh='" + djbh + "'"));
+            pro.Close();
+        }
+
+        [Fact]
+        public void Bom_setup_lists_only_the_products_whose_code_name_or_short_code_match()
+        {
+            Scalar("insert into spkfk(spid,spbh,spmch,zjm,beactive) values ('BF-1','BF01','止咳糖浆','ZKTJ','是')");
+            Scalar("insert into spkfk(spid,spbh,spmch,zjm,beactive) values ('BF-2','BF02','退烧贴','TST','是')");
+            var frm = SystemScreens.Open(new talvefen_bom.bom_set(), "1006");
+            var grid = Field<DataGridView>(frm, "talvefenDataGridView_Enter1");
+            Func<string, string[]> find = text =>
+            {
+                Field<TextBox>(frm, "textBox1").Text = text;
+                Field<Button>(frm, "button1").PerformClick();
+                return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["spbh"].Value)).ToArray();
+            };
+            Assert.Equal(new[] { "BF01" }, find("止咳"));
+            Assert.Equal(new[] { "BF02" }, find("TST"));
+            Assert.Empty(find("没有这个"));
+            frm.Close();
+        }
+        #endregion
+
+        #region 系统菜单定义
+        [Fact]
+        public void The_system_menu_tree_is_saved_node_by_node_and_read_back()
+        {
+            var frm = new cyrino_qx.cyrino_menu_sys();
+            frm.Show();
+            var tree = Field<TreeView>(frm, "treeView1");
+            Field<ToolStripMenuItem>(frm, "添加新根项ToolStripMenuItem").PerformClick();
+            tree.SelectedNode.Text = "基础资料";
+            Field<ToolStripMenuItem>(frm, "添加项目ToolStripMenuItem").PerformClick();
+            tree.SelectedNode.Text = "商品资料";
+            Assert.Contains("操作成功！", Messages(() => Field<ToolStripMenuItem>(frm, "保存ToolStripMenuItem").PerformClick()));
+            Assert.NotEqual("*", tree.Nodes[0].Name);
+            frm.Close();
+
+            Assert.Equal(tree.Nodes[0].Name, Scalar("select NXY_UID_UP from NXY_JXCVIEW_MENU_ALL where NXY_NAME='商品资料' and NXY_User='0'"));
+            var again = new cyrino_qx.cyrino_menu_sys();
+            again.Show();
+            var read = Field<TreeView>(again, "treeView1");
+            Assert.Equal("基础资料", read.Nodes[0].Text);
+            Assert.Equal("商品资料", read.Nodes[0].Nodes[0].Text);
+            again.Close();
+            Scalar("delete from T_talvefen_tree");
+        }
+        #endregion
+
+        #region 日历
+        [Fact]
+        public void A_calendar_item_added_and_saved_is_read_back()
+        {
+            var cal = SystemScreens.Open(new telrozo.talvefen_Calendar.nxy_Calendar { Text = "日历" }, "6002");
+            var grid = Field<DataGridView>(cal, "dataGridView1");
+            Field<ToolStripButton>(cal, "toolStripButton1").PerformClick();
+            grid.EditingControl.Text = "盘点仓库";
+            grid.EndEdit();
+            Field<ToolStripButton>(cal, "toolStripButton3").PerformClick();
+            Assert.Equal("盘点仓库", Scalar("select _Text from TXL_Calendar where _user='admin'"));
+            cal.Close();
+
+            var again = SystemScreens.Open(new telrozo.talvefen_Calendar.nxy_Calendar { Text = "日历" }, "6002");
+            var list = Field<DataGridView>(again, "dataGridView1");
+            Assert.Contains("盘点仓库", list.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)));
+            again.Close();
+        }
+        #endregion
+    }
+}
