@@ -182,6 +182,7 @@ namespace cyrino.Tests
             var grid = Field<DataGridView>(frm, "talvefenDataGridView_Enter1");
             Type(grid, SystemScreens.Row(grid, "往来编码", "KH21").Cells["往来单位名称"], "华北商贸公司");
             grid.ClearSelection();
+            Assert.Contains("请至少选择一行", Messages(() => Field<ToolStripButton>(frm, "toolStripButton4").PerformClick()));
             SystemScreens.Row(grid, "往来编码", "KH22").Selected = true;
             Field<ToolStripButton>(frm, "toolStripButton4").PerformClick();
 
@@ -219,16 +220,10 @@ namespace cyrino.Tests
         [Fact]
         public void A_project_keeps_its_handler_and_batch_after_saving_the_current_tab()
         {
+            string djbh = "GC-P21";
+            Scalar("insert into cyrino_kc_pro_jl(djbh,pro_bh,pro_name,rq,zt) values ('GC-P21','P21','二期工程','2026-12-01',0)");
+            Scalar("insert into cyrino_crkd_xq(djbh,xm_bh,spid,pc,d_2,rq,jbr,y_1,dj_sort,xq_shl) values ('GC-P21','','','','','2026-12-01','',0,1,0)");
             var pro = SystemScreens.Open(new cyrino_project.cyrinoProject(), "1007");
-            Messages(() => Field<ToolStripMenuItem>(pro, "新建工程ToolStripMenuItem").PerformClick(), f =>
-            {
-                f.Controls.Find("pro_bh", true)[0].Text = "P21";
-                f.Controls.Find("pro_name", true)[0].Text = "二期工程";
-                Messages(() => ((Button)f.Controls.Find("button1", true)[0]).PerformClick());
-                if (f.Visible) f.Close();
-                return true;
-            });
-            string djbh = (string)Scalar("select djbh from cyrino_kc_pro_jl where pro_bh='P21'");
             Messages(() => Field<ToolStripMenuItem>(pro, "打开工程ToolStripMenuItem").PerformClick(), f =>
             {
                 var list = (DataGridView)f.Controls.Find("nxyDataGridView_Enter1", true)[0];
@@ -290,6 +285,28 @@ namespace cyrino.Tests
             again.Close();
             Scalar("delete from T_talvefen_tree");
         }
+
+        [Fact]
+        public void A_user_menu_needs_a_role_name_and_saves_it_with_the_users_nodes()
+        {
+            Scalar("insert into _NXYERP_JXC_USER(NXY_User,NXY_USER_NAME) values ('U1','张三')");
+            var frm = new cyrino_qx.cyrino_menu_sys("U1", "张三", false);
+            frm.Show();
+            var name = Field<TextBox>(frm, "textBox1");
+            Field<ToolStripMenuItem>(frm, "添加新根项ToolStripMenuItem").PerformClick();
+            Field<TreeView>(frm, "treeView1").SelectedNode.Text = "采购";
+            name.Text = "";
+            Assert.Contains("角色/用户 名称不能为空！若无名称请和操作员保持一致！", Messages(() => Field<ToolStripMenuItem>(frm, "保存ToolStripMenuItem").PerformClick()));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from NXY_JXCVIEW_MENU_USER where NXY_User='U1'")));
+
+            name.Text = "采购员";
+            name.Modified = true;
+            Assert.Contains("操作成功！", Messages(() => Field<ToolStripMenuItem>(frm, "保存ToolStripMenuItem").PerformClick()));
+            Assert.Equal("采购", Scalar("select NXY_NAME from NXY_JXCVIEW_MENU_USER where NXY_User='U1' and NXY_UID_UP='0'"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from NXY_JXCVIEW_MENU_ALL where NXY_User='U1'")));
+            Assert.Equal("采购员", Scalar("select NXY_USER_NAME from _NXYERP_JXC_USER where NXY_User='U1'"));
+            frm.Close();
+        }
         #endregion
 
         #region 日历
@@ -301,14 +318,35 @@ namespace cyrino.Tests
             Field<ToolStripButton>(cal, "toolStripButton1").PerformClick();
             grid.EditingControl.Text = "盘点仓库";
             grid.EndEdit();
-            Field<ToolStripButton>(cal, "toolStripButton3").PerformClick();
-            Assert.Equal("盘点仓库", Scalar("select _Text from TXL_Calendar where _user='admin'"));
+            Assert.Empty(Messages(() => Field<ToolStripButton>(cal, "toolStripButton3").PerformClick()));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from TXL_Calendar where _Text='盘点仓库' and _user='admin'")));
             cal.Close();
 
             var again = SystemScreens.Open(new telrozo.talvefen_Calendar.nxy_Calendar { Text = "日历" }, "6002");
             var list = Field<DataGridView>(again, "dataGridView1");
             Assert.Contains("盘点仓库", list.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)));
             again.Close();
+        }
+
+        [Fact]
+        public void A_locked_calendar_item_is_not_deleted_and_an_unlocked_one_is_deleted_on_save()
+        {
+            Scalar("insert into TXL_Calendar(_id,_StartTime,_EndTime,_spanTime,_user,_Text,_is_lock) values ('" + Guid.NewGuid() + "',getdate(),getdate(),getdate(),'admin','周会',1)");
+            var cal = SystemScreens.Open(new telrozo.talvefen_Calendar.nxy_Calendar { Text = "日历" }, "6002");
+            var grid = Field<DataGridView>(cal, "dataGridView1");
+            grid.CurrentCell = SystemScreens.Row(grid, "nr", "周会").Cells["nr"];
+            Assert.True(grid.CurrentRow.ReadOnly);
+            Assert.Contains("日程已锁定，不能删除！", Messages(() => Field<ToolStripButton>(cal, "toolStripButton2").PerformClick()));
+            cal.Close();
+
+            Scalar("update TXL_Calendar set _is_lock=0 where _Text='周会'");
+            cal = SystemScreens.Open(new telrozo.talvefen_Calendar.nxy_Calendar { Text = "日历" }, "6002");
+            grid = Field<DataGridView>(cal, "dataGridView1");
+            grid.CurrentCell = SystemScreens.Row(grid, "nr", "周会").Cells["nr"];
+            Messages(() => Field<ToolStripButton>(cal, "toolStripButton2").PerformClick());
+            Assert.Empty(Messages(() => Field<ToolStripButton>(cal, "toolStripButton3").PerformClick()));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from TXL_Calendar where _Text='周会'")));
+            cal.Close();
         }
         #endregion
     }

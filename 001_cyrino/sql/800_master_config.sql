@@ -123,6 +123,7 @@ CREATE TABLE _NXYERP_JXC_USER (
 GO
 
 -- 日历 (nxy_Calendar)：操作员本人的日程和公开的日程；保存时每条日程执行一次 _Add (有则更新，无则新增)。
+-- 读回的日程不带背景色 (_Load 不读 _bkColor)，再保存时不传 @_bkColor，原值保留。
 CREATE TABLE TXL_Calendar (
     _id uniqueidentifier NOT NULL PRIMARY KEY,
     _StartTime datetime NOT NULL,
@@ -162,7 +163,7 @@ CREATE PROCEDURE talvefen_Calendar_Publice_Add
     @_user_list nvarchar(500),
     @_Text nvarchar(1000),
     @_add_user nvarchar(50),
-    @_bkColor nvarchar(50),
+    @_bkColor nvarchar(50) = NULL,
     @_backLine nvarchar(50),
     @_A int,
     @_R int,
@@ -173,13 +174,13 @@ CREATE PROCEDURE talvefen_Calendar_Publice_Add
 AS
 BEGIN
     UPDATE TXL_Calendar SET _StartTime = @_StartTime, _EndTime = @_EndTime, _spanTime = @_spanTime, _is_publice = @_is_publice,
-        _user_list = @_user_list, _Text = @_Text, _bkColor = @_bkColor, _backLine = @_backLine,
+        _user_list = @_user_list, _Text = @_Text, _bkColor = ISNULL(@_bkColor, _bkColor), _backLine = @_backLine,
         _A = @_A, _R = @_R, _G = @_G, _B = @_B, _mode = @_mode, _is_lock = @_is_lock
     WHERE _id = @_id
     IF @@ROWCOUNT = 0
         INSERT INTO TXL_Calendar (_id, _StartTime, _EndTime, _spanTime, _user, _is_publice, _user_list, _Text, _add_user, _add_time,
             _bkColor, _backLine, _A, _R, _G, _B, _mode, _is_lock)
         VALUES (@_id, @_StartTime, @_EndTime, @_spanTime, @_user, @_is_publice, @_user_list, @_Text, @_add_user, GETDATE(),
-            @_bkColor, @_backLine, @_A, @_R, @_G, @_B, @_mode, @_is_lock)
+            ISNULL(@_bkColor, ''), @_backLine, @_A, @_R, @_G, @_B, @_mode, @_is_lock)
 END
 GO
