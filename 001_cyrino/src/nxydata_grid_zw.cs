@@ -266,7 +266,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
@@ -445,7 +445,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = bindsource;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < nxydata_zd_zw.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + nxydata_zd_zw.Columns[nxyi].Name.Replace("'", "''") + @"'   ";
