@@ -145,10 +145,11 @@ GO
 INSERT INTO jxc_xt_tcdz_lb_head (单据类型, 大类, 控件类型, 控件名称, 显示内容, 坐标_X, 坐标_Y, 宽度, 高度, 链接顺序)
 VALUES ('JLDW', 'JLDW', 'cyrino.talvefenControls.talvefenLabel', 'label_jldw', '计量单位列表', 12, 50, 200, 20, 1)
 GO
-INSERT INTO jxc_xt_tcdz_lb_head (单据类型, 大类, 控件类型, 控件名称, 本单数量, 备注, 字段名称, 保存小数, 锚点信息, 坐标_X, 坐标_Y, 宽度, 高度, 链接顺序)
+INSERT INTO jxc_xt_tcdz_lb_head (单据类型, 大类, 控件类型, 控件名称, 本单数量, 备注, 字段名称, 保存小数, 锚点信息, 字体颜色, 背景颜色,
+    坐标_X, 坐标_Y, 宽度, 高度, 链接顺序)
 VALUES ('JLDW', 'JLDW', 'cyrino.talvefenControls.talvefenDataGridview_New', 'dgv_jldw',
     'select _id, dwbh as 编号, dwmc as 名称, beizhu as 备注 from cyrino_jldw order by dwbh', '_id', '_id', 'JLDW_EDIT',
-    'Top, Bottom, Left, Right', 12, 75, 660, 320, 2)
+    'Top, Bottom, Left, Right', 'ControlText', 'Window', 12, 75, 660, 320, 2)
 GO
 
 INSERT INTO jxc_xt_tcdz_qx_head (单据类型, 大类, ID, 大类名称, 修改窗体ID, 新增窗体ID, 删除窗体ID, 增减类型, 关键词字段, app_w, app_h)
