@@ -311,35 +311,36 @@ namespace cyrino.cyrino_Controls
             pointer.DisplayName = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(29574);
             
             ToolboxBitmapAttribute myAttribute = TypeDescriptor.GetAttributes(typeof(ToolTip))[typeof(ToolboxBitmapAttribute)] as ToolboxBitmapAttribute;
-            // The pointer borrows the ToolTip toolbox bitmap only as an icon.
-            pointer.Bitmap = (System.Drawing.Bitmap)myAttribute.GetImage(typeof(ToolTip));
+            // The pointer borrows the ToolTip toolbox bitmap only as an icon. Where the runtime has no
+            // toolbox bitmaps (Mono), every item gets a blank one.
+            pointer.Bitmap = (System.Drawing.Bitmap)myAttribute.GetImage(typeof(ToolTip)) ?? new System.Drawing.Bitmap(16, 16);
             toolBoxService.ToolBox.Items.Add(pointer);
             // The order of items added here is relied on by paste. Items[1] is the text box, [2]
             // label, [3] check box, [4] combo box and [5] the grid. Inserting or reordering items
             // breaks paste.
             ToolboxItem items_nxyTextBox = new ToolboxItem(typeof(cyrino.talvefenControls.talvefenTextBox));
             ToolboxBitmapAttribute myAttribute_nxyTextBox = TypeDescriptor.GetAttributes(typeof(TextBox))[typeof(ToolboxBitmapAttribute)] as ToolboxBitmapAttribute;
-            items_nxyTextBox.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyTextBox.GetImage(typeof(TextBox));
+            items_nxyTextBox.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyTextBox.GetImage(typeof(TextBox)) ?? new System.Drawing.Bitmap(16, 16);
             items_nxyTextBox.DisplayName = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(29624);
             toolBoxService.ToolBox.Items.Add(items_nxyTextBox);
             ToolboxItem items_nxyLabel = new ToolboxItem(typeof(cyrino.talvefenControls.talvefenLabel));
             ToolboxBitmapAttribute myAttribute_nxyLabel = TypeDescriptor.GetAttributes(typeof(Label))[typeof(ToolboxBitmapAttribute)] as ToolboxBitmapAttribute;
-            items_nxyLabel.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyLabel.GetImage(typeof(Label));
+            items_nxyLabel.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyLabel.GetImage(typeof(Label)) ?? new System.Drawing.Bitmap(16, 16);
             items_nxyLabel.DisplayName = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(29654);
             toolBoxService.ToolBox.Items.Add(items_nxyLabel);
             ToolboxItem items_nxyCheckBox = new ToolboxItem(typeof(cyrino.talvefenControls.talvefenCheckBox));
             ToolboxBitmapAttribute myAttribute_nxyCheckBox = TypeDescriptor.GetAttributes(typeof(CheckBox))[typeof(ToolboxBitmapAttribute)] as ToolboxBitmapAttribute;
-            items_nxyCheckBox.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyCheckBox.GetImage(typeof(CheckBox));
+            items_nxyCheckBox.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyCheckBox.GetImage(typeof(CheckBox)) ?? new System.Drawing.Bitmap(16, 16);
             items_nxyCheckBox.DisplayName = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(38994);
             toolBoxService.ToolBox.Items.Add(items_nxyCheckBox);
             ToolboxItem items_nxyComboBox = new ToolboxItem(typeof(cyrino.talvefenControls.talvefenComboBox));
             ToolboxBitmapAttribute myAttribute_nxyComboBox = TypeDescriptor.GetAttributes(typeof(ComboBox))[typeof(ToolboxBitmapAttribute)] as ToolboxBitmapAttribute;
-            items_nxyComboBox.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyComboBox.GetImage(typeof(ComboBox));
+            items_nxyComboBox.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyComboBox.GetImage(typeof(ComboBox)) ?? new System.Drawing.Bitmap(16, 16);
             items_nxyComboBox.DisplayName = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(39026);
             toolBoxService.ToolBox.Items.Add(items_nxyComboBox);
             ToolboxItem items_nxyDataGridView = new ToolboxItem(typeof(cyrino_DataGridView_01));
             ToolboxBitmapAttribute myAttribute_nxyDataGridView = TypeDescriptor.GetAttributes(typeof(DataGridView))[typeof(ToolboxBitmapAttribute)] as ToolboxBitmapAttribute;
-            items_nxyDataGridView.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyDataGridView.GetImage(typeof(DataGridView));
+            items_nxyDataGridView.Bitmap = (System.Drawing.Bitmap)myAttribute_nxyDataGridView.GetImage(typeof(DataGridView)) ?? new System.Drawing.Bitmap(16, 16);
             items_nxyDataGridView.DisplayName = fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(39058);
             toolBoxService.ToolBox.Items.Add(items_nxyDataGridView);
             // Marks the toolbox as built so that opening another document reuses it.
