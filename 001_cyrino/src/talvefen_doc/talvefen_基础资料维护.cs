@@ -59,6 +59,9 @@ namespace cyrino.talvefen_doc
             {
                 talvefenDataGridView_Enter1.Columns[i].HeaderText = _captions[i];
             }
+            // 简拼、全拼在保存时由名称生成
+            foreach (DataGridViewColumn _col in talvefenDataGridView_Enter1.Columns)
+                _col.ReadOnly = _col.Name == "jianpin" || _col.Name == "quanpin";
         }
         #endregion
 
@@ -66,7 +69,7 @@ namespace cyrino.talvefen_doc
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             nxybindsour.AddNew();
-            talvefenDataGridView_Enter1.CurrentCell = talvefenDataGridView_Enter1.Rows[nxybindsour.Position].Cells[_key];
+            talvefenDataGridView_Enter1.CurrentCell = talvefenDataGridView_Enter1.Rows[talvefenDataGridView_Enter1.Rows.Count - 1].Cells[_key];
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e)
