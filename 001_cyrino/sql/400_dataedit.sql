@@ -1,27 +1,10 @@
 -- 资料录入方案 (设计 _Data_Edit_Set: cyrino_Form_Edit；运行 _Data_Edit_Run: cyrino_Form_main 与记录窗口 cyrino_Form_data)。
--- 一个方案只存一处：设计器读写的 jxc_xt_tcdz_qx_head (窗口) 和 jxc_xt_tcdz_lb_head (窗口的控件)。设计器读的
+-- 一个方案只存一处：设计器读写的 jxc_xt_tcdz_qx_head (窗口，建在 300_voucher.sql) 和 jxc_xt_tcdz_lb_head (窗口的控件)。设计器读的
 -- jxc_xt_tcdz_dj_head 和运行时读的 cyrino_Edit_Set、jxc_data_sys_窗口定义、jxc_data_sys_窗口控件 是它们的视图，
 -- 两个 talvefen_dj_*_select 过程也读它们，所以设计器里改的就是运行时看到的。
 -- 主窗口：单据类型 = 大类 = ID = 方案编号；附加窗口：单据类型 = 大类 (= 小类) = 窗口编号，ID = 所属方案编号。
 -- 附加窗口的 修改窗体ID / 新增窗体ID / 删除窗体ID 存保存 SQL / 读取 SQL / 窗口用途 (Insert、Edit、Delete、Select)，
 -- 增减类型 存主键生成方式，关键词字段 存主键字段；SQL 用 @_key_code_<字段名> 和 @_操作人名称 作参数。
-
-CREATE TABLE jxc_xt_tcdz_qx_head (
-    单据类型 nvarchar(50) NOT NULL PRIMARY KEY,
-    大类 nvarchar(50) NOT NULL DEFAULT '',
-    ID nvarchar(50) NOT NULL DEFAULT '',
-    大类名称 nvarchar(100) NOT NULL DEFAULT '',
-    修改窗体ID nvarchar(2000) NOT NULL DEFAULT '',
-    新增窗体ID nvarchar(2000) NOT NULL DEFAULT '',
-    删除窗体ID nvarchar(2000) NOT NULL DEFAULT '',
-    增减类型 nvarchar(50) NOT NULL DEFAULT '',
-    关键词字段 nvarchar(100) NOT NULL DEFAULT '',
-    app_BackColor nvarchar(50) NOT NULL DEFAULT '',
-    是否明细 bit NOT NULL DEFAULT 0,
-    app_w int NOT NULL DEFAULT 800,
-    app_h int NOT NULL DEFAULT 600
-)
-GO
 
 -- 窗口的控件：控件类型为运行时的类名 (cyrino.talvefenControls.X)；网格的 本单数量 为列表 SQL，保存小数 为双击打开的
 -- 窗口编号，备注 为隐藏的列，字段名称 为主键列；其他控件的 保存小数 为是否显示 ('True'/'False')，空单判断 = 1 为可以为空。
