@@ -13,7 +13,7 @@ namespace cyrino.Tests
 {
     /// <summary>
     /// The data-entry scheme jobs on the seeded scheme JLDW (计量单位, 001_cyrino/sql/400_dataedit.sql): the run window
-    /// (_Data_Edit_Run, M21) with its record windows (F35), and the designer (_Data_Edit_Set, M20) with its dialogs.
+    /// (_Data_Edit_Run, M21) with its record windows (F35), and the designer (_Data_Edit_Set, M20) opening it.
     /// </summary>
     [Collection(SqlServerFixture.Collection)]
     public class DataEditTests
@@ -69,6 +69,12 @@ namespace cyrino.Tests
         private static talvefenTextBox _Box(Form frm, string zdmc)
         {
             return frm.Controls.OfType<talvefenTextBox>().Single(x => x.zdmc == zdmc);
+        }
+
+        private static void _DoubleClick(DataGridView grid, DataGridViewRow row)
+        {
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["编号"].Index, row.Index) });
         }
 
         /// <summary>
@@ -166,8 +172,7 @@ namespace cyrino.Tests
 
             // Double-click: the edit window JLDW_EDIT shows the row and saves the change.
             string shown = null;
-            SystemScreens.Answer(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["编号"].Index, row.Index) }), _Record("JLDW_EDIT", d =>
+            SystemScreens.Answer(() => _DoubleClick(grid, row), _Record("JLDW_EDIT", d =>
             {
                 shown = _Box(d, "dwmc").Text;
                 _Box(d, "dwmc").Text = "公斤";
@@ -182,12 +187,15 @@ namespace cyrino.Tests
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid, new object[] { Message.Create(grid.Handle, 0x007B, grid.Handle, (IntPtr)((at.Y << 16) | (at.X & 0xFFFF))) });
             ToolStripItem del = grid.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(x => x.Text == "删除当前行");
+            bool save = true;
             var asked = SystemScreens.Answer(() => del.PerformClick(), _Record("JLDW_DEL", d =>
             {
-                Assert.Equal("03", _Box(d, "dwbh").Text);
-                Assert.False(d.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(x => x.Text == "保存").Visible);
+                shown = _Box(d, "dwbh").Text;
+                save = d.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(x => x.Text == "保存").Visible;
                 _Click(d, "删除");
             }));
+            Assert.Equal("03", shown);
+            Assert.False(save);
             Assert.Contains("系统提示~!", asked);
             Assert.Equal(0, Convert.ToInt32(_Scalar("select count(*) from cyrino_jldw where dwbh='03'")));
             Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow && r.Cells["编号"].Value.ToString() == "03");
@@ -214,8 +222,7 @@ namespace cyrino.Tests
 
             talvefenDataGridView_Enter grid = _Grid(frm);
             DataGridViewRow row = SystemScreens.Row(grid, "编号", "02");
-            SystemScreens.Answer(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["编号"].Index, row.Index) }), _Record("JLDW_EDIT", d =>
+            boxes = SystemScreens.Answer(() => _DoubleClick(grid, row), _Record("JLDW_EDIT", d =>
             {
                 _Box(d, "dwmc").Text = " ";
                 _Click(d, "保存");
@@ -223,6 +230,7 @@ namespace cyrino.Tests
                 d.Close();
             }));
             Assert.True(open);
+            Assert.Equal(new[] { "云帆软件" }, boxes);
             Assert.Equal("箱", _Scalar("select dwmc from cyrino_jldw where dwbh='02'"));
             frm.Close();
         }
