@@ -590,6 +590,8 @@ namespace cyrino
             public void _SqlParameter_Add(SqlCommand command, SqlParameter[] commandParameters)
             {
                 if (command == null) throw new ArgumentNullException("command");
+                // 只有过程名（不含空白）的命令带参数时按存储过程执行，参数才传得到过程
+                if (commandParameters != null && commandParameters.Length > 0 && command.CommandText.Trim().IndexOfAny(new char[] { ' ', '\t', '\r', '\n' }) < 0) command.CommandType = CommandType.StoredProcedure;
                 if (commandParameters != null)
                 {
 
