@@ -232,7 +232,7 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Scheme_two_designer_registers_a_scheme_without_a_template_and_saves_its_first_template()
+        public void Scheme_two_designer_registers_a_scheme_without_a_template_and_adds_a_new_scheme_without_an_id()
         {
             string id = Guid.NewGuid().ToString().ToUpperInvariant();
             var _SavaForm = new cyrino_print2_Design();
@@ -248,6 +248,16 @@ namespace cyrino.Tests
             DataTable schemes = new nxybcce.nxydll().nxytable("Sp_cyrino_print2_id", new cyrino_SqlParameter("@系统标识", "PRT2")._SqlParameter());
             Assert.Equal("发票二", ((DataRow)Assert.Single(schemes.Rows))["方案名称"]);
             Assert.Equal("<StiSerializer/>", _Template("proc_pc_PrintDesign_Select", "@Print_Id", id));
+
+            var _NewForm = new cyrino_print2_Design();
+            _NewForm._print_ID = "";
+            _NewForm._djlx = "PRT2";
+            _NewForm._Print_Name = "发票三";
+            _Show(_NewForm);
+            _Saved(_Save(_Find<Control>(_NewForm, "stiRibbonDesignerControl1"), "<StiSerializer Name=\"三\"/>"));
+            _NewForm.Close();
+            schemes = new nxybcce.nxydll().nxytable("Sp_cyrino_print2_id", new cyrino_SqlParameter("@系统标识", "PRT2")._SqlParameter());
+            Assert.Equal(new[] { "发票三", "发票二" }, schemes.Rows.Cast<DataRow>().Select(r => (string)r["方案名称"]).OrderBy(n => n, StringComparer.Ordinal));
         }
 
         [Fact]

@@ -130,8 +130,7 @@ GO
 CREATE TABLE cyrino_mdzd (
     ID int IDENTITY(1,1) PRIMARY KEY,
     talvefen_shdw nvarchar(50) NOT NULL DEFAULT '',
-    talvefen_spdm nvarchar(50) NOT NULL DEFAULT '',
-    talvefen_mdmc nvarchar(100) NOT NULL DEFAULT ''
+    talvefen_spdm nvarchar(50) NOT NULL DEFAULT ''
 )
 GO
 
