@@ -58,7 +58,7 @@ namespace cyrino.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Opens the form as its caller does (Show); loading it must raise no message.</summary>
+        /// <summary>Opens the form with Show (its callers use ShowDialog); loading it must raise no message.</summary>
         private static void _Show(Form frm)
         {
             Assert.Empty(_Modal(() => frm.Show()));
