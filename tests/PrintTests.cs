@@ -261,6 +261,22 @@ namespace cyrino.Tests
         }
 
         [Fact]
+        public void Scheme_two_designer_reports_the_failure_code_when_its_scheme_is_gone_before_saving()
+        {
+            string id = Guid.NewGuid().ToString().ToUpperInvariant();
+            var _SavaForm = new cyrino_print2_Design();
+            _SavaForm._print_ID = id;
+            _SavaForm._djlx = "PRT3";
+            _SavaForm._Print_Name = "发票四";
+            _Show(_SavaForm);
+            new nxybcce.nxydll().nxyinstr("delete from cyrino_print2 where ID=@id", new cyrino_SqlParameter("@id", id)._SqlParameter());
+            List<string> said = _Save(_Find<Control>(_SavaForm, "stiRibbonDesignerControl1"), "<StiSerializer/>");
+            _SavaForm.Close();
+            Assert.EndsWith("_-1", Assert.Single(said));
+            Assert.Empty(new nxybcce.nxydll().nxytable("Sp_cyrino_print2_id", new cyrino_SqlParameter("@系统标识", "PRT3")._SqlParameter()).Rows);
+        }
+
+        [Fact]
         public void Query_print_template_is_saved_for_the_query_page_and_its_preview_reads_it()
         {
             var set_print = new cyrino_print_set_cx();
