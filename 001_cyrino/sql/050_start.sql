@@ -157,3 +157,8 @@ GO
 INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('2030', '20', '采购入库单删除', '1', '_Box_drugDel', 'CGRK', 6, '2030', '20', '采购入库单删除', 'CGRK', '_Box_drugDel')
 INSERT INTO nxy_qx_Menu_Cs_1 (id, nid_u, nid_m, nid_n, nid_b) VALUES ('2030', '1', '1', '', '')
 GO
+
+-- 资料录入 (M21) 按 400_dataedit.sql 的方案 JLDW (计量单位)。
+INSERT INTO nxy_qx_Menu (ID, ID_S, NAME_S, _is_new, GL, CS, _Sort, uid, uid_up, nvc_text, nvc_cs, nvc_gl) VALUES ('1010', '10', '计量单位', '1', '_Data_Edit_Run', 'JLDW', 9, '1010', '10', '计量单位', 'JLDW', '_Data_Edit_Run')
+INSERT INTO nxy_qx_Menu_Cs_1 (id, nid_u, nid_m, nid_n, nid_b) VALUES ('1010', '1', '1', '', '')
+GO
