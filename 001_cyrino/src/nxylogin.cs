@@ -73,7 +73,18 @@ namespace cyrino
                 txtUser.Focus();
                 return;
             }
-            if (_Login(txtUser.Text, txtPass.Text))
+            bool _ok;
+            try
+            {
+                _ok = _Login(txtUser.Text, txtPass.Text);
+            }
+            catch (Exception ex)
+            {
+                // 连接不上数据库时显示原因，留在登录窗口
+                __talvefenPublice.talvefenMessageBoxShow_Error(ex, "登录");
+                _ok = false;
+            }
+            if (_ok)
             {
                 DialogResult = DialogResult.OK;
                 Close();
