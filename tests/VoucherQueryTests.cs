@@ -292,12 +292,29 @@ end");
         }
 
         [Fact]
-        public void Print_design_needs_a_query_result_first()
+        public void Print_design_opens_for_the_result_page_with_the_criteria_and_the_rows()
         {
             var frm = Open();
             var item = SystemScreens.Tool(frm, "打印") as ToolStripSplitButton;
             var design = item.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "打  印  设  置");
             Assert.Equal(new[] { "表格数据源不存在,请查询..." }, Messages(() => design.PerformClick()));
+
+            Dates(frm, "2024-01-01", "2024-01-31");
+            Run(frm);
+            DataSet data = null;
+            string id = null;
+            Messages(() => design.PerformClick(), f =>
+            {
+                if (!(f is talvefen_print.cyrino_print_set_cx)) return false;
+                var set_print = (talvefen_print.cyrino_print_set_cx)f;
+                id = set_print._Print_Id;
+                data = set_print._ds_data;
+                f.Close();
+                return true;
+            });
+            Assert.Equal("DJCX_DJ", id);
+            Assert.Equal("2024-01-31", data.Tables["dwdj"].Rows[0]["kprq_js"]);
+            Assert.Equal(2, data.Tables["Tabs"].Rows.Count);
             frm.Close();
         }
 
