@@ -318,15 +318,23 @@ end");
             frm.Close();
         }
 
-        [Fact]
-        public void The_grid_menu_filters_sums_finds_and_hides_columns_of_the_result()
+        /// <summary>
+        /// The query run over January 2024; d is the voucher page's master grid control.
+        /// </summary>
+        static talvefen_单据查询 Result(out talvefen_kj.talvefen_djxc_d d)
         {
             var frm = Open();
             Dates(frm, "2024-01-01", "2024-01-31");
             Run(frm);
-            var d = Page(frm, 0)._talvefen_datagridview_enter_hz;
-            var hz = Grid(d);
+            d = Page(frm, 0)._talvefen_datagridview_enter_hz;
+            return frm;
+        }
 
+        [Fact]
+        public void The_grid_menu_filters_resets_and_sums_the_result()
+        {
+            var frm = Result(out var d);
+            var hz = Grid(d);
             Messages(() => Menu(d, "记录过滤ToolStripMenuItem"), f =>
             {
                 if (!(f is nxy记录过滤)) return false;
@@ -348,7 +356,14 @@ end");
                 return true;
             });
             Assert.Equal(180m, sums["合计金额"]);
+            frm.Close();
+        }
 
+        [Fact]
+        public void The_grid_menu_finds_a_record_and_hides_and_restores_a_column()
+        {
+            var frm = Result(out var d);
+            var hz = Grid(d);
             Messages(() => Menu(d, "记录查找ToolStripMenuItem"), f =>
             {
                 if (!(f is nxy记录查找)) return false;
@@ -363,6 +378,29 @@ end");
             Assert.False(hz.Columns["往来单位"].Visible);
             Menu(d, "释放所有隐藏字ToolStripMenuItem");
             Assert.True(hz.Columns["往来单位"].Visible);
+            frm.Close();
+        }
+
+        [Fact]
+        public void The_grid_menu_exports_the_rows_and_its_print_stops_without_a_printer()
+        {
+            var frm = Result(out var d);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cyrino-query-" + Guid.NewGuid().ToString("N") + ".xls");
+            Messages(() => Menu(d, "数据集合导出ToolStripMenuItem"), f =>
+            {
+                // Mono's save dialog: its editable box takes the file name.
+                var name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (name == null) return false;
+                name.Text = file;
+                f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                return true;
+            });
+            string[] lines = System.IO.File.ReadAllLines(file);
+            System.IO.File.Delete(file);
+            Assert.Equal(3, lines.Length);
+            Assert.Contains("XSCK202401150001", lines[2]);
+
+            Assert.Single(Messages(() => Menu(d, "记录集合打印PToolStripMenuItem")));
             frm.Close();
         }
 
