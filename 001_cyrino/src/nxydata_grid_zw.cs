@@ -33,7 +33,7 @@ namespace cyrino
             // table is never used.
             tab = nxytab.nxytable(sql);
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 // Each column name becomes a quoted SQL literal; doubling every apostrophe keeps a
@@ -73,7 +73,7 @@ namespace cyrino
             DataTable dt1 = new DataTable();
             tab = nxytab.nxytable(sql);
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
@@ -101,7 +101,7 @@ namespace cyrino
             DataTable dt1 = new DataTable();
             tab = nxytab.nxytable(sql);
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
@@ -133,7 +133,7 @@ namespace cyrino
             DataTable dt1 = new DataTable();
             tab = nxytab.nxytable(sql, _sqlPar);
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
@@ -164,7 +164,7 @@ namespace cyrino
             DataTable dt1 = new DataTable();
             tab = nxytab.nxytable(sql);
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
@@ -205,7 +205,7 @@ namespace cyrino
             DataTable dt1 = new DataTable();
             tab = nxytab.nxytable(sql, _sqlPar);
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
@@ -237,7 +237,7 @@ namespace cyrino
             DataTable dt1 = new DataTable();
             tab = nxytab.nxytable(sql);
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
@@ -295,7 +295,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
@@ -324,7 +324,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
@@ -353,7 +353,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = bindsource;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             // The grid's own column names are read here, not a table's, so DataSource must be
             // assigned first; with a BindingSource the columns exist only after binding has
             // generated them, and before that this loop would see none.
@@ -387,7 +387,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = bindsource;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < nxydata_zd_zw.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + nxydata_zd_zw.Columns[nxyi].Name.Replace("'", "''") + @"'   ";
@@ -416,7 +416,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = bindsource;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < nxydata_zd_zw.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + nxydata_zd_zw.Columns[nxyi].Name.Replace("'", "''") + @"'   ";
@@ -473,7 +473,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = bindsource;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < nxydata_zd_zw.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + nxydata_zd_zw.Columns[nxyi].Name.Replace("'", "''") + @"'   ";
@@ -502,7 +502,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = bindsource;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < nxydata_zd_zw.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + nxydata_zd_zw.Columns[nxyi].Name.Replace("'", "''") + @"'   ";
@@ -532,7 +532,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = bindsource;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < nxydata_zd_zw.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + nxydata_zd_zw.Columns[nxyi].Name.Replace("'", "''") + @"'   ";
@@ -561,7 +561,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
@@ -591,7 +591,7 @@ namespace cyrino
         {
             DataTable dt1 = new DataTable();
             nxydata_zd_zw.DataSource = tab;
-            string nxylie_zd = "";
+            string nxylie_zd = "select 列名 from vw_Columns_zd_bm ";
             for (int nxyi = 0; nxyi < tab.Columns.Count; nxyi++)
             {
                 nxylie_zd += @"except select    '" + tab.Columns[nxyi].ColumnName.Replace("'", "''") + @"'   ";
