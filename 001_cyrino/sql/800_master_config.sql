@@ -48,7 +48,9 @@ GO
 CREATE PROCEDURE bcce_b_dw
 AS
 BEGIN
-    SELECT DISTINCT dw AS id, dw AS xhmc FROM spkfk WHERE ISNULL(dw, '') <> '' ORDER BY dw
+    SELECT dw AS id, dw AS xhmc FROM spkfk WHERE ISNULL(dw, '') <> ''
+    UNION SELECT dw, dw FROM bcce_d_spk WHERE ISNULL(dw, '') <> ''
+    ORDER BY id
 END
 GO
 CREATE PROCEDURE v_kh_sp
@@ -59,7 +61,7 @@ END
 GO
 -- 共用商品 (talvefen_商品资料维护_DEL)：商品库中的商品，以 spid 打开商品库编辑 (删除模式)。
 CREATE VIEW nxy最小包装商品 AS
-SELECT id AS spid, bm AS spbh, tm AS sptm, mc AS spmch, cd AS shpchd, gg AS shpgg, dw, lbbm AS zjm FROM bcce_d_spk
+SELECT id AS spid, bm AS spbh, tm AS sptm, mc AS spmch, cd AS shpchd, gg AS shpgg, dw FROM bcce_d_spk
 GO
 
 -- 往来单位审核 (talvefen_客户档案维护_DEL)：审核把 beactive 置为 '1'。
