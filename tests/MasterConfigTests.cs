@@ -141,6 +141,20 @@ namespace cyrino.Tests
         }
 
         [Fact]
+        public void Cancelling_a_library_edit_copies_the_record_to_the_recycle_bin_and_releases_the_lock()
+        {
+            Scalar("insert into bcce_d_spk(id,bm,mc) values ('LIB-4','LB04','甘草片')");
+            var edit = new talvefen_doc.cyrino_spkfk_edit("LIB-4");
+            var texts = Messages(() => edit.Show());
+            Assert.Empty(texts);
+            Assert.Contains("数据取消未保存修改成功。", Messages(() => Field<ToolStripButton>(edit, "toolStripButton4").PerformClick()));
+            Assert.Equal(System.Windows.Forms.DialogResult.Yes, edit.DialogResult);
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from v_jxcspkj_spk_recyclebin where id='LIB-4'")));
+            Assert.Equal("甘草片", Scalar("select mc from bcce_d_spk where id='LIB-4'"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from bcce_d_spk_lock where id='LIB-4'")));
+        }
+
+        [Fact]
         public void Shared_products_list_the_library_and_delete_a_record_after_confirmation()
         {
             Scalar("insert into bcce_d_spk(id,bm,mc) values ('LIB-3','LB03','维生素C')");
