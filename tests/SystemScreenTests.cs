@@ -345,6 +345,25 @@ namespace cyrino.Tests
         }
 
         [Fact]
+        public void Menu_definition_opens_for_the_selected_user_and_for_the_system()
+        {
+            var frm = SystemScreens.Open(new cyrino_qx.cyrino_user(), "5009");
+            frm.dataGridView1.CurrentCell = SystemScreens.Row(frm.dataGridView1, "_userbh", "admin").Cells["_username"];
+            var titles = new List<string>();
+            Func<Form, bool> take = f => { if (!(f is cyrino_qx.cyrino_menu_sys)) return false; titles.Add(f.Text); f.Close(); return true; };
+            SystemScreens.Answer(() => frm.toolStripButton5.PerformClick(), take);
+            frm.Close();
+
+            var menu = SystemScreens.Open(new cyrino_qx.cyrino_menu(), "5005");
+            SystemScreens.Answer(() => menu.toolStripButton4.PerformClick(), take);
+            menu.Close();
+
+            Assert.Equal(2, titles.Count);
+            Assert.Equal("菜单设置 -->> 系统管理员", titles[0]);
+            Assert.NotEqual(titles[0], titles[1]);
+        }
+
+        [Fact]
         public void Group_members_are_saved_and_kept_in_the_group_list_the_main_form_reads()
         {
             User("gm1", "gm1", "");

@@ -16,9 +16,14 @@ namespace cyrino.cyrino_qx
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
+            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
             this.tabControl1.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
+            // toolStrip1
+            this.toolStrip1.Items.Add(this.toolStripButton4);
+            this.toolStripButton4.Text = "系统菜单定义";
+            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
             // tabControl1
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
@@ -89,5 +94,6 @@ namespace cyrino.cyrino_qx
         internal System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
+        internal System.Windows.Forms.ToolStripButton toolStripButton4;
     }
 }

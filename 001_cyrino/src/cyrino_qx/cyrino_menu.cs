@@ -26,6 +26,14 @@ namespace cyrino.cyrino_qx
         }
 
         #region 菜单
+        /// <summary>
+        /// 系统菜单定义 (cyrino_menu_sys，系统)。
+        /// </summary>
+        private void toolStripButton4_Click(object sender, EventArgs e)
+        {
+            new cyrino_menu_sys().ShowDialog();
+        }
+
         private void cyrino_menu_Load(object sender, EventArgs e)
         {
             _object_table.Columns.Add("nid");

@@ -47,6 +47,16 @@ namespace cyrino.cyrino_qx
         }
 
         /// <summary>
+        /// 当前行操作员的菜单定义 (cyrino_menu_sys，按操作员)。
+        /// </summary>
+        private void toolStripButton5_Click(object sender, EventArgs e)
+        {
+            if (dataGridView1.CurrentRow == null || dataGridView1.CurrentRow.IsNewRow) return;
+            DataRow _row = ((DataRowView)dataGridView1.CurrentRow.DataBoundItem).Row;
+            new cyrino_menu_sys(_row["nid"].ToString(), _row["_username"].ToString(), false).ShowDialog();
+        }
+
+        /// <summary>
         /// 姓名不能为空，不能删除当前登录的操作员；保存后删除已删操作员的用户组成员关系。
         /// </summary>
         public override bool _Save()
