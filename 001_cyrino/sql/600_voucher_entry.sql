@@ -295,6 +295,7 @@ CREATE TABLE Sys_Documents_Design_Setup (
 GO
 INSERT INTO Sys_Documents_Design_Setup (Lx, Height, Width, Form_Start, BackColor, NameX) VALUES ('CGRK', 520, 860, 1, 'Control', '采购入库单')
 INSERT INTO Sys_Documents_Design_Setup (Lx, Height, Width, Form_Start, BackColor, NameX) VALUES ('XSCK', 520, 860, 1, 'Control', '销售出库单')
+INSERT INTO Sys_Documents_Design_Setup (Lx, Height, Width, Form_Start, BackColor, Is_Print, NameX) VALUES ('DJCX', 600, 900, 1, 'Control', 0, '单据查询')
 GO
 
 CREATE PROCEDURE talvefen_SysDocumentsDesign_Add
