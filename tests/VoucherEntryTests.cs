@@ -233,13 +233,38 @@ namespace cyrino.Tests
                 fields.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["zd_mc"].Value.ToString()));
                 grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && r.Cells["zd_mc"].Value.ToString() == "sl").Cells["zdmc_zw"].Value = "出库数量";
                 Field<ToolStripMenuItem>(dlg, "保存修改ToolStripMenuItem").PerformClick();
-                if (dlg.Visible) dlg.Close();
+                Assert.False(dlg.Visible);
                 return true;
             });
             Assert.Equal(new[] { "sl", "单价", "货品", "货品编码", "金额" }, fields.OrderBy(x => x, StringComparer.Ordinal).ToArray());
             Assert.Single(boxes);
             Assert.Equal("出库数量", Sql("select field_desc from talvefen_djjmk_zd where djlx='XSCK' and field_Name='sl'").Rows[0][0]);
             Assert.Equal("数量", Sql("select field_desc from talvefen_djjmk_zd where djlx='CGRK' and field_Name='sl'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void Query_grid_field_set_up_saves_a_new_field_of_the_query_type()
+        {
+            var dlg = new nxydjsetup_mx_cx("DJCX") { StartPosition = FormStartPosition.CenterScreen, ShowInTaskbar = false };
+            bool closed = false;
+            var boxes = SystemScreens.Answer(() => dlg.ShowDialog(), f =>
+            {
+                if (f != dlg) return false;
+                DataTable zd = Field<DataTable>(dlg, "tab_zd");
+                DataRow r = zd.NewRow();
+                r["zd_mc_ds"] = "DJBH";
+                r["zdmc_zw_ds"] = "单据编号";
+                r["zd_lx"] = "nvarchar";
+                zd.Rows.Add(r);
+                Field<ToolStripMenuItem>(dlg, "保存修改ToolStripMenuItem").PerformClick();
+                closed = !dlg.Visible;
+                if (dlg.Visible) dlg.Close();
+                return true;
+            });
+            Assert.Single(boxes);
+            Assert.True(closed);
+            DataTable saved = Sql("select * from __sys_djzdsz where dj_type_ds='DJCX'");
+            Assert.Equal("单据编号", saved.Rows.Cast<DataRow>().Single()["zdmc_zw_ds"]);
         }
 
         [Fact]

@@ -426,9 +426,9 @@ CREATE TABLE jxc_runbl (
 )
 GO
 
--- 查询明细字段设置 (nxydjsetup_mx_cx)。
+-- 查询明细字段设置 (nxydjsetup_mx_cx)：nxy_id 由库生成 (窗口不给新行编号)。
 CREATE TABLE __sys_djzdsz (
-    nxy_id nvarchar(50) NOT NULL PRIMARY KEY,
+    nxy_id int IDENTITY(1,1) PRIMARY KEY,
     dj_type_ds nvarchar(50) NOT NULL,
     zd_mc_ds nvarchar(100) NOT NULL DEFAULT '',
     zdmc_zw_ds nvarchar(100) NOT NULL DEFAULT '',

@@ -298,9 +298,9 @@ namespace cyrino
                 string Talvefen_RetStr = this.nxytab.nxyDbUpdate();
 
 
-                // The update helper returns the string "False" on success; any other text is shown
-                // as the error and the dialog stays open.
-                if (Talvefen_RetStr == "False")
+                // The update helper returns "ok" on success; any other text is shown as the error
+                // and the dialog stays open.
+                if (Talvefen_RetStr == "ok")
                 {
                     nxytab.talvefenMessageBoxShow("保存成功");
                     this.Close();

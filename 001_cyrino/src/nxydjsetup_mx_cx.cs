@@ -269,10 +269,10 @@ namespace cyrino
         private void button1_Click(object sender, EventArgs e)
         {
             // Clearing the current cell commits a pending cell edit before the update runs. The
-            // update returns "否" on success and an error text otherwise.
+            // update returns "ok" on success and an error text otherwise.
             nxyDataGridView_Enter1.CurrentCell = null;
             string jg = this.nxytab.nxyDbUpdate();
-            if (jg == "否")
+            if (jg == "ok")
             {
 
                 nxytab.talvefenMessageBoxShow("修改成功...");
