@@ -268,6 +268,20 @@ namespace cyrino.Tests
         }
 
         [Fact]
+        public void Clearing_removes_the_unsaved_voucher_and_leaves_posted_ones()
+        {
+            string djbh = Post("CGRK-TMP3", "GYS01", "SP03", 5m, 1m);
+            Sql("insert into jxc_dj_hz (DJBH, DJLX, DJBS, ZDY) values ('pro20990101', 'CGRK', '0', 'admin')");
+            Sql("insert into jxc_dj_mx (DJBH, DJBS, spid, sl) values ('pro20990101', '0', 'SP03', 1)");
+            // as the window's 清空 runs it
+            new nxybcce.nxydll().nxyinsboot("exec dj_delskddjmx 'pro20990101'");
+            Assert.Empty(Sql("select * from jxc_dj_mx where DJBH='pro20990101'").Rows.Cast<DataRow>());
+            Assert.Empty(Sql("select * from jxc_dj_hz where DJBH='pro20990101'").Rows.Cast<DataRow>());
+            new nxybcce.nxydll().nxyinsboot("exec dj_delskddjmx '" + djbh + "'");
+            Assert.Single(Sql("select * from jxc_dj_mx where DJBH=@b", "@b", djbh).Rows.Cast<DataRow>());
+        }
+
+        [Fact]
         public void A_layout_saved_in_the_voucher_designer_is_what_voucher_entry_shows()
         {
             var boxes = new List<string>();
