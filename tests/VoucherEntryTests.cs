@@ -315,5 +315,23 @@ namespace cyrino.Tests
             }
             finally { frm.Close(); }
         }
+
+        [Fact]
+        public void The_query_layout_designer_opens_a_query_page_and_saves_its_layout()
+        {
+            var tools = SystemScreens.Open(new nxydjsetup_cx_run(), "3002");
+            try
+            {
+                Assert.Empty(SystemScreens.Answer(() => tools.talvefen_open("DJCX")));
+                var page = tools._page;
+                var tabs = ((Control)page.talvefenSelect).Controls.OfType<TabControl>().Single();
+                tabs.Left = 7;
+                Assert.Empty(SystemScreens.Answer(() => tools.talvefen_save(page)));
+            }
+            finally { tools.Close(); }
+
+            DataTable saved = new nxybcce.nxydll().nxytable("select nleft from talvefen_djmk where djlx='DJCX' and ccontrol='DataGrid'");
+            Assert.Equal(7, Convert.ToInt32(saved.Rows.Cast<DataRow>().Single()["nleft"]));
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace cyrino.talvefen_dj {
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.talvefen_djxc_d1.Location = new System.Drawing.Point(1, 127);
             this.talvefen_djxc_d1.Name = "talvefen_djxc_d1";
-            this.talvefen_djxc_d1.SelectedIndex = 0;
+            // Mono keeps an index set while the tab control is empty and then fails to find its tab (designer and query).
             this.talvefen_djxc_d1.Size = new System.Drawing.Size(792, 247);
             this.talvefen_djxc_d1.TabIndex = 100;
             // 
