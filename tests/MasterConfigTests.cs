@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static cyrino.Tests.SystemScreens;
 
 namespace cyrino.Tests
 {
@@ -32,12 +33,6 @@ namespace cyrino.Tests
                 c.Open();
                 return new SqlCommand(sql, c).ExecuteScalar();
             }
-        }
-
-        /// <summary>A designer field of a form (the designers set no control Names).</summary>
-        private static T Field<T>(object owner, string name) where T : class
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         private static void Invoke(object owner, string method, params object[] args)

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static cyrino.Tests.SystemScreens;
 
 namespace cyrino.Tests
 {
@@ -72,11 +73,6 @@ namespace cyrino.Tests
                 if (strip.Items.ContainsKey(button)) { strip.Items[button].PerformClick(); return; }
             }
             ((Button)f.Controls.Find(button, true)[0]).PerformClick();
-        }
-
-        static T Find<T>(Control f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
         }
 
         /// <summary>Types a value into a grid cell as a user does.</summary>

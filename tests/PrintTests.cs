@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using cyrino.talvefen_print;
 using Xunit;
+using static cyrino.Tests.SystemScreens;
 
 namespace cyrino.Tests
 {
@@ -53,11 +54,6 @@ namespace cyrino.Tests
             return seen;
         }
 
-        private static T _Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         /// <summary>Opens the form with Show (its callers use ShowDialog); loading it must raise no message.</summary>
         private static void _Show(Form frm)
         {
@@ -67,9 +63,9 @@ namespace cyrino.Tests
         /// <summary>Picks the row of the scheme id in the chooser and presses 确定.</summary>
         private static void _Pick(Form chooser, string id)
         {
-            DataGridView grid = _Find<DataGridView>(chooser, "dataGridView_hz");
+            DataGridView grid = Find<DataGridView>(chooser, "dataGridView_hz");
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ID"].Value.ToString() == id).Cells[0];
-            _Find<Button>(chooser, "button_ok").PerformClick();
+            Find<Button>(chooser, "button_ok").PerformClick();
         }
 
         /// <summary>The template a print procedure gives back, through the program's data helper.</summary>
@@ -116,7 +112,7 @@ namespace cyrino.Tests
         private static void _Design(Form design, string designer, string template)
         {
             _Show(design);
-            Control control = _Find<Control>(design, designer);
+            Control control = Find<Control>(design, designer);
             Assert.StartsWith("<?xml", control.Controls.OfType<TextBox>().Single().Text);
             _Saved(_Save(control, template));
             design.Close();
@@ -126,7 +122,7 @@ namespace cyrino.Tests
         private static void _Preview(Form view, string viewer, params string[] tables)
         {
             _Show(view);
-            Control control = _Find<Control>(view, viewer);
+            Control control = Find<Control>(view, viewer);
             Assert.Equal(tables, control.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
             view.Close();
         }
@@ -201,8 +197,8 @@ namespace cyrino.Tests
             _SavaForm._Print_Name = "新方案";
             _Data(_SavaForm._ds_data, "mchk", "nxyuni");
             _Show(_SavaForm);
-            _Saved(_Save(_Find<Control>(_SavaForm, "designerControl1"), "<Report/>"));
-            _Saved(_Save(_Find<Control>(_SavaForm, "designerControl1"), "<Report Name=\"二\"/>"));
+            _Saved(_Save(Find<Control>(_SavaForm, "designerControl1"), "<Report/>"));
+            _Saved(_Save(Find<Control>(_SavaForm, "designerControl1"), "<Report Name=\"二\"/>"));
             _SavaForm.Close();
 
             DataTable schemes = new nxybcce.nxydll().nxytable("Sp_cyrino_print1_id", new cyrino_SqlParameter("@系统标识", "PRT1")._SqlParameter());
@@ -242,7 +238,7 @@ namespace cyrino.Tests
             _SavaForm._Print_Name = "发票二";
             _Show(_SavaForm);
             Assert.Single(new nxybcce.nxydll().nxytable("Sp_cyrino_print2_id", new cyrino_SqlParameter("@系统标识", "PRT2")._SqlParameter()).Rows);
-            _Saved(_Save(_Find<Control>(_SavaForm, "stiRibbonDesignerControl1"), "<StiSerializer/>"));
+            _Saved(_Save(Find<Control>(_SavaForm, "stiRibbonDesignerControl1"), "<StiSerializer/>"));
             _SavaForm.Close();
 
             DataTable schemes = new nxybcce.nxydll().nxytable("Sp_cyrino_print2_id", new cyrino_SqlParameter("@系统标识", "PRT2")._SqlParameter());
@@ -254,7 +250,7 @@ namespace cyrino.Tests
             _NewForm._djlx = "PRT2";
             _NewForm._Print_Name = "发票三";
             _Show(_NewForm);
-            _Saved(_Save(_Find<Control>(_NewForm, "stiRibbonDesignerControl1"), "<StiSerializer Name=\"三\"/>"));
+            _Saved(_Save(Find<Control>(_NewForm, "stiRibbonDesignerControl1"), "<StiSerializer Name=\"三\"/>"));
             _NewForm.Close();
             schemes = new nxybcce.nxydll().nxytable("Sp_cyrino_print2_id", new cyrino_SqlParameter("@系统标识", "PRT2")._SqlParameter());
             Assert.Equal(new[] { "发票三", "发票二" }, schemes.Rows.Cast<DataRow>().Select(r => (string)r["方案名称"]).OrderBy(n => n, StringComparer.Ordinal));
@@ -270,7 +266,7 @@ namespace cyrino.Tests
             _SavaForm._Print_Name = "发票四";
             _Show(_SavaForm);
             new nxybcce.nxydll().nxyinstr("delete from cyrino_print2 where ID=@id", new cyrino_SqlParameter("@id", id)._SqlParameter());
-            List<string> said = _Save(_Find<Control>(_SavaForm, "stiRibbonDesignerControl1"), "<StiSerializer/>");
+            List<string> said = _Save(Find<Control>(_SavaForm, "stiRibbonDesignerControl1"), "<StiSerializer/>");
             _SavaForm.Close();
             Assert.EndsWith("_-1", Assert.Single(said));
             Assert.Empty(new nxybcce.nxydll().nxytable("Sp_cyrino_print2_id", new cyrino_SqlParameter("@系统标识", "PRT3")._SqlParameter()).Rows);
@@ -284,7 +280,7 @@ namespace cyrino.Tests
             set_print.___Dj_Name = "销售明细";
             _Data(set_print._ds_data, "dwdj", "Tabs");
             _Show(set_print);
-            Control designer = _Find<Control>(set_print, "designerControl1");
+            Control designer = Find<Control>(set_print, "designerControl1");
             Assert.Equal("", designer.Controls.OfType<TextBox>().Single().Text);
             _Saved(_Save(designer, "<Report Name=\"销售明细\"/>"));
             set_print.Close();
@@ -293,7 +289,7 @@ namespace cyrino.Tests
             again._Print_Id = "CX_PRINT_1";
             _Data(again._ds_data, "dwdj", "Tabs");
             _Show(again);
-            designer = _Find<Control>(again, "designerControl1");
+            designer = Find<Control>(again, "designerControl1");
             Assert.Equal("<Report Name=\"销售明细\"/>", designer.Controls.OfType<TextBox>().Single().Text);
             _Saved(_Save(designer, "<Report Name=\"销售明细二\"/>"));
             again.Close();
@@ -323,7 +319,7 @@ namespace cyrino.Tests
             _Print_cx._Data_Tab = print_tab;
             DialogResult result = DialogResult.None;
             List<string> said = null;
-            _Modal(() => result = _Print_cx.ShowDialog(), f => said = _Modal(() => _Find<Button>(f, "button_print").PerformClick()));
+            _Modal(() => result = _Print_cx.ShowDialog(), f => said = _Modal(() => Find<Button>(f, "button_print").PerformClick()));
             Assert.NotEqual(DialogResult.OK, result);
             Assert.Single(said);
             Assert.StartsWith("错误", said[0]);

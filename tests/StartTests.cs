@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using cyrino.talvefenControls;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
+using static cyrino.Tests.SystemScreens;
 
 namespace cyrino.Tests
 {
@@ -26,14 +27,6 @@ namespace cyrino.Tests
         }
 
         /// <summary>
-        /// A control of a form or user control by its designer field (the designers set no Name).
-        /// </summary>
-        private static T Find<T>(object owner, string field) where T : Control
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        /// <summary>
         /// Answers the first-run connection dialog with the stand-in's address and the login with the seeded
         /// administrator.
         /// </summary>
@@ -42,20 +35,20 @@ namespace cyrino.Tests
             var cs = new SqlConnectionStringBuilder(db.ConnectionString);
             if (f is nxyDataConn)
             {
-                var edit = Find<nxyDataConn_Edit>(f, "nxyDataConn_Edit1");
-                Find<TextBox>(edit, "textBox1").Text = cs.DataSource;
-                Find<TextBox>(edit, "textBox2").Text = "cyrino";
-                Find<TextBox>(edit, "textBox3").Text = cs.UserID;
-                Find<TextBox>(edit, "textBox4").Text = cs.Password;
-                Find<Button>(f, "button2").PerformClick();
+                var edit = Field<nxyDataConn_Edit>(f, "nxyDataConn_Edit1");
+                Field<TextBox>(edit, "textBox1").Text = cs.DataSource;
+                Field<TextBox>(edit, "textBox2").Text = "cyrino";
+                Field<TextBox>(edit, "textBox3").Text = cs.UserID;
+                Field<TextBox>(edit, "textBox4").Text = cs.Password;
+                Field<Button>(f, "button2").PerformClick();
                 return true;
             }
             if (f is nxylogin)
             {
-                Find<TextBox>(f, "txtUser").Text = "admin";
-                Find<TextBox>(f, "txtPass").Text = password;
-                Find<Button>(f, "btnOK").PerformClick();
-                if (f.Visible) Find<Button>(f, "btnCancel").PerformClick();
+                Field<TextBox>(f, "txtUser").Text = "admin";
+                Field<TextBox>(f, "txtPass").Text = password;
+                Field<Button>(f, "btnOK").PerformClick();
+                if (f.Visible) Field<Button>(f, "btnCancel").PerformClick();
                 return true;
             }
             return false;
@@ -85,7 +78,7 @@ namespace cyrino.Tests
             try
             {
                 Assert.True(File.Exists(nxy_System_File._sys_XML));
-                var menu = Find<MenuStrip>(main, "menuStrip1");
+                var menu = Field<MenuStrip>(main, "menuStrip1");
                 Assert.Equal(new[] { "基础资料", "单据", "方案设置", "财务", "系统管理", "工具", "窗口", "帮助" },
                     menu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
                 var items = menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<telroZoStripMenuItem>()).ToList();
@@ -93,7 +86,7 @@ namespace cyrino.Tests
                 Assert.Equal("admin", talvefen_System_Publice.user_Bh);
                 Assert.Equal("进销存管理系统", main.Text);
 
-                var dock = Find<DockPanel>(main, "dockPanel1");
+                var dock = Field<DockPanel>(main, "dockPanel1");
                 Assert.Contains(dock.Contents, c => c is cyrino.cyrino_Form_UI.cyrino_ToolBox);
 
                 DataTable log = new nxybcce.nxydll(db.ConnectionString).nxytable("select * from cyrino_sys_log where _process='登录' and _operator='admin'");
@@ -118,9 +111,9 @@ namespace cyrino.Tests
             var main = Start("123");
             try
             {
-                var menu = Find<MenuStrip>(main, "menuStrip1");
+                var menu = Field<MenuStrip>(main, "menuStrip1");
                 var item = menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<telroZoStripMenuItem>()).Single(i => i.Text == "货位资料");
-                var dock = Find<DockPanel>(main, "dockPanel1");
+                var dock = Field<DockPanel>(main, "dockPanel1");
 
                 item.PerformClick();
                 Assert.Single(dock.Documents);

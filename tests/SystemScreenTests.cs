@@ -64,6 +64,33 @@ namespace cyrino.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Runs act once the modal form is up, then closes it if act did not.
+        /// </summary>
+        public static DialogResult ShowDialog(Form f, Action act)
+        {
+            f.Shown += (s, e) =>
+            {
+                var t = new Timer { Interval = 50 };
+                t.Tick += (s2, e2) => { t.Stop(); t.Dispose(); act(); if (f.Visible) f.Close(); };
+                t.Start();
+            };
+            return f.ShowDialog();
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
+        }
+
+        /// <summary>
+        /// A control of a form by its designer field (the designers set no control Names).
+        /// </summary>
+        public static T Field<T>(object owner, string field) where T : class
+        {
+            return (T)owner.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(owner);
+        }
+
         public static DataGridViewRow Row(DataGridView dgv, string column, string value)
         {
             return dgv.Rows.Cast<DataGridViewRow>().First(r => !r.IsNewRow && Convert.ToString(r.Cells[column].Value) == value);

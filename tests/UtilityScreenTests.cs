@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using cyrino.telrozo;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
+using static cyrino.Tests.SystemScreens;
 
 namespace cyrino.Tests
 {
@@ -14,26 +15,6 @@ namespace cyrino.Tests
     /// </summary>
     public class UtilityScreenTests
     {
-        /// <summary>
-        /// Runs act once the modal form is up (a timer inside its message loop), then closes it
-        /// if act did not.
-        /// </summary>
-        private static DialogResult ShowDialog(Form f, Action act)
-        {
-            f.Shown += (s, e) =>
-            {
-                var t = new Timer { Interval = 50 };
-                t.Tick += (s2, e2) => { t.Stop(); t.Dispose(); act(); if (f.Visible) f.Close(); };
-                t.Start();
-            };
-            return f.ShowDialog();
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         private static Button Key(Form f, string text)
         {
             return f.Controls.OfType<Button>().Single(b => b.Text == text);

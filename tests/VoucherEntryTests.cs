@@ -9,6 +9,7 @@ using cyrino.talvefen_dj;
 using cyrino.talvefenControls;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
+using static cyrino.Tests.SystemScreens;
 
 namespace cyrino.Tests
 {
@@ -73,14 +74,6 @@ namespace cyrino.Tests
                 Assert.Equal(0, (int)cmd.Parameters["retcode"].Value);
                 return djbh;
             }
-        }
-
-        /// <summary>
-        /// A control of a dialog by its designer field (the designers set no Name).
-        /// </summary>
-        private static T Field<T>(object owner, string field) where T : class
-        {
-            return (T)owner.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
         }
 
         /// <summary>

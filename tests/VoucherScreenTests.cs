@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using cyrino.telrozo;
 using Xunit;
+using static cyrino.Tests.SystemScreens;
 using static cyrino.Tests.VoucherScreenTests;
 
 namespace cyrino.Tests
@@ -16,25 +17,6 @@ namespace cyrino.Tests
     /// </summary>
     public class VoucherScreenTests
     {
-        /// <summary>
-        /// Runs act once the modal form is up, then closes it if act did not.
-        /// </summary>
-        internal static DialogResult ShowDialog(Form f, Action act)
-        {
-            f.Shown += (s, e) =>
-            {
-                var t = new Timer { Interval = 50 };
-                t.Tick += (s2, e2) => { t.Stop(); t.Dispose(); act(); if (f.Visible) f.Close(); };
-                t.Start();
-            };
-            return f.ShowDialog();
-        }
-
-        internal static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void Date_picker_gives_back_the_chosen_date_and_starts_from_today_on_a_bad_date()
         {
@@ -407,35 +389,6 @@ namespace cyrino.Tests
             sj.Show();
             Assert.Equal(9m, Convert.ToDecimal(Find<DataGridView>(sj, "dataGridView_hz").Rows[0].Cells["单价"].Value));
             sj.Close();
-        }
-
-        [Fact]
-        public void Print_scheme_chooser_returns_the_chosen_scheme_or_a_new_name_for_the_admin()
-        {
-            Sql("insert into nxysys_print (id, djlx, print_name) values ('P1', 'DGRK', '入库单A')");
-            Sql("insert into nxysys_print (id, djlx, print_name) values ('P2', 'DGRK', '入库单B')");
-
-            var xzform = new talvefen_print.talvefen_打印方案选择();
-            xzform._DjLx = "DGRK";
-            var result = ShowDialog(xzform, () =>
-            {
-                Pick(Find<DataGridView>(xzform, "dataGridView_hz"), "ID", "P2");
-                Find<Button>(xzform, "button_ok").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, result);
-            Assert.Equal("P2", xzform._PrintId);
-            Assert.Equal("入库单B", xzform._Print_Name);
-
-            var fmx = new talvefen_print.talvefen_打印方案选择();
-            fmx._DjLx = "DGRK";
-            fmx._is_Admin = true;
-            var pdl = ShowDialog(fmx, () =>
-            {
-                fmx.Controls.Find("panel1", true).Single().Controls.OfType<TextBox>().Single().Text = "入库单C";
-                fmx.Controls.Find("panel1", true).Single().Controls.OfType<Button>().Single(b => b.Text == "新建方案").PerformClick();
-            });
-            Assert.Equal(DialogResult.Yes, pdl);
-            Assert.Equal("入库单C", fmx._Print_Name);
         }
 
         [Fact]
