@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Security.Cryptography;
-using System.Text;
 using System.Windows.Forms;
 
 namespace norvador
@@ -49,44 +47,21 @@ namespace norvador
         }
 
         /// <summary>
-        /// 执行SQL, 成功返回 nxybb_ok, 失败提示并返回错误信息
+        /// 执行SQL (后台 nxydll.nxyinstr, 前台当前连接), 成功返回 nxybb_ok, 失败提示并返回错误信息
         /// </summary>
         public string nxyinstr(string nxyins)
         {
-            try
-            {
-                using (SqlConnection _conn = new SqlConnection(nxyconn))
-                using (SqlCommand _cmd = new SqlCommand(nxyins, _conn))
-                {
-                    _conn.Open();
-                    _cmd.ExecuteNonQuery();
-                }
-                return nxybb_ok;
-            }
-            catch (Exception _ex)
-            {
-                cyrino.__talvefenPublice.talvefenMessageBoxShow_Error(_ex);
-                return _ex.Message;
-            }
+            return new cyrino.nxybcce.nxydll().nxyinstr(nxyins, nxyconn);
         }
         #endregion
 
         #region 密码加密
         /// <summary>
-        /// 登录密码加密, 与后台(cyrino.nxybcce.nxydll.nxypassjm)结果相同: Rijndael, 密钥与初始向量补空格到算法长度, 结果 Base64.
+        /// 登录密码加密, 与后台相同 (cyrino.nxybcce.nxydll.nxypassjm)
         /// </summary>
         public string nxypassjm(string _nxyString)
         {
-            using (RijndaelManaged _rijndael = new RijndaelManaged())
-            {
-                byte[] _key = Encoding.ASCII.GetBytes("ENCRYPTION_KEY_PLACEHOLDER".PadRight(_rijndael.KeySize / 8).Substring(0, _rijndael.KeySize / 8));
-                byte[] _iv = Encoding.ASCII.GetBytes("12345678".PadRight(_rijndael.BlockSize / 8));
-                using (ICryptoTransform _encryptor = _rijndael.CreateEncryptor(_key, _iv))
-                {
-                    byte[] _in = Encoding.UTF8.GetBytes(_nxyString);
-                    return Convert.ToBase64String(_encryptor.TransformFinalBlock(_in, 0, _in.Length));
-                }
-            }
+            return new cyrino.nxybcce.nxydll().nxypassjm(_nxyString);
         }
         #endregion
     }
