@@ -75,6 +75,18 @@ CREATE TABLE TalveFen_com_sys_ds (
 )
 GO
 
+-- 单据明细的字段 (单据明细设置按输入的前缀从中选字段；查询字段设置取其中文名、类型、宽度和精度)。
+INSERT INTO TalveFen_com_sys_ds (zd_mc, zdmc_zw, zd_kd, zd_lx, zd_jd) VALUES ('spid', '商品ID', '80', 'nvarchar', '0')
+INSERT INTO TalveFen_com_sys_ds (zd_mc, zdmc_zw, zd_kd, zd_lx, zd_jd) VALUES ('货品编码', '货品编码', '100', 'nvarchar', '0')
+INSERT INTO TalveFen_com_sys_ds (zd_mc, zdmc_zw, zd_kd, zd_lx, zd_jd) VALUES ('货品', '货品', '160', 'nvarchar', '0')
+INSERT INTO TalveFen_com_sys_ds (zd_mc, zdmc_zw, zd_kd, zd_lx, zd_jd) VALUES ('ck', '仓库', '80', 'nvarchar', '0')
+INSERT INTO TalveFen_com_sys_ds (zd_mc, zdmc_zw, zd_kd, zd_lx, zd_jd) VALUES ('hwbh', '货位', '80', 'nvarchar', '0')
+INSERT INTO TalveFen_com_sys_ds (zd_mc, zdmc_zw, zd_kd, zd_lx, zd_jd) VALUES ('pihao', '批号', '80', 'nvarchar', '0')
+INSERT INTO TalveFen_com_sys_ds (zd_mc, zdmc_zw, zd_kd, zd_lx, zd_jd) VALUES ('sl', '数量', '80', 'decimal', '4')
+INSERT INTO TalveFen_com_sys_ds (zd_mc, zdmc_zw, zd_kd, zd_lx, zd_jd) VALUES ('单价', '单价', '80', 'decimal', '4')
+INSERT INTO TalveFen_com_sys_ds (zd_mc, zdmc_zw, zd_kd, zd_lx, zd_jd) VALUES ('金额', '金额', '100', 'decimal', '2')
+GO
+
 CREATE VIEW vw_Columns_zd_bm AS
 SELECT zd_mc AS 列名, zdmc_zw AS 列名注释 FROM TalveFen_com_sys_ds
 GO

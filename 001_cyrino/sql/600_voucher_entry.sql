@@ -447,13 +447,21 @@ CREATE TABLE __sys_djzdsz (
 )
 GO
 
--- 查询页字段字典 (talvefenDjsetup_cx_tabs_mx)：db_name_ds='db_print' 的行。
+-- 查询页字段字典 (talvefenDjsetup_cx_tabs_mx)：db_name_ds='db_print' 的行，按表 db_table_ds 列出字段；
+-- 前六列依次为字段名、中文名、类型、宽度、精度、备注 (字段选择窗口按位置读)。
 CREATE TABLE db_print (
-    db_name_ds nvarchar(50) NOT NULL DEFAULT 'db_print',
-    db_table_ds nvarchar(100) NOT NULL DEFAULT '',
-    dj_type_ds nvarchar(50) NOT NULL DEFAULT '',
+    zd_mc_ds nvarchar(100) NOT NULL,
+    zdmc_zw_ds nvarchar(100) NOT NULL DEFAULT '',
     zd_lx nvarchar(50) NOT NULL DEFAULT '',
     zd_kd nvarchar(20) NOT NULL DEFAULT '100',
-    zd_jd nvarchar(20) NOT NULL DEFAULT '0'
+    zd_jd nvarchar(20) NOT NULL DEFAULT '0',
+    dj_type_ds nvarchar(50) NOT NULL DEFAULT '',
+    db_name_ds nvarchar(50) NOT NULL DEFAULT 'db_print',
+    db_table_ds nvarchar(100) NOT NULL DEFAULT ''
 )
+GO
+INSERT INTO db_print (zd_mc_ds, zdmc_zw_ds, zd_lx, zd_kd, zd_jd, dj_type_ds, db_table_ds) VALUES ('DJBH', '单据编号', 'nvarchar', '120', '0', 'DJCX', 'jxc_dj_hz')
+INSERT INTO db_print (zd_mc_ds, zdmc_zw_ds, zd_lx, zd_kd, zd_jd, dj_type_ds, db_table_ds) VALUES ('kprq', '开票日期', 'nvarchar', '100', '0', 'DJCX', 'jxc_dj_hz')
+INSERT INTO db_print (zd_mc_ds, zdmc_zw_ds, zd_lx, zd_kd, zd_jd, dj_type_ds, db_table_ds) VALUES ('DWBH', '单位编号', 'nvarchar', '100', '0', 'DJCX', 'jxc_dj_hz')
+INSERT INTO db_print (zd_mc_ds, zdmc_zw_ds, zd_lx, zd_kd, zd_jd, dj_type_ds, db_table_ds) VALUES ('hjje', '合计金额', 'decimal', '100', '2', 'DJCX', 'jxc_dj_hz')
 GO

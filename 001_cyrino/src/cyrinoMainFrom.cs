@@ -1538,7 +1538,9 @@ namespace cyrino
                 _form.Text = _DataTable1.Rows[0]["mc"].ToString().Trim();
                 _form.Name = _nxyguid;
                 if (talvefen_System_Publice._Is_MDI) { _form.MdiParent = this; _form.Show(); }
-                else { _form.talvefenKJadd(); _form.Show(dockPanel1); _form.TabText = _DataTable1.Rows[0]["mc"].ToString().Trim(); }
+                // The list is built once the window is shown: a grid bound before its window has a
+                // handle is bound again then and shows its hidden columns.
+                else { _form.Show(dockPanel1); _form.talvefenKJadd(); _form.TabText = _DataTable1.Rows[0]["mc"].ToString().Trim(); }
             }
             else { __talvefenPublice.talvefenMessageBoxShow("没有" + nxyDjlx.ToString()); }
 

@@ -12,6 +12,7 @@ namespace cyrino
         {
             InitializeComponent();
             textBox1.Text = text;
+            cyrino_TextBox_SqlEdit_contextMenuStrip._TextBox_SqlEdit_contextMenuStrip(textBox1);
         }
 
         public string _Text

@@ -36,9 +36,9 @@ namespace cyrino
                 nxyis = "";
 
                 nxytab.nxyconn = talvefen_System_Publice.talvefen_strconn;
-                // Loads only the fields of this dialog's document type, in talvefen_id order.
+                // Loads only the fields of this dialog's document type, in 序号 (zd_xx) order.
                 // Single quotes in the type id are doubled, and a null id becomes an empty string.
-                tab_zd = nxytab.nxytable_UP("select  * from  内销xx客户自定义字段  where dj_Type_id='" + (_djlx ?? "").Replace("'", "''") + "' order by talvefen_id");
+                tab_zd = nxytab.nxytable_UP("select  * from  内销xx客户自定义字段  where dj_Type_id='" + (_djlx ?? "").Replace("'", "''") + "' order by zd_xx");
 
                 // Defaults apply to rows added through the grid or by import, so new rows always
                 // belong to this document type and pass the non-empty checks on hsmc, bdslr and
@@ -262,8 +262,12 @@ namespace cyrino
 
         private void 添加行ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // Only shows the new-row placeholder. Save turns it off again before committing.
-            talvefenDataGridView_Enter1.AllowUserToAddRows = true;
+            // Adds the row to the table and puts the cursor on its 字段名: Mono's grid adds a
+            // second, empty row when its new-row line is edited.
+            DataRow row = tab_zd.NewRow();
+            row["talvefen_id"] = Guid.NewGuid();
+            tab_zd.Rows.Add(row);
+            talvefenDataGridView_Enter1.CurrentCell = talvefenDataGridView_Enter1.Rows[talvefenDataGridView_Enter1.Rows.Count - 1].Cells["zd_mc"];
         }
 
         #endregion
@@ -330,11 +334,12 @@ namespace cyrino
                     if (e.ColumnIndex == talvefenDataGridView_Enter1.Columns["zd_mc"].Index && e.RowIndex >= 0)
                     {
                         System.Data.DataTable dt = new  DataTable();
-                        // Prefix search on the typed name among used system fields. The extra
+                        // Prefix search on the typed name among used system fields, in the
+                        // picker's column order (name, caption, type, width, precision). The extra
                         // nxyis column is 1 for an exact match, so an exact hit sorts first in the
                         // picker list. Quotes are doubled so a typed apostrophe stays inside the
                         // literal.
-                        dt = nxytab.nxytable("select zd_mc,zdmc_zw,case when zd_mc='" + talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc"].Value.ToString().Trim().Replace("'", "''") + "' then 1 else 0 end as nxyis ,zd_kd,zd_lx,zd_jd from TalveFen_com_sys_ds   where zd_mc like '" + talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc"].Value.ToString().Trim().Replace("'", "''") + "%' and  is_used='1' order by nxyis desc ,zd_mc   ");
+                        dt = nxytab.nxytable("select zd_mc,zdmc_zw,zd_lx,zd_kd,zd_jd,case when zd_mc='" + talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc"].Value.ToString().Trim().Replace("'", "''") + "' then 1 else 0 end as nxyis from TalveFen_com_sys_ds   where zd_mc like '" + talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc"].Value.ToString().Trim().Replace("'", "''") + "%' and  is_used='1' order by nxyis desc ,zd_mc   ");
                         // More than one match lets the user pick. Exactly one match fills the row
                         // directly. No match, or cancelling the picker, clears the name and the
                         // derived columns so the row fails the empty-name check on validation.

@@ -255,8 +255,9 @@ namespace cyrino
         private void 添加行ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             // The new row is always the last grid row. Focusing its name cell lets the user start
-            // typing the field name at once.
-            nxyDataGridView_Enter1.AllowUserToAddRows = true;
+            // typing the field name at once. It is added to the table: Mono's grid adds a second,
+            // empty row when its new-row line is edited.
+            tab_zd.Rows.Add(tab_zd.NewRow());
             nxyDataGridView_Enter1.CurrentCell = nxyDataGridView_Enter1.Rows[nxyDataGridView_Enter1.Rows.Count - 1].Cells["zd_mc_ds"];
         }
 
@@ -305,9 +306,10 @@ namespace cyrino
 
                         System.Data.DataTable redata = new DataTable();
                         // Treats the typed name as a table and lists its columns, leaving out
-                        // nxy_id, nxyry, nxysj and nxyzt. The result is empty when no user table
-                        // has that name.
-                        redata = this.nxytab.nxytable("select field_name,field_title,field_type,field_len,field_defvalue from syscolumns where id=OBJECT_ID('" + nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc_ds"].Value.ToString().Trim().Replace("'", "''") + "') and name not in('nxy_id','nxyry','nxysj','nxyzt') and exists (select * from sysobjects where name='" + nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc_ds"].Value.ToString().Trim().Replace("'", "''") + "' and xtype='u')");
+                        // nxy_id, nxyry, nxysj and nxyzt, with caption, type, width and precision
+                        // from the field dictionary. The result is empty when no user table has
+                        // that name.
+                        redata = this.nxytab.nxytable("select name field_name,isnull(zdmc_zw,name) field_title,isnull(zd_lx,'') field_type,isnull(zd_kd,'100') field_len,isnull(zd_jd,'0') field_defvalue,'' field_bz from syscolumns left join TalveFen_com_sys_ds on zd_mc=name where id=OBJECT_ID('" + nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc_ds"].Value.ToString().Trim().Replace("'", "''") + "') and name not in('nxy_id','nxyry','nxysj','nxyzt') and exists (select * from sysobjects where name='" + nxyDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc_ds"].Value.ToString().Trim().Replace("'", "''") + "' and xtype='u')");
                         // With several columns the user picks one in a dialog. With exactly one,
                         // it is filled in directly. With none, the name and the details taken from
                         // it are cleared.

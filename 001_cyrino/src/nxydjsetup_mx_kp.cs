@@ -43,21 +43,25 @@ namespace cyrino
         {
             try
             {
+                // Only changed cells are written: writing the unchanged 字段名 would run the
+                // grid's field lookup again.
                 foreach (KeyValuePair<DataGridViewCell, Control> kj in _talvefen_kj)
                 {
                     if (!kj.Value.Enabled) continue;
+                    object value;
                     if (kj.Value is CheckBox)
                     {
-                        kj.Key.Value = ((CheckBox)kj.Value).Checked;
+                        value = ((CheckBox)kj.Value).Checked;
                     }
                     else if (kj.Value.Text.Length == 0 && kj.Key.ValueType != typeof(string))
                     {
-                        kj.Key.Value = DBNull.Value;
+                        value = DBNull.Value;
                     }
                     else
                     {
-                        kj.Key.Value = Convert.ChangeType(kj.Value.Text, kj.Key.ValueType ?? typeof(string));
+                        value = Convert.ChangeType(kj.Value.Text, kj.Key.ValueType ?? typeof(string));
                     }
+                    if (!Equals(kj.Key.Value, value)) kj.Key.Value = value;
                 }
                 DialogResult = DialogResult.OK;
             }

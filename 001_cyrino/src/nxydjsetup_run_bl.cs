@@ -73,7 +73,7 @@ namespace cyrino
             {
                 talvefenDataGridView_Enter1.EndEdit();
                 string talvefen_val = nxytab.nxyDbUpdate_BindingSource();
-                if (talvefen_val == "更新成功")
+                if (talvefen_val == "ok")
                 {
                     nxytab.talvefenMessageBoxShow("科目表调整成功,建议重新登录！");
                 }
@@ -122,7 +122,7 @@ namespace cyrino
                 // Nothing is written unless every row passes, so one bad row blocks the whole
                 // save.
                 string talvefen_val = nxytab.nxyDbUpdate_BindingSource();
-                if (talvefen_val == "更新成功")
+                if (talvefen_val == "ok")
                 {
                     nxytab.talvefenMessageBoxShow("科目表调整成功,建议重新登录！");
                 }

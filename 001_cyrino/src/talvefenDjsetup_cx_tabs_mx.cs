@@ -118,9 +118,11 @@ namespace cyrino
         {
             try
             {
-                // Turning on AllowUserToAddRows makes the grid show its new-row placeholder as the
-                // last row. The next line moves the cursor into that row's field-name cell.
-                talvefenDataGridView_Enter1.AllowUserToAddRows = true;
+                // The row is added to the table behind the grid (Mono's grid adds a second, empty
+                // row when its new-row line is edited). The next line moves the cursor into that
+                // row's field-name cell.
+                DataTable tab = ((DataView)((BindingSource)talvefenDataGridView_Enter1.DataSource).List).Table;
+                tab.Rows.Add(tab.NewRow());
                 talvefenDataGridView_Enter1.CurrentCell = talvefenDataGridView_Enter1.Rows[talvefenDataGridView_Enter1.Rows.Count - 1].Cells["zd_mc_ds"];
             }
             catch (Exception ex)
@@ -146,12 +148,13 @@ namespace cyrino
                     {
                         string zdmc = talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["zd_mc_ds"].Value.ToString().Trim();
                         DataTable dt = new DataTable();
-                        // Only names made of word characters are used in the query. Any other
-                        // input leaves dt as an empty table, which falls into the clearing branch
-                        // below.
+                        // The typed name is a table of the print dictionary; its fields are
+                        // listed. Only names made of word characters are used in the query. Any
+                        // other input leaves dt as an empty table, which falls into the clearing
+                        // branch below.
                         if (System.Text.RegularExpressions.Regex.IsMatch(zdmc, @"^\w+$"))
                         {
-                            dt =nxytab.nxytable("select * from db_print where db_name_ds ='db_print' and  db_table_ds ='" + zdmc + "' group by dj_type_ds," + zdmc + " ");
+                            dt =nxytab.nxytable("select * from db_print where db_name_ds ='db_print' and  db_table_ds ='" + zdmc + "'");
                         }
                         // Several matching definitions: the user picks one in a dialog. The row is
                         // filled only when both the picked name and the Chinese name are

@@ -39,7 +39,7 @@ sealed partial class Session : IDisposable
         Run("PRAGMA foreign_keys=ON");
         Functions.Register(Conn);
         Run("create table if not exists main.__tsql_procs (name text primary key collate nocase, body text not null)");
-        Run("create temp view tsql_sysobjects as select rowid as id, name, case type when 'table' then 'U' else 'V' end as xtype, case type when 'table' then 'U' else 'V' end as type, 1 as uid, 0 as parent_obj, '' as crdate from main.sqlite_master where type in ('table','view') and name not like 'sqlite%' and substr(name, 1, 7) <> '__tsql_' union all select 1000000 + rowid, name, 'P', 'P', 1, 0, '' from main.__tsql_procs");
+        Run("create temp view tsql_sysobjects as select rowid as id, name, case type when 'table' then 'U' else 'V' end collate nocase as xtype, case type when 'table' then 'U' else 'V' end collate nocase as type, 1 as uid, 0 as parent_obj, '' as crdate from main.sqlite_master where type in ('table','view') and name not like 'sqlite%' and substr(name, 1, 7) <> '__tsql_' union all select 1000000 + rowid, name, 'P', 'P', 1, 0, '' from main.__tsql_procs");
         Run("create temp view tsql_syscolumns as select o.id as id, c.name as name, c.cid + 1 as colid, c.cid + 1 as colorder, c.type as typename, case when c.\"notnull\" then 0 else 1 end as isnullable from tsql_sysobjects o join pragma_table_info(o.name) c where o.xtype in ('U','V')");
     }
 

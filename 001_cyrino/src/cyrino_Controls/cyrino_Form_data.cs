@@ -134,10 +134,11 @@ namespace cyrino.cyrino_Controls
         internal cyrino_form_Type _cyrino_Form_Type
         {
             get { return _cyrino_form__Type; }
-            // This setter uses the toolbar buttons, so it relies on Load having created them
-            // first.
+            // The toolbar buttons exist only once Load has run; a design-surface root never loads,
+            // so there only the mode is kept.
             set {
                 _cyrino_form__Type = value;
+                if (toolStrip1 == null) return;
                 if (value == cyrino_form_Type.Select)
                 {
                     __ToolStripButton___.Visible = false;

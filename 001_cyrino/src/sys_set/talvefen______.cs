@@ -31,8 +31,9 @@ namespace cyrino.sys_set
         private DataGridViewTextBoxColumn fddec;
         private DataGridViewTextBoxColumn beizhu;
         /// <summary>
-        /// Each row is expected to have the columns fdname, chnname, fdtype, fdsize, fddec and
-        /// beizhu, which the grid columns bind by name.
+        /// The first six columns of the table are, in this order, the name, caption, type, width,
+        /// precision and note of a field, whatever the caller names them; the grid columns bind
+        /// them by position.
         /// </summary>
         public DataTable Data
         {
@@ -122,6 +123,8 @@ namespace cyrino.sys_set
             this.Icon = new Icon(Properties.Resources.config, 25, 25);
             // The grid binds to whatever table was in Data when the form loads; setting Data after
             // Load does not rebind.
+            for (int i = 0; i < talvefenDataGridView_Enter1.Columns.Count; i++) talvefenDataGridView_Enter1.Columns[i].DataPropertyName = data.Columns[i].ColumnName;
+            talvefenDataGridView_Enter1.AutoGenerateColumns = false;
             talvefenDataGridView_Enter1.DataSource = data;
             talvefenDataGridView_Enter1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
         }
@@ -130,9 +133,9 @@ namespace cyrino.sys_set
         {
             if (talvefenDataGridView_Enter1.CurrentRow == null)
                 return;
-            // Cells are read by position, not by name, so columns 0 to 5 must stay in the order
-            // fdname, chnname, fdtype, fdsize, fddec, beizhu; AllowUserToOrderColumns moves only
-            // the display order, not the index.
+            // Cells are read by position, not by name, so columns 0 to 5 are the name, caption,
+            // type, width, precision and note; AllowUserToOrderColumns moves only the display
+            // order, not the index.
             _talvefenMc = talvefenDataGridView_Enter1.CurrentRow.Cells[0].Value.ToString().Trim();
             _talvefenMcZw = talvefenDataGridView_Enter1.CurrentRow.Cells[1].Value.ToString().Trim();
             _nxylx = talvefenDataGridView_Enter1.CurrentRow.Cells[2].Value.ToString().Trim();
