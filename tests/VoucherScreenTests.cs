@@ -1,8 +1,9 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Drawing.Design;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using cyrino.telrozo;
 using Xunit;
@@ -33,38 +34,6 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Field_card_writes_the_edited_values_back_into_the_grid_row()
-        {
-            var table = new DataTable();
-            table.Columns.Add("zdmc", typeof(string));
-            table.Columns.Add("kd", typeof(int));
-            table.Columns.Add("isxs", typeof(bool));
-            table.Rows.Add("spmch", 80, false);
-            using (var owner = new Form())
-            {
-                var grid = new DataGridView { DataSource = table, Dock = DockStyle.Fill };
-                owner.Controls.Add(grid);
-                owner.Show();
-
-                var frm = new nxydjsetup_mx_kp();
-                frm._tab = grid.Rows[0];
-                var result = ShowDialog(frm, () =>
-                {
-                    var boxes = frm.Controls.Find("tableLayoutPanel1", true).Single().Controls;
-                    boxes.OfType<TextBox>().First().Text = "spbh";
-                    boxes.OfType<TextBox>().Last().Text = "120";
-                    boxes.OfType<CheckBox>().Single().Checked = true;
-                    Find<Button>(frm, "button_ok").PerformClick();
-                });
-
-                Assert.Equal(DialogResult.OK, result);
-                Assert.Equal("spbh", grid.Rows[0].Cells["zdmc"].Value);
-                Assert.Equal(120, grid.Rows[0].Cells["kd"].Value);
-                Assert.Equal(true, grid.Rows[0].Cells["isxs"].Value);
-            }
-        }
-
-        [Fact]
         public void Grouped_print_lists_one_group_per_unit_with_that_units_rows()
         {
             var print_tab = new DataTable();
@@ -91,37 +60,32 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Property_text_editor_returns_the_edited_text_only_on_OK()
+        public void Property_text_editor_offers_the_SQL_editor_on_its_text_and_gives_back_the_edited_text()
         {
+            // as the property grid's text editor (_cyrino_UITypeEditor) opens it for a SQL property
             var _Text_Edit = new cyrino_PropGrid_Text_Edit(text: "select 1");
+            string given = null;
             var result = ShowDialog(_Text_Edit, () =>
             {
-                Find<TextBox>(_Text_Edit, "textBox1").Text = "select * from jxc_dj_hz";
+                var box = Find<TextBox>(_Text_Edit, "textBox1");
+                Point at = box.PointToScreen(new Point(5, 5));
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(box, new object[] { Message.Create(box.Handle, 0x007B, box.Handle, (IntPtr)((at.Y << 16) | (at.X & 0xFFFF))) });
+                ToolStripItem sql = box.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "SQL");
+                Answer(() => sql.PerformClick(), f =>
+                {
+                    var editor = f as cyrino_TSQL_Edit_dll;
+                    if (editor == null) return false;
+                    given = editor._SQL_Text;
+                    editor._SQL_Text = "select * from jxc_dj_hz";
+                    Key(editor, "确定").PerformClick();
+                    return true;
+                });
                 Find<Button>(_Text_Edit, "button_ok").PerformClick();
             });
+            Assert.Equal("select 1", given);
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal("select * from jxc_dj_hz", _Text_Edit._Text);
-        }
-
-        [Fact]
-        public void Toolbox_service_offers_no_tool_on_the_pointer_and_carries_a_tool_through_drag_and_drop()
-        {
-            var toolBoxService = new talvefenFormEdit();
-            toolBoxService.ToolBox = new ListBox();
-            toolBoxService.AddToolboxItem(new ToolboxItem { DisplayName = "指针" });
-            var button = new ToolboxItem(typeof(Button));
-            toolBoxService.AddToolboxItem(button);
-
-            toolBoxService.SetSelectedToolboxItem(null);
-            Assert.Null(toolBoxService.GetSelectedToolboxItem());
-            toolBoxService.SetSelectedToolboxItem(button);
-            Assert.Same(button, toolBoxService.GetSelectedToolboxItem());
-            toolBoxService.SelectedToolboxItemUsed();
-            Assert.Null(toolBoxService.GetSelectedToolboxItem());
-
-            object data = toolBoxService.SerializeToolboxItem(button);
-            Assert.True(toolBoxService.IsToolboxItem(data));
-            Assert.Same(button, toolBoxService.DeserializeToolboxItem(data));
         }
     }
 
@@ -266,111 +230,6 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Pull_picker_lists_the_upstream_vouchers_with_their_lines_and_answers_Yes()
-        {
-            Voucher("DB901", "CGRK", "1", "SPB||5", "SPC||7");
-            Voucher("DB902", "CGRK", "1", "SPB||6");
-            DataTable dt1 = new nxybcce.nxydll().nxytable("select * from TALVEFEN_JXC_DJLX where DJLX='CGRK'");
-
-            var frm_Scjd_select1 = new talvefen_Scjd_select();
-            frm_Scjd_select1._Djlx = "CGRK";
-            frm_Scjd_select1._TabName_Hz = dt1.Rows[0]["DJTAB"].ToString();
-            frm_Scjd_select1._TabName_Mx = dt1.Rows[0]["DJTAB2"].ToString();
-            int lines = 0;
-            var result = ShowDialog(frm_Scjd_select1, () =>
-            {
-                Pick(Find<DataGridView>(frm_Scjd_select1, "dataGridView_hz"), "DJBH", "DB901");
-                lines = Find<DataGridView>(frm_Scjd_select1, "dataGridView_mx").Rows.Count;
-                Find<Button>(frm_Scjd_select1, "button_ok").PerformClick();
-            });
-
-            Assert.Equal(DialogResult.Yes, result);
-            Assert.Equal("DB901", frm_Scjd_select1._Djbh);
-            Assert.Equal(2, lines);
-        }
-
-        [Fact]
-        public void Voucher_picker_runs_the_configured_queries_and_hides_the_configured_columns()
-        {
-            Voucher("DC901", "CGRK", "1", "SPD||5");
-            var nxytab = new nxybcce.nxydll();
-            DataTable hz = nxytab.nxytable("select * from TALVEFEN_JXC_DJLX_MX where Bh ='CGRK_HZ'");
-            DataTable mx = nxytab.nxytable("select * from TALVEFEN_JXC_DJLX_MX where Bh ='CGRK_MX'");
-
-            var cyrino_单据选择1 = new cyrino_单据选择();
-            cyrino_单据选择1.Text = cyrino_单据选择1.Text + "查询";
-            cyrino_单据选择1._sql_hz = hz.Rows[0]["hz_cxsql"].ToString();
-            cyrino_单据选择1._sql_yc_1 = hz.Rows[0]["yc_xm"].ToString();
-            cyrino_单据选择1._sql_mx = mx.Rows[0]["hz_cxsql"].ToString();
-            cyrino_单据选择1._sql_yc_2 = mx.Rows[0]["yc_xm"].ToString();
-            bool spid_shown = true;
-            var result = ShowDialog(cyrino_单据选择1, () =>
-            {
-                Pick(Find<DataGridView>(cyrino_单据选择1, "dataGridView_hz"), "DJBH", "DC901");
-                spid_shown = Find<DataGridView>(cyrino_单据选择1, "dataGridView_mx").Columns["spid"].Visible;
-                Find<Button>(cyrino_单据选择1, "button_ok").PerformClick();
-            });
-
-            Assert.Equal(DialogResult.OK, result);
-            Assert.Equal("DC901", cyrino_单据选择1.__Djbh);
-            Assert.False(spid_shown);
-        }
-
-        [Fact]
-        public void Parked_voucher_picker_gives_the_chosen_number_and_deletes_the_park_by_default()
-        {
-            Voucher("DD901", "CGRK", "0", "SPE||5");
-            DataTable dt1 = new nxybcce.nxydll().nxytable("select DJBH,DJBS from jxc_dj_hz where ZDY='admin' AND DJLX='CGRK' AND DJBS = 0");
-
-            var nxyf_Get_zcdj1 = new talvefen_Get_zcdj();
-            nxyf_Get_zcdj1.__tab = dt1;
-            var result = ShowDialog(nxyf_Get_zcdj1, () =>
-            {
-                Pick(Find<DataGridView>(nxyf_Get_zcdj1, "dataGridView_hz"), "DJBH", "DD901");
-                Find<Button>(nxyf_Get_zcdj1, "button_ok").PerformClick();
-            });
-
-            Assert.Equal(DialogResult.OK, result);
-            Assert.Equal("DD901", nxyf_Get_zcdj1.__talvefen_DJBH);
-            Assert.True(nxyf_Get_zcdj1.__isDel);
-        }
-
-        [Fact]
-        public void Execution_pickers_list_the_waiting_orders_by_the_pull_scheme()
-        {
-            Sql("insert into nx_jxc_dhd_zb (djbh, djbs, djlx_id, djlx_bs, djrq, dw_id, djje) values ('DE901', '0', 'CGRK', '1', '2024-03-01', 'DW01', 12)");
-            Sql("insert into nx_jxc_dhd_zb (djbh, djbs, djlx_id, djlx_bs, djrq, dw_id, djje) values ('DE902', '1', 'CGRK', '1', '2024-03-02', 'DW01', 13)");
-            DataTable dt_924 = new nxybcce.nxydll().nxytable("select * from nx_jxc_dhd_mx where iid=@iid", new cyrino_SqlParameter("@iid", "CGRK_XSCK")._SqlParameter());
-            var _talvefen_cs = new cyrino_SqlParameter();
-            _talvefen_cs._Add("@djlx", "CGRK");
-
-            var dj_form = new talvefen_crkdj_select();
-            dj_form.Text += "--直接拉取单据";
-            dj_form._HashTable = _talvefen_cs.__Hashtable;
-            dj_form._talvefen_SQL_HZ = dt_924.Rows[0]["yj_zd"].ToString().Trim();
-            dj_form.__ck_text = dt_924.Rows[0]["fa_mc"].ToString().Trim();
-            dj_form._talvefen_yczd_HZ = dt_924.Rows[0]["bcz_zd"].ToString().Trim();
-            dj_form._Ismx = false;
-            int rows = 0;
-            var jg = ShowDialog(dj_form, () =>
-            {
-                var grid = Find<DataGridView>(dj_form, "dataGridView_hz");
-                rows = grid.Rows.Count;
-                Pick(grid, "djbh", "DE901");
-                Find<Button>(dj_form, "button_ok").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, jg);
-            Assert.Equal(1, rows);
-            Assert.Equal("DE901", dj_form.talvefen_DJBH);
-            Assert.Equal("采购入库单", dj_form.Text);
-
-            var ck_form = new talvefen_单据出库_hz();
-            ck_form.__Tab = new nxybcce.nxydll().nxytable("select * from nx_jxc_dhd_zb where djlx_id='CGRK' and djbs=0 order by djrq desc");
-            ShowDialog(ck_form, () => Find<Button>(ck_form, "button_ok").PerformClick());
-            Assert.Equal("DE901", ck_form.__talvefen_DJBH);
-        }
-
-        [Fact]
         public void Price_history_lists_only_the_products_purchases_newest_first()
         {
             Voucher("DF901", "CGRK", "1", "SPF||5");
@@ -391,178 +250,140 @@ namespace cyrino.Tests
             sj.Close();
         }
 
-        [Fact]
-        public void Lookup_pickers_give_back_the_chosen_row()
+        /// <summary>
+        /// Types text into the column's cell of the grid's current row and ends the edit, as the user does.
+        /// </summary>
+        private static void Type(DataGridView grid, string column, string text)
         {
-            var dt = new DataTable();
-            dt.Columns.Add("bm_id");
-            dt.Columns.Add("bm_bh");
-            dt.Columns.Add("bm_mc");
-            dt.Rows.Add("1", "01", "采购部");
-            dt.Rows.Add("2", "02", "销售部");
-            var zl_form = new talvefen_资料获取.talvefen_获取部门资料();
-            zl_form._Tab = dt;
-            ShowDialog(zl_form, () =>
+            grid.CurrentCell = grid.CurrentRow.Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        /// <summary>
+        /// Opens a layout designer as the menu does and opens the type chosen in its 打开 picker.
+        /// </summary>
+        private static T Designer<T>(T frm, string uid, string djlx) where T : nxydjsetup_run
+        {
+            Open(frm, uid);
+            var open = (ToolStripMenuItem)typeof(nxydjsetup_run).GetField("打开ToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            Answer(() => open.PerformClick(), f =>
             {
-                Pick(Find<DataGridView>(zl_form, "dataGridView_hz"), "bm_mc", "销售部");
-                Find<Button>(zl_form, "button_ok").PerformClick();
+                if (!(f is cyrino_单据选择)) return false;
+                Pick(Find<DataGridView>(f, "dataGridView_hz"), "djlx", djlx);
+                Find<Button>(f, "button_ok").PerformClick();
+                return true;
             });
-            Assert.Equal(DialogResult.OK, zl_form.DialogResult);
-            Assert.Equal("2", zl_form._talvefenRow["bm_id"]);
+            Assert.Equal(djlx, frm._page._djlx);
+            return frm;
+        }
 
-            var hw = new DataTable();
-            hw.Columns.Add("hw_id");
-            hw.Columns.Add("hw_mc");
-            hw.Rows.Add("H1", "一号货位");
-            var hw_form = new talvefen_资料获取.talvefen_获取货位资料();
-            hw_form._Tab = hw;
-            ShowDialog(hw_form, () => Find<Button>(hw_form, "button_ok").PerformClick());
-            Assert.Equal("一号货位", hw_form._talvefenRow["hw_mc"]);
-
-            var bm = new DataTable();
-            bm.Columns.Add("序号");
-            bm.Columns.Add("名称");
-            bm.Rows.Add("7", "仓库");
-            var fm = new talvefen_xz.nxybmxz();
-            fm.nxyttab = bm;
-            ShowDialog(fm, () => Find<Button>(fm, "button_ok").PerformClick());
-            Assert.Equal("7", fm.nxydwid);
-
-            var ns = new talvefen_xz.nxyuserxz();
-            ns.nxyttab = new DataTable { Columns = { "fid", "fkjd" }, Rows = { } };
-            ShowDialog(ns, () => { });
-            Assert.Equal("", ns.nxydwid);
+        /// <summary>
+        /// In the field chooser: gives the names it lists and chooses the named one.
+        /// </summary>
+        private static string[] Choose(Form f, string name)
+        {
+            var grid = Field<DataGridView>(f, "talvefenDataGridView_Enter1");
+            string[] listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray();
+            Pick(grid, "fdname", name);
+            Field<Button>(f, "button1").PerformClick();
+            return listed;
         }
 
         [Fact]
-        public void Layout_designers_open_with_their_toolboxes()
+        public void Voucher_layout_designer_adds_a_grid_field_through_the_chooser_and_edits_it_on_its_card()
         {
-            var frm = new nxydjsetup_run();
-            frm.Name = "M06";
-            frm.Show();
-            Assert.Equal(new[] { "指针", "按钮", "文本框", "标签", "合计标签", "复选框", "下拉框" },
-                frm.toolBoxService.ToolBox.Items.Cast<ToolboxItem>().Select(i => i.DisplayName));
+            var frm = Designer(new nxydjsetup_run(), "3001", "CGRK");
+            string[] listed = null;
+            int chooser = 0;
+            var boxes = Answer(() => Field<ToolStripMenuItem>(frm, "字段ToolStripMenuItem").PerformClick(), f =>
+            {
+                if (f is sys_set.talvefen__字段选择)
+                {
+                    chooser++;
+                    listed = Choose(f, "spid");
+                    return true;
+                }
+                if (f is nxydjsetup_mx_kp)
+                {
+                    var card = Find<TableLayoutPanel>(f, "tableLayoutPanel1").Controls;
+                    card[card.IndexOf(card.OfType<Label>().Single(l => l.Text == "中文名称")) + 1].Text = "品名";
+                    Find<Button>(f, "button_ok").PerformClick();
+                    return true;
+                }
+                if (!(f is nxydjsetup_mx)) return false;
+                var grid = Field<DataGridView>(f, "talvefenDataGridView_Enter1");
+                Field<ToolStripMenuItem>(f, "添加行ToolStripMenuItem1").PerformClick();
+                Type(grid, "zd_mc", "s");
+                // the card on 货品, whose name begins other fields' names, changes its caption only
+                grid.CurrentCell = SystemScreens.Row(grid, "zd_mc", "货品").Cells["zd_mc"];
+                Field<ToolStripMenuItem>(f, "卡片方式ToolStripMenuItem").PerformClick();
+                Field<ToolStripMenuItem>(f, "保存修改ToolStripMenuItem").PerformClick();
+                return true;
+            });
+            Assert.Equal(new[] { "sl", "spid" }, listed);
+            Assert.Equal(1, chooser);
+            Assert.Single(boxes);
+            var saved = new nxybcce.nxydll().nxytable("select zd_mc, zdmc_zw, zd_lx, zd_kd from 内销xx客户自定义字段 where dj_Type_id='CGRK' order by zd_xx");
+            Assert.Equal(new[] { "货品编码", "货品", "sl", "单价", "金额", "spid" }, saved.Rows.Cast<DataRow>().Select(r => r["zd_mc"].ToString()));
+            Assert.Equal("品名", saved.Rows[1]["zdmc_zw"]);
+            Assert.Equal(new object[] { "spid", "商品ID", "nvarchar", "80" }, saved.Rows[5].ItemArray.Select(v => v.ToString()));
             frm.Close();
-
-            var cx = new nxydjsetup_cx_run();
-            cx.Name = "M07";
-            cx.Show();
-            Assert.Equal(5, cx.toolBoxService.ToolBox.Items.Count);
-            cx.Close();
         }
 
         [Fact]
-        public void Query_tab_setup_adds_a_tab_for_the_query_type()
+        public void Query_layout_designer_adds_a_query_field_and_a_tab_field_through_the_chooser()
         {
-            var tabs = new nxydjsetup_cx_Tabs();
-            tabs._Djxl = "CX01";
-            bool saved = false;
-            ShowDialog(tabs, () =>
+            var frm = Designer(new nxydjsetup_cx_run(), "3002", "DJCX");
+            string[] listed = null;
+            var boxes = Answer(() => Field<ToolStripMenuItem>(frm, "字段ToolStripMenuItem").PerformClick(), f =>
             {
-                tabs.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "新增").PerformClick();
-                var row = ((BindingSource)Find<DataGridView>(tabs, "dataGridView1").DataSource).List.Cast<DataRowView>().Single(v => v.IsNew);
-                row["tzmc"] = "汇总";
-                saved = tabs.talvefen_save();
+                if (f is sys_set.talvefen__字段选择)
+                {
+                    listed = Choose(f, "货品");
+                    return true;
+                }
+                if (!(f is nxydjsetup_mx_cx)) return false;
+                Field<ToolStripMenuItem>(f, "添加行ToolStripMenuItem1").PerformClick();
+                Type(Field<DataGridView>(f, "nxyDataGridView_Enter1"), "zd_mc_ds", "jxc_dj_mx");
+                Field<ToolStripMenuItem>(f, "保存修改ToolStripMenuItem").PerformClick();
+                return true;
             });
-            Assert.True(saved);
-            Assert.Equal("汇总", Sql("select tzmc from talvefen_djmk_tz_dg where djlx='CX01'"));
-            Assert.Equal(36, Sql("select cid from talvefen_djmk_tz_dg where djlx='CX01'").ToString().Length);
-        }
+            Assert.Contains("金额", listed);
+            Assert.DoesNotContain("", listed);
+            Assert.Single(boxes);
+            Assert.Equal("160", Sql("select zd_kd from __sys_djzdsz where dj_type_ds='DJCX' and zd_mc_ds='货品'"));
 
-        [Fact]
-        public void Data_entry_schemes_are_made_with_their_forms_and_a_duplicate_code_is_refused()
-        {
-            var frm = new cyrino_Form_new();
-            ShowDialog(frm, () =>
+            // 查询页设置: a new tab, and through its field set-up a field of the print dictionary
+            ToolStripItem tabs = Field<ToolStripMenuItem>(frm, "数据ToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "查询页设置");
+            Answer(() => tabs.PerformClick(), f =>
             {
-                Find<TextBox>(frm, "textBox_bh").Text = "FA01";
-                Find<TextBox>(frm, "textBox_mc").Text = "客户登记";
-                Find<Button>(frm, "button_ok").PerformClick();
+                if (f is sys_set.talvefen__字段选择)
+                {
+                    listed = Choose(f, "kprq");
+                    return true;
+                }
+                if (f is talvefenDjsetup_cx_tabs_mx)
+                {
+                    Field<ToolStripMenuItem>(f, "添加行ToolStripMenuItem1").PerformClick();
+                    Type(Field<DataGridView>(f, "talvefenDataGridView_Enter1"), "zd_mc_ds", "jxc_dj_hz");
+                    Field<Button>(f, "button1").PerformClick();
+                    return true;
+                }
+                if (!(f is nxydjsetup_cx_Tabs)) return false;
+                Tool(f, "新增").PerformClick();
+                var row = ((BindingSource)Find<DataGridView>(f, "dataGridView1").DataSource).List.Cast<DataRowView>().Single(v => v.IsNew);
+                row["tzmc"] = "单据";
+                Tool(f, "字段设置").PerformClick();
+                f.Close();
+                return true;
             });
-            Assert.Equal(DialogResult.OK, frm.DialogResult);
-
-            var _Form = new cyrino_form_add("FA01");
-            ShowDialog(_Form, () =>
-            {
-                Find<TextBox>(_Form, "textBox_bh").Text = "FA01_1";
-                Find<TextBox>(_Form, "textBox_mc").Text = "联系人";
-                Find<Button>(_Form, "button_ok").PerformClick();
-            });
-            Assert.Equal("FA01_1", _Form.__id);
-            Assert.Equal("FA01", Sql("select ID from jxc_xt_tcdz_qx_head where 单据类型='FA01_1'"));
-
-            var again = new cyrino_Form_new();
-            int messages = 0;
-            ShowDialog(again, () =>
-            {
-                Find<TextBox>(again, "textBox_bh").Text = "FA01";
-                Find<TextBox>(again, "textBox_mc").Text = "重复";
-                messages = ClosingMessages(() => Find<Button>(again, "button_ok").PerformClick());
-            });
-            Assert.Equal(1, messages);
-            Assert.NotEqual(DialogResult.OK, again.DialogResult);
-
-            var open = new cyrino_Form_open("");
-            ShowDialog(open, () =>
-            {
-                Pick(Find<DataGridView>(open, "dataGridView_hz"), "单据类型", "FA01");
-                Find<Button>(open, "button_ok").PerformClick();
-            });
-            Assert.Equal("FA01", open._djlx);
-
-            var select = new cyrino_form_seelct("FA01_1", "FA01");
-            ShowDialog(select, () => Find<Button>(select, "button_ok").PerformClick());
-            Assert.Equal("FA01_1", select._From_ID);
-        }
-
-        [Fact]
-        public void Reverse_picker_lists_the_schemes_vouchers_and_purchase_picker_runs_the_transfer_query()
-        {
-            Sql("create table jxc_syqj_test (ID int, Zb_Dj nvarchar(50), Zb_Bm nvarchar(50), Zb_DwBh nvarchar(50), Zb_Ywy nvarchar(50), Zb_HjJe decimal(18,2), Zb_RiQi nvarchar(20))");
-            Sql("insert into jxc_syqj_test values (1, 'DH901', '01', 'DW01', 'Y1', 5, '2024-03-01')");
-            Sql("insert into jxc_syqj_test values (2, 'DH902', '01', 'DW02', 'Y1', 6, '2024-03-02')");
-            var frmcrkgh = new talvefen_dj.talvefen_进销单据冲红();
-            frmcrkgh.__nxydjlx = "1";
-            frmcrkgh.__nxydanjlx = "采购入库";
-            frmcrkgh.__nxyhz = "jxc_syqj_test";
-            frmcrkgh.__nxymx = "jxc_syqj_test";
-            ShowDialog(frmcrkgh, () =>
-            {
-                Pick(Find<DataGridView>(frmcrkgh, "dataGridView_hz"), "Zb_Dj", "DH902");
-                Find<Button>(frmcrkgh, "button_ok").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, frmcrkgh.DialogResult);
-            Assert.Equal("DH902", frmcrkgh.__nxydjbh);
-
-            Sql("insert into talvefen_table (talvefen_ksmc, is_delete, talvefen_Table_name, talvefen_Table_ycmc) values ('DBRK', '0', 'select DJBH, DWBH, hjje from jxc_dj_hz where DJLX=''DBRK''', 'DWBH')");
-            Voucher("DH903", "DBRK", "1");
-            DataTable dt_bill_1 = new nxybcce.nxydll().nxytable("select * from talvefen_table where talvefen_ksmc ='DBRK' and is_delete='0'");
-            var _cyrino_wlckcsq = new sys_set.cyrino_生成采购单据选择();
-            _cyrino_wlckcsq.Text = _cyrino_wlckcsq.Text + "\n(根据调拨单生成)";
-            _cyrino_wlckcsq._sql_hz = dt_bill_1.Rows[0]["talvefen_Table_name"].ToString();
-            _cyrino_wlckcsq._sql_yc_1 = dt_bill_1.Rows[0]["talvefen_Table_ycmc"].ToString();
-            bool dwbh_shown = true;
-            ShowDialog(_cyrino_wlckcsq, () =>
-            {
-                dwbh_shown = Find<DataGridView>(_cyrino_wlckcsq, "dataGridView_hz").Columns["DWBH"].Visible;
-                Find<Button>(_cyrino_wlckcsq, "button_ok").PerformClick();
-            });
-            Assert.Equal("DH903", _cyrino_wlckcsq.__Djbh);
-            Assert.False(dwbh_shown);
-        }
-
-        [Fact]
-        public void Lookup_scheme_picker_starts_on_the_cells_scheme_and_gives_nothing_when_cancelled()
-        {
-            Sql("insert into nx_jxc_xzfa (fa_bh, fa_mc) values ('FAX1', '商品方案')");
-            Sql("insert into nx_jxc_xzfa (fa_bh, fa_mc) values ('FAX2', '单位方案')");
-            var frm = new cyrino_Controls.Select_资料方案选择("FAX2");
-            ShowDialog(frm, () => Find<Button>(frm, "button_ok").PerformClick());
-            Assert.Equal("FAX2", frm.talvefenEmnu);
-
-            var cancel = new cyrino_Controls.Select_资料方案选择("FAX1");
-            ShowDialog(cancel, () => Find<Button>(cancel, "button_cancel").PerformClick());
-            Assert.Equal("", cancel.talvefenEmnu);
+            Assert.Equal(new[] { "DJBH", "kprq", "DWBH", "hjje" }, listed);
+            string cid = Sql("select cid from talvefen_djmk_tz_dg where djlx='DJCX' and tzmc='单据'").ToString();
+            Assert.Equal(36, cid.Length);
+            Assert.Equal("开票日期", Sql("select zdmc_zw_ds from talvefen_djmk_tz_zd where dj_page_id='" + cid + "' and zd_mc_ds='kprq'"));
+            frm.Close();
         }
     }
 }

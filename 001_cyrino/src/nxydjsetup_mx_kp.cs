@@ -53,6 +53,10 @@ namespace cyrino
                     {
                         value = ((CheckBox)kj.Value).Checked;
                     }
+                    else if (kj.Value.Text == Convert.ToString(kj.Key.Value))
+                    {
+                        continue;
+                    }
                     else if (kj.Value.Text.Length == 0 && kj.Key.ValueType != typeof(string))
                     {
                         value = DBNull.Value;
