@@ -52,8 +52,9 @@ namespace cyrino.Tests
             frm._Insert_Form_ID = set.Rows[0]["_Insert_Id_A"].ToString().Trim();
             frm._Delete_Form_ID = set.Rows[0]["_Del_Id_A"].ToString().Trim();
             frm.Text = set.Rows[0]["mc"].ToString().Trim();
+            SystemScreens.Open(frm, "9021");
             frm.talvefenKJadd();
-            return SystemScreens.Open(frm, "9021");
+            return frm;
         }
 
         private static talvefenDataGridView_Enter _Grid(Form frm)
@@ -115,7 +116,7 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Designer_opens_the_scheme_with_the_list_window_it_runs()
+        public void Designer_opens_the_scheme_adds_a_window_to_it_and_makes_a_new_scheme_once()
         {
             cyrino_Form_Edit frm = SystemScreens.Open(new cyrino_Form_Edit(), "9020");
             bool offered = false;
@@ -139,6 +140,18 @@ namespace cyrino.Tests
             // The query for the scheme's other windows is one of the hidden strings: it fails with an error box.
             Assert.Equal(new[] { "错误---云帆软件" }, boxes);
 
+            // 添加窗口: the window is added to the scheme and gets its own design tab.
+            SystemScreens.Answer(() => SystemScreens.Field<ToolStripMenuItem>(frm, "formaddToolStripMenuItem").PerformClick(), f =>
+            {
+                if (!(f is cyrino_form_add)) return false;
+                _New(f, "JLDW_LB", "计量单位网格");
+                return true;
+            });
+            Assert.Equal("JLDW", _Scalar("select ID from jxc_xt_tcdz_qx_head where 单据类型='JLDW_LB'"));
+            cyrino_Form_TabControlPage added = (cyrino_Form_TabControlPage)frm._tabcontrol_1.SelectedTab;
+            Assert.Equal("JLDW_LB", added.Name);
+            Assert.IsType<cyrino_Form_data>(added._host.RootComponent);
+
             // 新建: a scheme made here is one the run menu (_Data_Edit_Run) finds.
             SystemScreens.Answer(() => _Menu(frm, 1).PerformClick(), f =>
             {
@@ -147,6 +160,17 @@ namespace cyrino.Tests
                 return true;
             });
             Assert.Equal("仓库档案", _Scalar("select mc from cyrino_Edit_Set where bh='CKDA'"));
+            bool refused = false;
+            SystemScreens.Answer(() => _Menu(frm, 1).PerformClick(), f =>
+            {
+                if (!(f is cyrino_Form_new)) return false;
+                _New(f, "CKDA", "重复");
+                refused = f.Visible;
+                f.Close();
+                return true;
+            });
+            Assert.True(refused);
+            Assert.Equal(1, Convert.ToInt32(_Scalar("select count(*) from cyrino_Edit_Set where bh='CKDA'")));
             SystemScreens.Answer(() => frm.Close(), no: true);
         }
 
@@ -157,6 +181,7 @@ namespace cyrino.Tests
             Assert.Equal("计量单位", frm.Text);
             talvefenDataGridView_Enter grid = _Grid(frm);
             Assert.Equal(new[] { "01", "02" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["编号"].Value.ToString()));
+            Assert.False(grid.Columns["_id"].Visible);
 
             // 新增: the insert window JLDW_ADD saves the entered unit with the operator.
             SystemScreens.Answer(() => _Click(frm, "新增"), _Record("JLDW_ADD", d =>

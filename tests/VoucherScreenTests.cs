@@ -268,13 +268,14 @@ namespace cyrino.Tests
         {
             Open(frm, uid);
             var open = (ToolStripMenuItem)typeof(nxydjsetup_run).GetField("打开ToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
-            Answer(() => open.PerformClick(), f =>
+            var shownBoxes = Answer(() => open.PerformClick(), f =>
             {
                 if (!(f is cyrino_单据选择)) return false;
                 Pick(Find<DataGridView>(f, "dataGridView_hz"), "djlx", djlx);
                 Find<Button>(f, "button_ok").PerformClick();
                 return true;
             });
+            Assert.Empty(shownBoxes);
             Assert.Equal(djlx, frm._page._djlx);
             return frm;
         }
@@ -295,7 +296,7 @@ namespace cyrino.Tests
         public void Voucher_layout_designer_adds_a_grid_field_through_the_chooser_and_edits_it_on_its_card()
         {
             var frm = Designer(new nxydjsetup_run(), "3001", "CGRK");
-            string[] listed = null;
+            string[] listed = null, shown = null;
             int chooser = 0;
             var boxes = Answer(() => Field<ToolStripMenuItem>(frm, "字段ToolStripMenuItem").PerformClick(), f =>
             {
@@ -314,6 +315,7 @@ namespace cyrino.Tests
                 }
                 if (!(f is nxydjsetup_mx)) return false;
                 var grid = Field<DataGridView>(f, "talvefenDataGridView_Enter1");
+                shown = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["zd_mc"].Value.ToString()).ToArray();
                 Field<ToolStripMenuItem>(f, "添加行ToolStripMenuItem1").PerformClick();
                 Type(grid, "zd_mc", "s");
                 // the card on 货品, whose name begins other fields' names, changes its caption only
@@ -322,6 +324,7 @@ namespace cyrino.Tests
                 Field<ToolStripMenuItem>(f, "保存修改ToolStripMenuItem").PerformClick();
                 return true;
             });
+            Assert.Equal(new[] { "货品编码", "货品", "sl", "单价", "金额" }, shown);
             Assert.Equal(new[] { "sl", "spid" }, listed);
             Assert.Equal(1, chooser);
             Assert.Single(boxes);
@@ -335,7 +338,9 @@ namespace cyrino.Tests
         [Fact]
         public void Query_layout_designer_adds_a_query_field_and_a_tab_field_through_the_chooser()
         {
-            var frm = Designer(new nxydjsetup_cx_run(), "3002", "DJCX");
+            // a query type of its own, beside DJCX
+            Sql("insert into Sys_Documents_Design_Setup (Lx, Height, Width, Form_Start, BackColor, Is_Print, NameX) values ('CX19', 600, 900, 1, 'Control', 0, '字段查询')");
+            var frm = Designer(new nxydjsetup_cx_run(), "3002", "CX19");
             string[] listed = null;
             var boxes = Answer(() => Field<ToolStripMenuItem>(frm, "字段ToolStripMenuItem").PerformClick(), f =>
             {
@@ -353,7 +358,7 @@ namespace cyrino.Tests
             Assert.Contains("金额", listed);
             Assert.DoesNotContain("", listed);
             Assert.Single(boxes);
-            Assert.Equal("160", Sql("select zd_kd from __sys_djzdsz where dj_type_ds='DJCX' and zd_mc_ds='货品'"));
+            Assert.Equal("160", Sql("select zd_kd from __sys_djzdsz where dj_type_ds='CX19' and zd_mc_ds='货品'"));
 
             // 查询页设置: a new tab, and through its field set-up a field of the print dictionary
             ToolStripItem tabs = Field<ToolStripMenuItem>(frm, "数据ToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "查询页设置");
@@ -380,7 +385,7 @@ namespace cyrino.Tests
                 return true;
             });
             Assert.Equal(new[] { "DJBH", "kprq", "DWBH", "hjje" }, listed);
-            string cid = Sql("select cid from talvefen_djmk_tz_dg where djlx='DJCX' and tzmc='单据'").ToString();
+            string cid = Sql("select cid from talvefen_djmk_tz_dg where djlx='CX19' and tzmc='单据'").ToString();
             Assert.Equal(36, cid.Length);
             Assert.Equal("开票日期", Sql("select zdmc_zw_ds from talvefen_djmk_tz_zd where dj_page_id='" + cid + "' and zd_mc_ds='kprq'"));
             frm.Close();

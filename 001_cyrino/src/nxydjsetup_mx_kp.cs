@@ -43,29 +43,26 @@ namespace cyrino
         {
             try
             {
-                // Only changed cells are written: writing the unchanged 字段名 would run the
-                // grid's field lookup again.
                 foreach (KeyValuePair<DataGridViewCell, Control> kj in _talvefen_kj)
                 {
                     if (!kj.Value.Enabled) continue;
-                    object value;
                     if (kj.Value is CheckBox)
                     {
-                        value = ((CheckBox)kj.Value).Checked;
+                        kj.Key.Value = ((CheckBox)kj.Value).Checked;
                     }
                     else if (kj.Value.Text == Convert.ToString(kj.Key.Value))
                     {
+                        // unchanged: writing the 字段名 again would run the grid's field lookup
                         continue;
                     }
                     else if (kj.Value.Text.Length == 0 && kj.Key.ValueType != typeof(string))
                     {
-                        value = DBNull.Value;
+                        kj.Key.Value = DBNull.Value;
                     }
                     else
                     {
-                        value = Convert.ChangeType(kj.Value.Text, kj.Key.ValueType ?? typeof(string));
+                        kj.Key.Value = Convert.ChangeType(kj.Value.Text, kj.Key.ValueType ?? typeof(string));
                     }
-                    if (!Equals(kj.Key.Value, value)) kj.Key.Value = value;
                 }
                 DialogResult = DialogResult.OK;
             }
