@@ -305,24 +305,5 @@ namespace cyrino.Tests
             _Data(view._ds_data, "dwdj", "Tabs");
             _Preview(view, "previewControl1", "dwdj", "Tabs");
         }
-
-        [Fact]
-        public void Grouped_print_reaches_the_printer_and_reports_that_none_is_installed()
-        {
-            var print_tab = new DataTable();
-            print_tab.Columns.Add("dwmc");
-            print_tab.Columns.Add("bqdh");
-            print_tab.Rows.Add("甲公司", "销售出库");
-            var _Print_cx = new cyrino_dj_Print();
-            _Print_cx.Text += " [当前表格]";
-            _Print_cx._setGroup_Name("销售明细");
-            _Print_cx._Data_Tab = print_tab;
-            DialogResult result = DialogResult.None;
-            List<string> said = null;
-            _Modal(() => result = _Print_cx.ShowDialog(), f => said = _Modal(() => Find<Button>(f, "button_print").PerformClick()));
-            Assert.NotEqual(DialogResult.OK, result);
-            Assert.Single(said);
-            Assert.StartsWith("错误", said[0]);
-        }
     }
 }

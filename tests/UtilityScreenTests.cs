@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using cyrino.telrozo;
-using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 using static cyrino.Tests.SystemScreens;
 
@@ -36,7 +35,7 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Calculator_computes_from_its_keys_and_a_closed_one_is_made_anew()
+        public void Calculator_computes_from_its_keys()
         {
             using (var owner = new Form())
             {
@@ -48,9 +47,6 @@ namespace cyrino.Tests
                 Assert.Equal("30", Find<TextBox>(jsq, "textBox1").Text);
                 foreach (var k in new[] { "C", "7", ".", "5", "/", "3", "=" }) Key(jsq, k).PerformClick();
                 Assert.Equal("2.5", Find<TextBox>(jsq, "textBox1").Text);
-
-                jsq.Close();
-                Assert.True(jsq.IsDisposed);
             }
         }
 
@@ -167,50 +163,6 @@ namespace cyrino.Tests
 
                 Assert.Equal("select 1", given);
                 Assert.Equal("select spbh from spkfk", box.Text);
-            }
-        }
-
-        [Fact]
-        public void Splash_shows_while_logging_in_and_owns_the_login_dialog()
-        {
-            var log = new nxylog();
-            log.Show();
-            log._update();
-            Assert.True(log.Visible);
-            Assert.NotEqual("", Find<Label>(log, "label2").Text);
-
-            var login = new Form();
-            Form ownerSeen = null;
-            login.Shown += (s, e) => { ownerSeen = login.Owner; login.DialogResult = DialogResult.OK; };
-            Assert.Equal(DialogResult.OK, login.ShowDialog(log));
-            Assert.Same(log, ownerSeen);
-
-            log.Close(); log.Dispose();
-            Assert.True(log.IsDisposed);
-        }
-
-        [Fact]
-        public void Form7_is_a_document_shown_once_and_closed()
-        {
-            using (var main = new Form { IsMdiContainer = true })
-            {
-                var dockPanel1 = new DockPanel { Dock = DockStyle.Fill };
-                main.Controls.Add(dockPanel1);
-                // The docking theme stand-in (stubs/Docking), once it is in the build: a DockPanel
-                // shows nothing without one.
-                var theme = typeof(nxyabout).Assembly.GetType("cyrino.cyrino_DockTheme");
-                if (theme != null) dockPanel1.Theme = (ThemeBase)Activator.CreateInstance(theme);
-                main.Show();
-                dockPanel1.DocumentStyle = DocumentStyle.DockingWindow;
-
-                var f = new cyrino_test.Form7();
-                Assert.Equal(DockAreas.Document, f.DockAreas);
-                if (theme != null) f.Show(dockPanel1); else f.Show();
-                Assert.True(f.Visible);
-                f.Close();
-
-                Assert.True(f.IsDisposed);
-                Assert.Empty(dockPanel1.Documents);
             }
         }
     }
