@@ -65,6 +65,22 @@ namespace cyrino.Tests
             return main;
         }
 
+        /// <summary>
+        /// A later start: the settings file is there, so only the login is answered.
+        /// </summary>
+        private cyrinoMainFrom Restart()
+        {
+            talvefen_System_Publice.talvefen_UserName = "";
+            var main = new cyrinoMainFrom();
+            SystemScreens.Answer(() => main.Show(), f => Answer(f, "123"));
+            return main;
+        }
+
+        private static ToolStripMenuItem Item(cyrinoMainFrom main, string text)
+        {
+            return Field<MenuStrip>(main, "menuStrip1").Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<telroZoStripMenuItem>()).Single(i => i.Text == text);
+        }
+
         private static void Stop(cyrinoMainFrom main)
         {
             if (!main.IsDisposed) SystemScreens.Answer(() => main.Close());
@@ -90,9 +106,51 @@ namespace cyrino.Tests
                 Assert.Contains(dock.Contents, c => c is cyrino.cyrino_Form_UI.cyrino_ToolBox);
 
                 DataTable log = new nxybcce.nxydll(db.ConnectionString).nxytable("select * from cyrino_sys_log where _process='登录' and _operator='admin'");
-                Assert.NotEmpty(log.Rows.Cast<DataRow>());
+                Assert.Contains(log.Rows.Cast<DataRow>(), r => (string)r["_client_hostname"] == System.Net.Dns.GetHostName() && ((string)r["_client_ip"]).Length > 0);
             }
             finally { Stop(main); }
+        }
+
+        [Fact]
+        public void A_later_start_shows_the_server_and_database_of_the_settings_file()
+        {
+            var first = Start("123");
+            SystemScreens.Answer(() => first.Close());
+            talvefen_System_Publice._Data_Ip = talvefen_System_Publice._Data_Database = "";
+            var main = Restart();
+            try
+            {
+                var status = Field<nxymenu_status>(main, "nxy_Status");
+                Assert.Equal("服务器:" + new SqlConnectionStringBuilder(db.ConnectionString).DataSource + "\\cyrino", Field<ToolStripStatusLabel>(status, "toolStripStatusLabel5").Text);
+            }
+            finally { Stop(main); }
+        }
+
+        [Fact]
+        public void The_MDI_window_style_of_the_settings_opens_screens_as_MDI_children_that_tile_and_cascade()
+        {
+            var store = new nxybcce.nxydll(db.ConnectionString);
+            Assert.Equal("ok", store.nxyinstr("update s_Where_Xt set stor_bh='True' where gl='_Is_MDI'"));
+            var main = Start("123");
+            try
+            {
+                foreach (string s in new[] { "货位资料", "部门资料", "人员档案" }) Item(main, s).PerformClick();
+                Assert.Equal(3, main.MdiChildren.Length);
+                Assert.Empty(Field<DockPanel>(main, "dockPanel1").Documents);
+
+                Item(main, "平铺窗口").PerformClick();
+                Assert.Equal(3, main.MdiChildren.Select(f => f.Left).Distinct().Count());
+                Assert.Single(main.MdiChildren.Select(f => f.Top).Distinct());
+                Item(main, "层叠窗口").PerformClick();
+                Assert.Equal(3, main.MdiChildren.Select(f => f.Top).Distinct().Count());
+                Assert.Single(main.MdiChildren.Select(f => f.Size).Distinct());
+            }
+            finally
+            {
+                store.nxyinstr("update s_Where_Xt set stor_bh='False' where gl='_Is_MDI'");
+                Stop(main);
+                talvefen_System_Publice._Is_MDI = false;
+            }
         }
 
         [Fact]
@@ -111,8 +169,7 @@ namespace cyrino.Tests
             var main = Start("123");
             try
             {
-                var menu = Field<MenuStrip>(main, "menuStrip1");
-                var item = menu.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<telroZoStripMenuItem>()).Single(i => i.Text == "货位资料");
+                var item = Item(main, "货位资料");
                 var dock = Field<DockPanel>(main, "dockPanel1");
 
                 item.PerformClick();

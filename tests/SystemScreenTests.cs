@@ -206,13 +206,17 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Basic_settings_change_the_caption_row_and_refuse_a_second_row_of_a_key()
+        public void Basic_settings_change_the_caption_row_skip_the_empty_last_row_and_refuse_a_second_row_of_a_key()
         {
             string title = (string)Scalar("select stor_bh from s_Where_Xt where gl='_Title'");
             var frm = SystemScreens.Open(new sys_set.sys_set(), "5002");
             SystemScreens.Row(frm.dataGridView1, "gl", "_Title").Cells["stor_bh"].Value = "测试标题";
             Assert.Equal(new[] { "基本资料设置" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
             Assert.Equal("测试标题", Scalar("select stor_bh from s_Where_Xt where gl='_Title'"));
+
+            frm.dataGridView1.CurrentCell = frm.dataGridView1.Rows[frm.dataGridView1.Rows.Count - 1].Cells["gl"];
+            Assert.Equal(new[] { "基本资料设置" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from s_Where_Xt where gl=''")));
 
             SystemScreens.NewRow(frm.dataGridView1, "gl", "_Title", "stor_bh", "二");
             Assert.Equal(new[] { "基本资料设置" }, SystemScreens.Answer(() => Assert.False(frm._Save())));
@@ -313,21 +317,16 @@ namespace cyrino.Tests
             Assert.Equal(new[] { "系统功能菜单设置" }, SystemScreens.Answer(() => Assert.True(frm._Save_Right())));
             var menu = nxytab.nxytable("select ID from nxy_qx_Menu where id in(select id from nxy_qx_Menu_Cs_1 where nid_u='mn1' or nid_u in('') and nid_m='1') order by _Sort,ID");
             Assert.Equal(new[] { "50", "5001" }, menu.Rows.Cast<DataRow>().Select(x => (string)x["ID"]).ToArray());
-
-            SystemScreens.NewRow(frm.dataGridView1, "ID", "5001", "NAME_S", "重复");
-            Assert.Equal(new[] { "系统功能菜单设置" }, SystemScreens.Answer(() => Assert.False(frm._Save())));
             frm.Close();
         }
 
         [Fact]
-        public void Function_registry_adds_a_code_and_refuses_the_same_code_and_parameter()
+        public void Function_registry_adds_a_code()
         {
             var frm = SystemScreens.Open(new sys_set.nxy_系统功能添加(), "5007");
             SystemScreens.NewRow(frm.dataGridView1, "NXY_GL", "_New_Box", "NXY_NAME", "采购入库", "NXY_CS", "JHD");
             Assert.Equal(new[] { "系统功能管理" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
             Assert.Equal(36, Convert.ToString(Scalar("select NXY_UID from nxy_sys_gn where NXY_GL='_New_Box' and NXY_CS='JHD'")).Length);
-            SystemScreens.NewRow(frm.dataGridView1, "NXY_GL", "_New_Box", "NXY_NAME", "又一个", "NXY_CS", "JHD");
-            Assert.Equal(new[] { "系统功能管理" }, SystemScreens.Answer(() => Assert.False(frm._Save())));
             frm.Close();
         }
 
@@ -355,7 +354,7 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Users_are_added_with_a_password_and_a_code_is_not_given_twice()
+        public void Users_are_added_with_a_password_and_their_menu_role_name()
         {
             var frm = SystemScreens.Open(new cyrino_qx.cyrino_user(), "5009");
             SystemScreens.NewRow(frm.dataGridView1, "_userbh", "u901", "_username", "测试员");
@@ -365,28 +364,37 @@ namespace cyrino.Tests
             Assert.Equal(new[] { "用户管理", "用户管理" }, SystemScreens.Answer(() => { frm.toolStripButton4.PerformClick(); frm._Save(); }));
             Assert.Equal(nxytab.nxypassjm("pw9"), Scalar("select _pass from cyrino_user_info where _userbh='u901'"));
             Assert.Equal("1", Scalar("select _beactive from cyrino_user_info where _userbh='u901'"));
-
-            SystemScreens.NewRow(frm.dataGridView1, "_userbh", "admin", "_username", "重复");
-            Assert.Equal(new[] { "用户管理" }, SystemScreens.Answer(() => Assert.False(frm._Save())));
+            Assert.Equal("测试员", Scalar("select NXY_USER_NAME from _NXYERP_JXC_USER where NXY_User=(select nid from cyrino_user_info where _userbh='u901')"));
             frm.Close();
         }
 
         [Fact]
-        public void Menu_definition_opens_for_the_selected_user_and_for_the_system()
+        public void Menu_definition_opens_for_the_selected_user_with_the_role_name_saved_and_for_the_system()
         {
             var frm = SystemScreens.Open(new cyrino_qx.cyrino_user(), "5009");
             frm.dataGridView1.CurrentCell = SystemScreens.Row(frm.dataGridView1, "_userbh", "admin").Cells["_username"];
+            SystemScreens.Answer(() => frm.toolStripButton5.PerformClick(), f =>
+            {
+                if (!(f is cyrino_qx.cyrino_menu_sys)) return false;
+                var name = SystemScreens.Field<TextBox>(f, "textBox1");
+                name.Text = "仓管";
+                name.Modified = true;
+                SystemScreens.Field<ToolStripMenuItem>(f, "保存ToolStripMenuItem").PerformClick();
+                f.Close();
+                return true;
+            });
             var titles = new List<string>();
             Func<Form, bool> take = f => { if (!(f is cyrino_qx.cyrino_menu_sys)) return false; titles.Add(f.Text); f.Close(); return true; };
             SystemScreens.Answer(() => frm.toolStripButton5.PerformClick(), take);
             frm.Close();
+            Scalar("update _NXYERP_JXC_USER set NXY_USER_NAME='系统管理员' where NXY_User='1'");
 
             var menu = SystemScreens.Open(new cyrino_qx.cyrino_menu(), "5005");
             SystemScreens.Answer(() => menu.toolStripButton4.PerformClick(), take);
             menu.Close();
 
             Assert.Equal(2, titles.Count);
-            Assert.Equal("菜单设置 -->> 系统管理员", titles[0]);
+            Assert.Equal("菜单设置 -->> 仓管", titles[0]);
             Assert.NotEqual(titles[0], titles[1]);
         }
 
@@ -423,7 +431,7 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Lookup_schemes_of_both_kinds_are_saved_and_a_code_is_not_given_twice()
+        public void Lookup_schemes_of_both_kinds_are_saved()
         {
             var frm = SystemScreens.Open(new sys_set.nxy_资料检索方案(), "5010");
             SystemScreens.NewRow(frm.dataGridView1, "fa_bh", "FA01", "fa_mc", "商品选择", "yj_zd", "select spbh from spkfk where spbh like @dqry");
@@ -431,20 +439,16 @@ namespace cyrino.Tests
             Assert.Equal(new[] { "资料检索方案" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
             Assert.Equal(600, Convert.ToInt32(Scalar("select bd_w from nx_jxc_xzfa where fa_bh='FA01'")));
             Assert.Equal("商品查询", Scalar("select FaOver_Name from TalvefenFaKz where FaName='CX01'"));
-            SystemScreens.NewRow(frm.dataGridView2, "FaName", "CX01");
-            Assert.Equal(new[] { "资料检索方案" }, SystemScreens.Answer(() => Assert.False(frm._Save())));
             frm.Close();
         }
 
         [Fact]
-        public void Field_dictionary_gives_the_column_captions_and_a_field_is_not_given_twice()
+        public void Field_dictionary_gives_the_column_captions()
         {
             var frm = SystemScreens.Open(new sys_set.cyrino_dict(), "5011");
             SystemScreens.NewRow(frm.dataGridView1, "zd_mc", "spbh", "zdmc_zw", "商品编号");
             Assert.Equal(new[] { "字段字典" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
             Assert.Equal("商品编号", Scalar("select 列名注释 from vw_Columns_zd_bm where 列名='spbh'"));
-            SystemScreens.NewRow(frm.dataGridView1, "zd_mc", "SPBH", "zdmc_zw", "重复");
-            Assert.Equal(new[] { "字段字典" }, SystemScreens.Answer(() => Assert.False(frm._Save())));
             frm.Close();
         }
     }

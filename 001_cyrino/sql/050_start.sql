@@ -101,6 +101,8 @@ GO
 
 INSERT INTO s_Where_Xt (gl, stor_bh) VALUES ('_Title', '进销存管理系统')
 INSERT INTO s_Where_Xt (gl, stor_bh) VALUES ('nxy_Default_Hw', '')
+-- 窗体风格：False 为停靠窗口 (标签页)，True 为 MDI 子窗口 (平铺、层叠)；重新启动后生效。
+INSERT INTO s_Where_Xt (gl, stor_bh) VALUES ('_Is_MDI', 'False')
 GO
 
 -- 系统管理员：编号 admin，密码 123 (nxypassjm 加密后存放)，菜单模式 1。

@@ -117,11 +117,13 @@ BEGIN
     RETURN 1
 END
 GO
--- 操作员菜单的角色/用户名称。
+-- 操作员菜单的角色/用户名称：每个操作员一行 (用户管理保存时补上，默认为姓名)。
 CREATE TABLE _NXYERP_JXC_USER (
     NXY_User nvarchar(100) NOT NULL PRIMARY KEY,
     NXY_USER_NAME nvarchar(100) NOT NULL DEFAULT ''
 )
+GO
+INSERT INTO _NXYERP_JXC_USER (NXY_User, NXY_USER_NAME) VALUES ('1', '系统管理员')
 GO
 
 -- 日历 (nxy_Calendar)：操作员本人的日程和公开的日程；保存时每条日程执行一次 _Add (有则更新，无则新增)。

@@ -58,6 +58,9 @@ namespace cyrino
                 // has just been created by the dialog.
                 nxytab.nxyconn = nxytab.get_xml_all_string(nxy_System_File._sys_XML, 0);
                 talvefen_System_Publice.talvefen_strconn = nxytab.nxyconn;
+                // 状态栏的服务器、数据库 (设置文件的第 2、3 项)
+                talvefen_System_Publice._Data_Ip = nxytab.get_xml_all_string(nxy_System_File._sys_XML, -2);
+                talvefen_System_Publice._Data_Database = nxytab.get_xml_all_string(nxy_System_File._sys_XML, -3);
                 // This is set before the login form is shown.
                 talvefen_System_Publice._is_nxybcceReg = true;
                 nxylogin _login_form = new nxylogin();
@@ -142,6 +145,10 @@ namespace cyrino
                     case "_Update_Data_Time":
                         break;
                     case "_Set_log_Time":
+                        break;
+                    case "_Is_MDI":
+                        // 窗体风格只在启动时读取 (切换用户时窗口已按原风格建好)
+                        if (nxy_Status == null) talvefen_System_Publice._Is_MDI = talvefenConvert_.talvefen_bool(dt.Rows[i]["stor_bh"].ToString().Trim());
                         break;
                 }
             }

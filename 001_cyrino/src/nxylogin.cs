@@ -62,6 +62,9 @@ namespace cyrino
             _nxyuser_Bh = dt.Rows[0]["_userbh"].ToString().Trim();
             _nxyUSER = dt.Rows[0]["_username"].ToString().Trim();
             __user_menu_nid = dt.Rows[0]["_user_munus"].ToString().Trim();
+            // 操作日志记下本机名称和地址
+            talvefen_System_Publice._HostName = __talvefenPublice._get_computer_name();
+            talvefen_System_Publice._IpAddress = __talvefenPublice._get_computer_ipaddress();
             return true;
         }
 

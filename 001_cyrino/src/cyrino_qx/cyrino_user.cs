@@ -53,15 +53,17 @@ namespace cyrino.cyrino_qx
         {
             if (dataGridView1.CurrentRow == null || dataGridView1.CurrentRow.IsNewRow) return;
             DataRow _row = ((DataRowView)dataGridView1.CurrentRow.DataBoundItem).Row;
-            new cyrino_menu_sys(_row["nid"].ToString(), _row["_username"].ToString(), false).ShowDialog();
+            // 菜单定义保存的角色/用户名称 (_NXYERP_JXC_USER)，未保存的操作员用其姓名
+            DataTable _role = nxytab.nxytable("select NXY_USER_NAME from _NXYERP_JXC_USER where NXY_User=@NXY_User", new cyrino_SqlParameter("@NXY_User", _row["nid"].ToString())._SqlParameter());
+            new cyrino_menu_sys(_row["nid"].ToString(), _role.Rows.Count > 0 ? _role.Rows[0][0].ToString() : _row["_username"].ToString(), false).ShowDialog();
         }
 
         /// <summary>
-        /// 姓名不能为空，不能删除当前登录的操作员；保存后删除已删操作员的用户组成员关系。
+        /// 姓名不能为空，不能删除当前登录的操作员；保存后新操作员得到菜单定义的角色/用户名称 (默认为姓名)，删除已删操作员的名称与用户组成员关系。
         /// </summary>
         public override bool _Save()
         {
-            dataGridView1.EndEdit();
+            _End_Edit(dataGridView1);
             foreach (DataRow _row in _table.Rows)
             {
                 if (_row.RowState == DataRowState.Deleted ? _row["nid", DataRowVersion.Original].ToString() == talvefen_System_Publice.user_nid
@@ -73,6 +75,8 @@ namespace cyrino.cyrino_qx
             }
             if (!base._Save()) return false;
             nxytab._ExecuteSqlTran(new List<string> {
+                "insert into _NXYERP_JXC_USER(NXY_User,NXY_USER_NAME) select nid,_username from cyrino_user_info where nid not in (select NXY_User from _NXYERP_JXC_USER)",
+                "delete from _NXYERP_JXC_USER where NXY_User not in (select nid from cyrino_user_info)",
                 "delete from nxy_qx_user_group where nid_u not in (select nid from cyrino_user_info)",
                 "delete from cyrino_UserGroup_user where _cyrino_user_info_nid not in (select nid from cyrino_user_info)" });
             return true;

@@ -91,11 +91,31 @@ namespace cyrino.sys_set
         }
 
         /// <summary>
+        /// 结束表格的编辑并提交新行 (检查关键列之前)；光标停过的末尾空行 (显示的列都是默认值) 去掉，不保存。
+        /// </summary>
+        protected static void _End_Edit(DataGridView _dgv)
+        {
+            _dgv.EndEdit();
+            BindingSource _bs = (BindingSource)_dgv.DataSource;
+            _bs.EndEdit();
+            DataTable _dt = (DataTable)_bs.DataSource;
+            foreach (DataRow _row in _dt.Select(null, null, DataViewRowState.Added))
+            {
+                bool _blank = true;
+                foreach (DataGridViewColumn _c in _dgv.Columns)
+                {
+                    if (_c.Visible && _dt.Columns.Contains(_c.DataPropertyName) && !Equals(_row[_c.DataPropertyName], _dt.Columns[_c.DataPropertyName].DefaultValue)) _blank = false;
+                }
+                if (_blank) _dt.Rows.Remove(_row);
+            }
+        }
+
+        /// <summary>
         /// 检查关键列后保存表格的修改，成功返回 true。
         /// </summary>
         public virtual bool _Save()
         {
-            dataGridView1.EndEdit();
+            _End_Edit(dataGridView1);
             if (!_Check_Keys(_table, _key_columns, Text)) return false;
             string _r = nxyUp.nxyDbUpdate_BindingSource();
             if (_r != "ok")

@@ -55,8 +55,8 @@ namespace cyrino.sys_set
         /// </summary>
         public override bool _Save()
         {
-            dataGridView1.EndEdit();
-            dataGridView2.EndEdit();
+            _End_Edit(dataGridView1);
+            _End_Edit(dataGridView2);
             if (!_Check_Keys(_table, _key_columns, Text) || !_Check_Keys(_fakz_table, new string[] { "FaName" }, Text)) return false;
             string _r = nxyUp_fakz.nxyDbUpdate_BindingSource();
             if (_r != "ok")
