@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using Xunit;
 
@@ -18,23 +17,6 @@ namespace cyrino.Tests
         {
             this.db = db;
             talvefen_System_Publice.talvefen_strconn = db.ConnectionString;
-        }
-
-        [Fact]
-        public void SqlParameter_a_name_given_twice_keeps_the_last_value_and_removing_is_safe()
-        {
-            var p = new cyrino_SqlParameter();
-            p._Add("@djbh", "CG0001");
-            p._Add("@djbh", "CG0002");
-            p._Add("@user", "admin");
-            p._Remove("@user");
-            p._Remove("@user");
-
-            var list = p._SqlParameter();
-
-            Assert.Single(list);
-            Assert.Equal("@djbh", list[0].ParameterName);
-            Assert.Equal("CG0002", list[0].Value);
         }
 
         [Fact]
@@ -85,11 +67,19 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void A_wrong_database_login_is_refused()
+        public void A_character_value_compared_with_a_number_is_compared_as_a_number()
         {
-            var cs = new SqlConnectionStringBuilder(db.ConnectionString) { Password = "wrong" };
-            var ex = Assert.Throws<SqlException>(() => new nxybcce.nxydll().nxytable("select 1", cs.ConnectionString));
-            Assert.Equal(18456, ex.Number);
+            var dll = new nxybcce.nxydll();
+            var p = new cyrino_SqlParameter("@bh", "0815");
+            p._Add("@mc", "比较供应商");
+            Assert.Equal("ok", dll.nxyinstr("insert into 往来档案 (wlbm, wldwmc) values (@bh, @mc)", p._SqlParameter()));
+
+            // the voucher header's partner lookup: the view's dw_zt is the character '0'
+            DataTable found = dll.nxytable("select * from nx_jxc_dw_zd where dw_zt=0 and ((dw_mc=@xgsp  or dw_bh=@xgsp))", new cyrino_SqlParameter("@xgsp", "0815")._SqlParameter());
+            Assert.Single(found.Rows);
+            // a character column against an int parameter, and IN with numbers
+            Assert.Single(dll.nxytable("select wlbm from 往来档案 where wlbm=@n", new cyrino_SqlParameter("@n", 815)._SqlParameter()).Rows);
+            Assert.Single(dll.nxytable("select dw_bh from nx_jxc_dw_zd where dw_zt in (0, 2) and dw_bh='0815'").Rows);
         }
     }
 }

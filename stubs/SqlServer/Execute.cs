@@ -89,7 +89,7 @@ sealed partial class Session
     {
         if (expr.Count == 1 && expr[0].Kind == K.Var) return sc.Get(expr[0].Text).Value;
         if (expr.Count == 1 && expr[0].Kind == K.Str) return expr[0].Text;
-        return Scalar(new Translator(this).Translate(Select(expr)), sc);
+        return Scalar(new Translator(this, sc).Translate(Select(expr)), sc);
     }
 
     bool Truth(List<Tok> cond, Scope sc)
@@ -147,7 +147,7 @@ sealed partial class Session
                 }
             case SetOptStmt so: SetOption(so.Option, so.On); return Flow.Next;
             case AssignStmt a:
-                AssignRows(new Translator(this).Translate(a.Select), sc, a.Vars);
+                AssignRows(new Translator(this, sc).Translate(a.Select), sc, a.Vars);
                 return Flow.Next;
             case ReturnStmt r:
                 sc.ReturnValue = r.Expr == null ? 0 : (int)(SqlType.ToLong(Eval(r.Expr, sc) ?? 0L) ?? 0);
@@ -223,10 +223,10 @@ sealed partial class Session
                     // SELECT ... INTO t FROM ...: a new table (#t: a temporary one) from the query
                     string name = t[into + 1].Text;
                     var query = t.GetRange(0, into).Concat(t.Skip(into + 2)).ToList();
-                    Statement("create " + (name.StartsWith('#') ? "temp " : "") + "table \"" + name.Replace("\"", "\"\"") + "\" as " + new Translator(this).Translate(query), sc, "ddl", sc.InProc);
+                    Statement("create " + (name.StartsWith('#') ? "temp " : "") + "table \"" + name.Replace("\"", "\"\"") + "\" as " + new Translator(this, sc).Translate(query), sc, "ddl", sc.InProc);
                     return;
                 }
-                Statement(new Translator(this).Translate(t), sc, q.Verb, sc.InProc);
+                Statement(new Translator(this, sc).Translate(t), sc, q.Verb, sc.InProc);
                 return;
         }
     }

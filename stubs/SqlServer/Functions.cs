@@ -186,6 +186,7 @@ static class Functions
         c.CreateFunction("like", (object p, object v, object e) => Like(N(p), N(v), N(e)) ?? DBNull.Value, isDeterministic: true);
         Reg(c, "tsql_add", a => Add(a[0], a[1]));
         Reg(c, "tsql_sub", a => Sub(a[0], a[1]));
+        Reg(c, "tsql_num", a => a[0] is string s && double.TryParse(s.Trim(), NumberStyles.Float, Inv, out var d) ? Num(d) : a[0]);
         Reg(c, "tsql_len", a => a[0] == null ? null : (long)Str(a[0]).TrimEnd(' ').Length);
         Reg(c, "tsql_datalength", a => a[0] == null ? null : a[0] is byte[] b ? b.Length : (long)Str(a[0]).Length * 2);
         Reg(c, "tsql_charindex", a =>

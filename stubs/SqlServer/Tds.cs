@@ -140,6 +140,7 @@ sealed class SqlType
     static Encoding CreateCodePage() { Encoding.RegisterProvider(CodePagesEncodingProvider.Instance); return Encoding.GetEncoding(936); }
 
     bool IsChar => Id is 0xA7 or 0xAF or 0x23;
+    public bool IsNumber => Id is 0x26 or 0x30 or 0x34 or 0x38 or 0x7F or 0x68 or 0x32 or 0x6D or 0x3B or 0x3E or 0x3C or 0x7A or 0x6E or 0x6A or 0x6C;
     bool IsNChar => Id is 0xE7 or 0xEF or 0x63 or 0xF1;
     bool IsBin => Id is 0xA5 or 0xAD or 0x22;
     bool IsPlp => (IsChar || IsNChar || IsBin) && Len == 0xFFFF && Id is not (0x23 or 0x63 or 0x22) || Id == 0xF1;

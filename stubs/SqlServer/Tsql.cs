@@ -104,7 +104,8 @@ sealed class Translator
 {
     public HashSet<string> Vars = new();
     readonly Session _s;
-    public Translator(Session s) { _s = s; }
+    readonly Scope _sc;
+    public Translator(Session s, Scope sc = null) { _s = s; _sc = sc; }
 
     public const string Now = "strftime('%Y-%m-%d %H:%M:%S.000','now','localtime')"; // whole seconds: SQL Server datetime keeps 1/300 s, which text would not match
 
@@ -183,7 +184,41 @@ sealed class Translator
         }
         if (limit != null) { o.Add(new Tok(K.Word, "limit")); o.Add(limit); }
         AliasEquals(o);
+        Numbers(o);
         return Additive(o);
+    }
+
+    static readonly HashSet<string> Comparisons = new() { "=", "<>", "!=", "<", ">", "<=", ">=", "!<", "!>" };
+
+    bool IsNumber(Tok t) => t.Kind == K.Num && !t.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)
+        || t.Kind == K.Var && _sc != null && _sc.Vars.TryGetValue(t.Text, out var v) && v.Type != null && v.Type.IsNumber;
+
+    static bool Arith(Tok t) => t.Kind == K.Op && t.Text is "+" or "-" or "*" or "/" or "%" or "." or "||";
+
+    static void Wrap(List<Tok> o, int from, int to, string fn, string after) =>
+        o.Insert(from, new Tok(K.Raw, fn + "(" + Emit(Take(o, from, to)) + after + ")"));
+    static List<Tok> Take(List<Tok> o, int from, int to) { var r = o.GetRange(from, to - from + 1); o.RemoveRange(from, to - from + 1); return r; }
+
+    /// <summary>SQL Server compares a character value with a number as a number (data type precedence): a number or
+    /// numeric variable beside a comparison gets numeric affinity, so that SQLite converts the other side to a number
+    /// too; before IN (numbers) the left side is compared as a number.</summary>
+    void Numbers(List<Tok> o)
+    {
+        for (int i = 0; i < o.Count; i++)
+        {
+            if (o[i].Kind == K.Op && Comparisons.Contains(o[i].Text))
+            {
+                int r = i + 1, e = r < o.Count && (o[r].IsOp("-") || o[r].IsOp("+")) ? r + 1 : r;
+                if (e < o.Count && IsNumber(o[e]) && (e + 1 == o.Count || !Arith(o[e + 1]))) Wrap(o, r, e, "cast", " as numeric");
+                if (i > 0 && IsNumber(o[i - 1]) && (i == 1 || !Arith(o[i - 2]))) Wrap(o, i - 1, i - 1, "cast", " as numeric");
+            }
+            else if (o[i].Is("in") && i > 0 && i + 1 < o.Count && o[i + 1].Kind == K.Group && o[i + 1].Items.Any(IsNumber) && !o[i + 1].Items.Any(x => x.Is("select")))
+            {
+                int l = o[i - 1].Is("not") ? i - 2 : i - 1, start = l >= 2 && o[l - 1].IsOp(".") ? l - 2 : l;
+                if (l >= 0 && o[l].Kind is K.Word or K.QIdent or K.Raw && !Delims.Contains(o[l].Text) && (start == 0 || !Arith(o[start - 1])))
+                { Wrap(o, start, l, "tsql_num", ""); i = start + (i - l); }
+            }
+        }
     }
 
     Tok Var(string name) { Vars.Add(name); return new Tok(K.Var, name); }
