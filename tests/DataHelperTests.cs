@@ -1,12 +1,13 @@
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace cyrino.Tests
 {
     /// <summary>
-    /// The program's own data helpers against the SQL Server stand-in: the parameter list every helper
-    /// passes, reads with and without parameters, an updatable table, voucher numbering and the login.
+    /// The program's own data helpers against the SQL Server stand-in: reads with and without parameters, an
+    /// updatable table, character values compared with numbers, empty cells and NOT NULL, voucher numbering.
     /// </summary>
     [Collection(SqlServerFixture.Collection)]
     public class DataHelperTests
@@ -53,6 +54,28 @@ namespace cyrino.Tests
             // a duplicate key comes back as the server's message, not as an exception
             t.Rows.Add("_Title", "x");
             Assert.NotEqual("ok", up.nxyDbUpdate());
+        }
+
+        [Fact]
+        public void A_row_saved_with_empty_cells_is_deleted_in_the_same_window_and_an_empty_key_is_refused()
+        {
+            var up = new nxybcce.nxybcce_UpDb();
+            BindingSource bs = up.nxytable_UP_BindingSource("select * from nxy_del_fa order by bh");
+            var row = (DataRowView)bs.AddNew();
+            row["bh"] = "DS90";
+            row.EndEdit();
+            Assert.Equal("ok", up.nxyDbUpdate_BindingSource());
+            var dll = new nxybcce.nxydll();
+            Assert.False(dll.nxyjls("select * from nxy_del_fa where bh='DS90' and sql_hz is null"));
+            // the delete compares each empty cell as ((@p = 1 AND col IS NULL) OR (col = @p))
+            row.Delete();
+            Assert.Equal("ok", up.nxyDbUpdate_BindingSource());
+            Assert.True(dll.nxyjls("select * from nxy_del_fa where bh='DS90'"));
+
+            row = (DataRowView)bs.AddNew();
+            row["mc"] = "没有编号";
+            row.EndEdit();
+            Assert.Contains("不能将值 NULL 插入列 'bh'", up.nxyDbUpdate_BindingSource());
         }
 
         [Fact]

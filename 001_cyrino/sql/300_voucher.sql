@@ -66,17 +66,17 @@ GO
 -- 单据删除方案 (nxyjxcdj_shanchu / nxy_进销单据删除方案)：bh 即菜单参数。
 CREATE TABLE nxy_del_fa (
     bh nvarchar(50) NOT NULL PRIMARY KEY,
-    mc nvarchar(100) NOT NULL DEFAULT '',
-    sql_hz nvarchar(2000) NOT NULL DEFAULT '',
-    sql_mx nvarchar(2000) NOT NULL DEFAULT '',
-    sql_hz_1 nvarchar(2000) NOT NULL DEFAULT '',
-    sql_mx_1 nvarchar(2000) NOT NULL DEFAULT '',
-    sql_yc_1 nvarchar(2000) NOT NULL DEFAULT '',
-    sql_yc_2 nvarchar(2000) NOT NULL DEFAULT '',
-    sql_yc_3 nvarchar(2000) NOT NULL DEFAULT '',
-    sql_yc_4 nvarchar(2000) NOT NULL DEFAULT '',
-    sql_del nvarchar(2000) NOT NULL DEFAULT '',
-    sql_undel nvarchar(2000) NOT NULL DEFAULT ''
+    mc nvarchar(100) NULL,
+    sql_hz nvarchar(2000) NULL,
+    sql_mx nvarchar(2000) NULL,
+    sql_hz_1 nvarchar(2000) NULL,
+    sql_mx_1 nvarchar(2000) NULL,
+    sql_yc_1 nvarchar(2000) NULL,
+    sql_yc_2 nvarchar(2000) NULL,
+    sql_yc_3 nvarchar(2000) NULL,
+    sql_yc_4 nvarchar(2000) NULL,
+    sql_del nvarchar(2000) NULL,
+    sql_undel nvarchar(2000) NULL
 )
 GO
 

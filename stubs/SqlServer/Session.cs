@@ -126,7 +126,7 @@ sealed partial class Session : IDisposable
         return 50000;
     }
 
-    TsqlError SqliteError(int rc)
+    TsqlError SqliteError(int rc, string verb = "insert")
     {
         string msg = raw.sqlite3_errmsg(_db).utf8_to_string();
         int n = ErrorNumber(raw.sqlite3_extended_errcode(_db), msg);
@@ -138,7 +138,7 @@ sealed partial class Session : IDisposable
             208 => $"对象名 '{what}' 无效。",
             207 => $"列名 '{what}' 无效。",
             2627 => $"违反了 PRIMARY KEY 或 UNIQUE KEY 约束。不能在对象 'dbo.{table}' 中插入重复键。",
-            515 => $"不能将值 NULL 插入列 '{column}'，表 'dbo.{table}'；列不允许有 Null 值。INSERT 失败。",
+            515 => $"不能将值 NULL 插入列 '{column}'，表 'dbo.{table}'；列不允许有 Null 值。{verb.ToUpperInvariant()} 失败。",
             547 => "语句与约束冲突。",
             1222 => "已超过了锁请求超时时段。",
             _ => msg
@@ -232,7 +232,7 @@ sealed partial class Session : IDisposable
         if (cols == 0)
         {
             int rc = raw.sqlite3_step(st);
-            if (rc != raw.SQLITE_DONE && rc != raw.SQLITE_ROW) throw SqliteError(rc);
+            if (rc != raw.SQLITE_DONE && rc != raw.SQLITE_ROW) throw SqliteError(rc, verb);
             long n = verb is "insert" or "update" or "delete" ? raw.sqlite3_changes(_db) : 0;
             if (verb is "insert" or "update" or "delete")
             {
