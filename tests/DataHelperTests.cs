@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -7,7 +8,8 @@ namespace cyrino.Tests
 {
     /// <summary>
     /// The program's own data helpers against the SQL Server stand-in: reads with and without parameters, an
-    /// updatable table, character values compared with numbers, empty cells and NOT NULL, voucher numbering.
+    /// updatable table, character values compared with numbers, empty cells and NOT NULL, writes through a view,
+    /// voucher numbering.
     /// </summary>
     [Collection(SqlServerFixture.Collection)]
     public class DataHelperTests
@@ -76,6 +78,25 @@ namespace cyrino.Tests
             row["mc"] = "没有编号";
             row.EndEdit();
             Assert.Contains("不能将值 NULL 插入列 'bh'", up.nxyDbUpdate_BindingSource());
+        }
+
+        [Fact]
+        public void Writes_through_a_view_over_one_table_reach_the_rows_it_shows()
+        {
+            var dll = new nxybcce.nxydll();
+            var p = new cyrino_SqlParameter("@NXY_UID", "V90");
+            var said = new List<string>();
+            SystemScreens.Answer(() =>
+            {
+                said.Add(dll.nxyinstr("insert into NXY_JXCVIEW_MENU_USER (NXY_User, NXY_UID, NXY_NAME) values ('U90', @NXY_UID, '视图节点')", p._SqlParameter()));
+                said.Add(dll.nxyinstr("update NXY_JXCVIEW_MENU_USER set NXY_NAME = NXY_NAME + '二' where NXY_UID=@NXY_UID", p._SqlParameter()));
+                // the menu definition deletes a node through the view of its mode: the system menu's view does not show it
+                said.Add(dll.nxyinstr("delete from [NXY_JXCVIEW_MENU_ALL] where [NXY_UID]=@NXY_UID", p._SqlParameter()));
+            });
+            Assert.Equal(new[] { "ok", "ok", "数据后台处理异常" }, said);
+            Assert.Equal("视图节点二", dll.nxytable("select _name from T_talvefen_tree where _id='V90'").Rows[0][0]);
+            Assert.Equal("ok", dll.nxyinstr("delete from [NXY_JXCVIEW_MENU_USER] where [NXY_UID]=@NXY_UID", p._SqlParameter()));
+            Assert.True(dll.nxyjls("select * from T_talvefen_tree where _id='V90'"));
         }
 
         [Fact]

@@ -226,9 +226,80 @@ sealed partial class Session
                     Statement("create " + (name.StartsWith('#') ? "temp " : "") + "table \"" + name.Replace("\"", "\"\"") + "\" as " + new Translator(this, sc).Translate(query), sc, "ddl", sc.InProc);
                     return;
                 }
+                if (q.Verb is "insert" or "update" or "delete") t = ThroughView(t);
                 Statement(new Translator(this, sc).Translate(t), sc, q.Verb, sc.InProc);
                 return;
         }
+    }
+
+    static List<List<Tok>> Split(IEnumerable<Tok> l)
+    {
+        var r = new List<List<Tok>> { new() };
+        foreach (var x in l) if (x.IsOp(",")) r.Add(new List<Tok>()); else r[^1].Add(x);
+        return r;
+    }
+
+    /// <summary>INSERT, UPDATE and DELETE on a view over one table go to that table, as SQL Server lets them: UPDATE
+    /// and DELETE reach the rows the view shows, and the view's column names stand for the table's columns.</summary>
+    List<Tok> ThroughView(List<Tok> t)
+    {
+        int i = t.Count > 1 && (t[1].Is("from") || t[1].Is("into")) ? 2 : 1;
+        string name = Parser.QualifiedName(t, ref i), sql;
+        using (var c = Conn.CreateCommand())
+        {
+            c.CommandText = "select sql from main.sqlite_master where type = 'view' and name = $n collate nocase";
+            c.Parameters.AddWithValue("$n", name);
+            if ((sql = c.ExecuteScalar() as string) == null) return t;
+        }
+        var v = Lexer.Nest(Lexer.Tokens(sql));
+        int s = v.FindIndex(x => x.Is("select")), f = v.FindIndex(x => x.Is("from")), w = f + 2;
+        if (w < v.Count && !v[w].Is("where")) w += v[w].Is("as") ? 2 : 1; // the table's alias
+        if (s < 0 || f < s || w > v.Count || w < v.Count && !v[w].Is("where")
+            || v.Skip(s).Any(x => x.Kind == K.Word && x.Lower is "join" or "group" or "union" or "except" or "intersect" or "distinct" or "limit" or "order"))
+            return t;
+        // view column -> table column (null: an expression); a star keeps the table's names
+        var map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        foreach (var it in Split(v.GetRange(s + 1, f - s - 1)))
+        {
+            int a = it.FindLastIndex(x => x.Is("as"));
+            var body = a > 0 ? it.GetRange(0, a) : it.Count == 2 ? it.GetRange(0, 1) : it;
+            string col = body.Count == 1 && body[0].Kind is K.Word or K.QIdent ? body[0].Text : body.Count == 3 && body[1].IsOp(".") ? body[2].Text : null;
+            map[a > 0 ? it[a + 1].Text : it.Count == 2 ? it[1].Text : col ?? ""] = col;
+        }
+        bool star = map.ContainsKey("*");
+        Tok Col(Tok x) => x.Kind == K.Group ? new Tok(K.Group, "()") { Items = x.Items.Select(Col).ToList() }
+            : x.Kind is K.Word or K.QIdent && map.TryGetValue(x.Text, out var b) && b != null && !star ? new Tok(K.QIdent, b) : x;
+        var table = new Tok(K.QIdent, v[f + 1].Text);
+        if (t[0].Is("insert"))
+        {
+            var cols = i < t.Count && t[i].Kind == K.Group ? t[i++].Items.Select(Col).ToList()
+                : star ? null : map.Values.SelectMany((b, k) => new[] { new Tok(K.Op, ","), new Tok(K.QIdent, b ?? "") }.Skip(k == 0 ? 1 : 0)).ToList();
+            var ins = new List<Tok> { t[0], new(K.Word, "into"), table };
+            if (cols != null) ins.Add(new Tok(K.Group, "()") { Items = cols });
+            return ins.Concat(t.Skip(i)).ToList();
+        }
+        // the rows the view shows, by rowid
+        int where = t.FindIndex(i, x => x.Is("where"));
+        var rows = new List<Tok> { new(K.Word, "select"), new(K.Word, "__rowid"), new(K.Word, "from"),
+            new(K.Group, "()") { Items = new() { new(K.Raw, "select rowid as __rowid, " + Translator.Emit(v.GetRange(s + 1, v.Count - s - 1))) } },
+            new(K.Word, "as"), new(K.QIdent, name) };
+        if (where >= 0) rows.AddRange(t.Skip(where));
+        var r = new List<Tok> { t[0] };
+        if (t[0].Is("delete")) r.Add(new Tok(K.Word, "from"));
+        r.Add(table);
+        if (t[0].Is("update"))
+        {
+            r.Add(t[i]);
+            foreach (var set in Split(t.GetRange(i + 1, (where < 0 ? t.Count : where) - i - 1)))
+            {
+                int eq = set.FindIndex(x => x.IsOp("="));
+                if (r.Count > 3) r.Add(new Tok(K.Op, ","));
+                r.Add(Col(set[eq - 1]));
+                r.AddRange(set.Skip(eq).Select((x, k) => k > 0 && !set[eq + k - 1].IsOp(".") ? Col(x) : x));
+            }
+        }
+        r.AddRange(new[] { new Tok(K.Word, "where"), new Tok(K.Word, "rowid"), new Tok(K.Word, "in"), new Tok(K.Group, "()") { Items = rows } });
+        return r;
     }
 
     void Create(CreateStmt c)
