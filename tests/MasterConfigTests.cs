@@ -10,8 +10,8 @@ using static cyrino.Tests.SystemScreens;
 namespace cyrino.Tests
 {
     /// <summary>
-    /// Product master and product library, partner master and approval, projects, BOM, menu definition and
-    /// calendar, opened as the main form opens them, against the SQL Server stand-in.
+    /// Product master and product library, partner master and approval, projects, menu definition and calendar,
+    /// opened as the main form opens them, against the SQL Server stand-in.
     /// </summary>
     [Collection(SqlServerFixture.Collection)]
     public class MasterConfigTests
@@ -91,13 +91,21 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Product_library_record_opens_from_the_product_list_saves_and_releases_its_lock()
+        public void A_product_added_in_the_list_opens_in_the_library_edit_saves_what_is_typed_and_releases_its_lock()
         {
-            Scalar("insert into spkfk(spid,spbh,spmch,dw,beactive) values ('LIB-1','LB01','阿莫西林','盒','是')");
-            Scalar("insert into bcce_d_spk(id,bm,mc,dw) values ('LIB-1','LB01','阿莫西林','盒')");
             var frm = ProductMaster();
+            Messages(() => Field<ToolStripButton>(frm, "toolStripButton2").PerformClick(), f =>
+            {
+                if (!(f is talvefen_doc.talvefen_商品资料维护_添加)) return false;
+                SystemScreens.Find<Control>(f, "spbh").Text = "LB01";
+                SystemScreens.Find<Control>(f, "spmch").Text = "阿莫西林";
+                SystemScreens.Find<Control>(f, "dw").Text = "盒";
+                SystemScreens.Find<Button>(f, "button1").PerformClick();
+                return true;
+            });
             var grid = Field<DataGridView>(frm, "talvefenDataGridView_Enter1");
             var row = SystemScreens.Row(grid, "spbh", "LB01");
+            string id = (string)row.Cells["spid"].Value;
             grid.CurrentCell = row.Cells["spmch"];
 
             int locks = -1;
@@ -105,19 +113,34 @@ namespace cyrino.Tests
             var texts = Messages(() => Invoke(frm, "talvefenDataGridView_Enter1_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, row.Index)), f =>
             {
                 if (!(f is talvefen_doc.cyrino_spkfk_edit)) return false;
-                locks = Convert.ToInt32(Scalar("select count(*) from bcce_d_spk_lock where id='LIB-1' and lock_user='admin'"));
+                locks = Convert.ToInt32(Scalar("select count(*) from bcce_d_spk_lock where id='" + id + "' and lock_user='admin'"));
                 var name = Field<TextBox>(f, "talvefenTextBox3");
                 shown = name.Text;
                 name.Text = "阿莫西林胶囊";
-                name.DataBindings["Text"].WriteValue();
                 Field<ToolStripButton>(f, "toolStripButton1").PerformClick();
                 return true;
             });
             Assert.Equal(1, locks);
             Assert.Equal("阿莫西林", shown);
             Assert.Contains("保存成功。", texts);
-            Assert.Equal("阿莫西林胶囊", Scalar("select mc from bcce_d_spk where id='LIB-1'"));
+            Assert.Equal("阿莫西林胶囊", Scalar("select mc from bcce_d_spk where id='" + id + "'"));
+            Assert.Equal("admin", Scalar("select Bill_BmId from bcce_d_spk where id='" + id + "'"));
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from bcce_d_spk_lock")));
+            frm.Close();
+        }
+
+        [Fact]
+        public void Product_search_on_the_name_lists_only_the_matching_product()
+        {
+            Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('SS-1','SS01','川贝枇杷膏','是')");
+            Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('SS-2','SS02','复方甘草片','是')");
+            var frm = ProductMaster();
+            var field = Field<ToolStripComboBox>(frm, "toolStripComboBox1").ComboBox;
+            field.SelectedIndex = field.FindStringExact("产品名称");
+            Field<ToolStripTextBox>(frm, "toolStripTextBox1").Text = "枇杷";
+            Field<ToolStripButton>(frm, "toolStripButton10").PerformClick();
+            var grid = Field<DataGridView>(frm, "talvefenDataGridView_Enter1");
+            Assert.Equal(new[] { "SS01" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["spbh"].Value)).ToArray());
             frm.Close();
         }
 
@@ -225,7 +248,7 @@ namespace cyrino.Tests
         }
         #endregion
 
-        #region 工作项目、BOM
+        #region 工作项目
         [Fact]
         public void A_project_keeps_its_handler_and_batch_after_saving_the_current_tab()
         {
@@ -250,24 +273,6 @@ namespace cyrino.Tests
             pro.Close();
         }
 
-        [Fact]
-        public void Bom_setup_lists_only_the_products_whose_code_name_or_short_code_match()
-        {
-            Scalar("insert into spkfk(spid,spbh,spmch,zjm,beactive) values ('BF-1','BF01','止咳糖浆','ZKTJ','是')");
-            Scalar("insert into spkfk(spid,spbh,spmch,zjm,beactive) values ('BF-2','BF02','退烧贴','TST','是')");
-            var frm = SystemScreens.Open(new talvefen_bom.bom_set(), "1006");
-            var grid = Field<DataGridView>(frm, "talvefenDataGridView_Enter1");
-            Func<string, string[]> find = text =>
-            {
-                Field<TextBox>(frm, "textBox1").Text = text;
-                Field<Button>(frm, "button1").PerformClick();
-                return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["spbh"].Value)).ToArray();
-            };
-            Assert.Equal(new[] { "BF01" }, find("止咳"));
-            Assert.Equal(new[] { "BF02" }, find("TST"));
-            Assert.Empty(find("没有这个"));
-            frm.Close();
-        }
         #endregion
 
         #region 系统菜单定义

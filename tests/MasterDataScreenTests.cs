@@ -100,12 +100,21 @@ namespace cyrino.Tests
         {
             var frm = new talvefen_doc.nxy_货位资料维护 { StartPosition = FormStartPosition.CenterParent, Name = "1003" };
             frm.Show();
-            Assert.Contains("数据保存成功！", AddRow(frm, "HW01", "一号货位", "主仓"));
+            var grid = Find<DataGridView>(frm, "talvefenDataGridView_Enter1");
+            // Rows added one after another, each typed in as a user does, then saved together.
+            foreach (string hw in new[] { "HW01", "HW02", "HW03" })
+            {
+                Click(frm, "toolStripButton2");
+                Type(grid, grid.CurrentCell.RowIndex, "hwid", hw);
+                Type(grid, grid.CurrentCell.RowIndex, "hwname", hw == "HW01" ? "一号货位" : hw);
+            }
+            Assert.Equal(3, grid.Rows.Count);
+            Assert.Contains("数据保存成功！", Closing(() => Click(frm, "toolStripButton1")));
+            Assert.Equal(3, Convert.ToInt32(Scalar("select count(*) from cyrinoHw where hwid in ('HW01','HW02','HW03')")));
             Assert.Equal("一号货位", Scalar("select hw_mc from v_zd_hw where hw_id='HW01'"));
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from nxysys_hw_info where _name='一号货位'")));
-            Assert.Equal("一号货位", Scalar("select hwname from cyrinoHw where hwid='HW01'"));
 
-            var grid = Find<DataGridView>(frm, "talvefenDataGridView_Enter1");
+            grid = Find<DataGridView>(frm, "talvefenDataGridView_Enter1");
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["hwid"].Value == "HW01").Cells["hwname"];
             Click(frm, "toolStripButton4");
             Closing(() => Click(frm, "toolStripButton1"));
@@ -188,6 +197,8 @@ namespace cyrino.Tests
             Assert.Equal("华东商贸", Scalar("select wldwmc from 往来档案 where wlbm='KH01' and disable='否'"));
             var grid = Find<DataGridView>(master, "talvefenDataGridView_Enter1");
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["往来编码"].Value == "KH01").Cells["往来编码"];
+            // The list's own first column shows the code.
+            Assert.Equal("KH01", grid.CurrentRow.Cells[0].Value);
 
             Closing(() => Click(master, "toolStripButton8"), edit =>
             {
@@ -332,11 +343,13 @@ namespace cyrino.Tests
         public void Bom_setup_finds_a_product_and_opens_its_components_with_the_products_fields()
         {
             Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('BOM-C','BC','套件','是')");
+            Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('BOM-D','BD','散件','是')");
             var frm = new talvefen_bom.bom_set { Name = "1006" };
             frm.Show();
             Find<TextBox>(frm, "textBox1").Text = "BC";
             Click(frm, "button1");
             var grid = Find<DataGridView>(frm, "talvefenDataGridView_Enter1");
+            Assert.Equal(new[] { "BC" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["spbh"].Value).ToArray());
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["spbh"].Value == "BC").Cells["spbh"];
             var doubleClick = typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             Assert.Contains("BOM 组件：BC 套件", Closing(() => doubleClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, grid.CurrentCell.RowIndex) })));

@@ -237,7 +237,7 @@ namespace cyrino.talvefen_bom
             // The trimmed product code is sent as the "name" parameter of bom_set_find; an empty
             // box still runs the query with an empty value.
             cyrino_SqlParameter._Add("name", this.textBox1.Text.Trim());
-            DataTable dataSource = this.nxytab.nxytable("exec bom_set_find @name", cyrino_SqlParameter._SqlParameter());
+            DataTable dataSource = this.nxytab.nxytable("bom_set_find", cyrino_SqlParameter._SqlParameter());
             // Each search replaces the whole DataSource, so the current row and any earlier result
             // are dropped.
             this.talvefenDataGridView_Enter1.DataSource = dataSource;

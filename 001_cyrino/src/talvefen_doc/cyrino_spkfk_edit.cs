@@ -256,6 +256,8 @@ namespace cyrino.talvefen_doc
                 // The current user number is written into the bound Bill_BmId box before EndEdit,
                 // so it goes into the row that is saved.
                 this.talvefenTextBox45.Text = talvefen_System_Publice.user_Bh;
+                // Mono's EndEdit does not take the boxes' values as .NET's does: each binding writes its value first.
+                foreach (Binding _b in nxybindsour.CurrencyManager.Bindings) _b.WriteValue();
                 //先保存存值改数据源
                 nxybindsour.EndEdit();
                 string ResultInfo = nxyjxctab.nxyDbUpdate_BindingSource();

@@ -38,8 +38,9 @@ namespace cyrino.talvefen_doc {
                 foreach (DataGridViewColumn column in talvefenDataGridView_Enter1.Columns) {
                     // Only visible columns typed as string are offered for searching, because the
                     // filter compares with LIKE and hidden columns such as spid would confuse
-                    // users.
-                    if (column.Visible && column.ValueType == typeof(string)) {
+                    // users. Under Mono a bound designer column has no ValueType; the type is then
+                    // that of the bound field.
+                    if (column.Visible && (column.ValueType ?? nxybindsour.GetItemProperties(null)[column.DataPropertyName]?.PropertyType) == typeof(string)) {
                         row = fieldTable.NewRow();
                         row[字段显示列] = column.HeaderText;
                         row[字段值列] = column.Name;

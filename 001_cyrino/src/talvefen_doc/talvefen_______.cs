@@ -131,6 +131,9 @@ namespace cyrino.talvefen_doc
                     "sckbs, sckmc," +
                     "jsdj,scjsdj,zkl as 折扣,scfstk as 可否返利拆零,sxfdz as 省详细地址,scxfdz as 市详细地址,qdmj as 期点末结,qdfl as 期点返利,bridgecode as 桥码,disable as NEWOLD" +
                     " from [往来档案]  where  disable= '否' order by wlbm desc");
+                // The designer's columns name fields this query does not give; the grid takes its
+                // columns from the query's aliases instead.
+                this.talvefenDataGridView_Enter1.Columns.Clear();
                 // Binding must happen before the loop below, because the dropdown is built from
                 // the grid's columns.
                 this.talvefenDataGridView_Enter1.DataSource = nxybindsour;

@@ -6,7 +6,7 @@ using static cyrino.nxybcce;
 namespace cyrino.talvefen_doc
 {
     /// <summary>
-    /// 新增商品(spkfk)。保存成功后 DialogResult 为 OK，商品资料维护据此刷新。
+    /// 新增商品(spkfk，并收入商品库 bcce_d_spk)。保存成功后 DialogResult 为 OK，商品资料维护据此刷新。
     /// </summary>
     internal class talvefen_商品资料维护_添加 : talvefen_资料录入
     {
@@ -53,6 +53,8 @@ namespace cyrino.talvefen_doc
             _cs._Add("zjm", talvefen_ChineseCap_第一个大写字母.talvefen_Get_Chinese_one(_spmch));
             if (_Insert("spkfk", _cs, "spid,zjm,beactive", "@spid,@zjm,'是'"))
             {
+                // 商品库(修改信息、共用商品)以 spid 为 id 收录同一商品
+                nxytab.nxyinstr("insert into bcce_d_spk(id,bm,mc,tm,gg,dw,cd) values (@spid,@spbh,@spmch,@sptm,@shpgg,@dw,@shpchd)", _cs._SqlParameter());
                 this.DialogResult = DialogResult.OK;
             }
         }

@@ -68,7 +68,9 @@ namespace cyrino.talvefen_doc
         #region 新增、停用
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            nxybindsour.AddNew();
+            // 新行直接加入数据表：Mono 下 AddNew 的行在提交时会再报一次新增，表格多出一行空行
+            DataTable _tab = (DataTable)nxybindsour.DataSource;
+            _tab.Rows.Add(_tab.NewRow());
             talvefenDataGridView_Enter1.CurrentCell = talvefenDataGridView_Enter1.Rows[talvefenDataGridView_Enter1.Rows.Count - 1].Cells[_key];
         }
 
