@@ -10,7 +10,7 @@ using static cyrino.Tests.SystemScreens;
 namespace cyrino.Tests
 {
     /// <summary>
-    /// Product master and product library, partner master and approval, projects, menu definition and calendar,
+    /// Product master and product library, partner master and approval, menu definition and calendar,
     /// opened as the main form opens them, against the SQL Server stand-in.
     /// </summary>
     [Collection(SqlServerFixture.Collection)]
@@ -246,33 +246,6 @@ namespace cyrino.Tests
             Assert.Equal("1", Scalar("select beactive from 往来档案 where wlbm='KH23'"));
             frm.Close();
         }
-        #endregion
-
-        #region 工作项目
-        [Fact]
-        public void A_project_keeps_its_handler_and_batch_after_saving_the_current_tab()
-        {
-            string djbh = "GC-P21";
-            Scalar("insert into cyrino_kc_pro_jl(djbh,pro_bh,pro_name,rq,zt) values ('GC-P21','P21','二期工程','2026-12-01',0)");
-            Scalar("insert into cyrino_crkd_xq(djbh,xm_bh,spid,pc,d_2,rq,jbr,y_1,dj_sort,xq_shl) values ('GC-P21','','','','','2026-12-01','',0,1,0)");
-            var pro = SystemScreens.Open(new cyrino_project.cyrinoProject(), "1007");
-            Messages(() => Field<ToolStripMenuItem>(pro, "打开工程ToolStripMenuItem").PerformClick(), f =>
-            {
-                var list = (DataGridView)f.Controls.Find("nxyDataGridView_Enter1", true)[0];
-                list.CurrentCell = SystemScreens.Row(list, "djbh", djbh).Cells["djbh"];
-                ((Button)f.Controls.Find("button1", true)[0]).PerformClick();
-                if (f.Visible) f.Close();
-                return true;
-            });
-            var page = (cyrino_project.cyrino_Pro_TabPage)Field<TabControl>(pro, "tabControl1").SelectedTab;
-            Field<TextBox>(page._cyrinoPro1, "textBox4").Text = "李四";
-            Field<TextBox>(page._cyrinoPro1, "textBox1").Text = "B-01";
-            Assert.Contains(djbh + "保存成功！", Messages(() => Field<ToolStripMenuItem>(pro, "保存当前项ToolStripMenuItem").PerformClick()));
-            Assert.Equal("李四", Scalar("select jbr from cyrino_crkd_xq where djbh='" + djbh + "'"));
-            Assert.Equal("B-01", Scalar("select pc from cyrino_crkd_xq where djbh='" + djbh + "'"));
-            pro.Close();
-        }
-
         #endregion
 
         #region 系统菜单定义

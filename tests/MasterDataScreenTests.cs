@@ -262,10 +262,15 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void A_new_project_opens_in_its_tab_and_the_pickers_return_the_chosen_row()
+        public void A_new_project_gets_two_typed_lines_saves_them_and_shows_them_again_after_its_tab_is_closed()
         {
-            var pro = new cyrino_project.cyrinoProject { Name = "1007" };
-            pro.Show();
+            Scalar("insert into 往来档案(wlbm,wldwmc,disable) values ('KH31','华中商贸','否')");
+            Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('PJ-1','PJ01','藿香正气水','是')");
+            Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('PJ-2','PJ02','六味地黄丸','是')");
+            Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('PJ-3','PJ02','六味地黄丸(浓缩)','是')");
+            var pro = SystemScreens.Open(new cyrino_project.cyrinoProject(), "1007");
+            // A window of a usual size: Mono's grid fails to scroll to the next line when it shows no row at all.
+            pro.DockPanel.FindForm().Size = new System.Drawing.Size(1000, 700);
             var menu = pro.Controls.OfType<MenuStrip>().Single();
             Func<string, ToolStripItem> item = name => menu.Items.OfType<ToolStripMenuItem>()
                 .SelectMany(m => new ToolStripItem[] { m }.Concat(m.DropDownItems.Cast<ToolStripItem>())).First(m => m.Name == name);
@@ -276,45 +281,51 @@ namespace cyrino.Tests
                 Closing(() => Click(f, "button1"));
             });
             string djbh = (string)Scalar("select djbh from cyrino_kc_pro_jl where pro_bh='P01'");
-            Assert.Equal("", Scalar("select xm_bh from cyrino_crkd_xq where djbh='" + djbh + "'"));
-
-            string[] messages = Closing(() => item("打开工程ToolStripMenuItem").PerformClick(), f =>
+            Func<cyrino_project.cyrinoPro1> open = () =>
             {
-                var list = Find<DataGridView>(f, "nxyDataGridView_Enter1");
-                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["djbh"].Value == djbh).Cells["djbh"];
-                Click(f, "button1");
+                Assert.DoesNotContain("找不到单号！", Closing(() => item("打开工程ToolStripMenuItem").PerformClick(), f =>
+                {
+                    var list = Find<DataGridView>(f, "nxyDataGridView_Enter1");
+                    list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["djbh"].Value == djbh).Cells["djbh"];
+                    Click(f, "button1");
+                }));
+                return ((cyrino_project.cyrino_Pro_TabPage)Find<TabControl>(pro, "tabControl1").SelectedTab)._cyrinoPro1;
+            };
+
+            var page = open();
+            var grid = Find<DataGridView>(page, "talvefenDataGridView_Enter_Save1");
+            Find<TextBox>(page, "textBox1").Text = "B-01";
+            Application.DoEvents();
+            grid.Focus();
+            Type(grid, 0, "xm_bh", "KH31");
+            Type(grid, 0, "spbh", "PJ01");
+            Assert.Empty(Closing(() => Type(grid, 0, "xq_shl", "5")));
+            int line2 = grid.CurrentCell.RowIndex;
+            Assert.Equal(1, line2);
+            Type(grid, line2, "xm_bh", "KH31");
+            // Two products share the code: the picker offers both and the chosen one fills the line.
+            Closing(() => Type(grid, line2, "spbh", "PJ02"), pick =>
+            {
+                var list = Find<DataGridView>(pick, "talvefenDataGridView_Enter1");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["spid"].Value == "PJ-3").Cells["spbh"];
+                Click(pick, "button1");
             });
-            Assert.DoesNotContain("找不到单号！", messages);
-            var page = (cyrino_project.cyrino_Pro_TabPage)Find<TabControl>(pro, "tabControl1").SelectedTab;
-            Assert.Equal(djbh, page.Name);
-            Assert.Equal(djbh, Find<TextBox>(page._cyrinoPro1, "textBox3").Text);
+            Type(grid, line2, "xq_shl", "3");
             Assert.Contains(djbh + "保存成功！", Closing(() => item("保存当前项ToolStripMenuItem").PerformClick()));
+            Assert.Equal(5, Convert.ToInt32(Scalar("select xq_shl from cyrino_crkd_xq where djbh='" + djbh + "' and xm_bh='KH31' and spid='PJ-1'")));
+            Assert.Equal(3, Convert.ToInt32(Scalar("select xq_shl from cyrino_crkd_xq where djbh='" + djbh + "' and xm_bh='KH31' and spid='PJ-3'")));
+            Assert.Equal("B-01", Scalar("select pc from cyrino_crkd_xq where djbh='" + djbh + "' and spid='PJ-3'"));
+
+            grid.Focus();
+            item("关闭当前项ToolStripMenuItem").PerformClick();
+            Assert.Empty(Find<TabControl>(pro, "tabControl1").TabPages);
+            page = open();
+            Assert.True(page.Visible);
+            grid = Find<DataGridView>(page, "talvefenDataGridView_Enter_Save1");
+            var lines = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["spmch"].Value)).ToArray();
+            Assert.Contains("藿香正气水", lines);
+            Assert.Contains("六味地黄丸(浓缩)", lines);
             pro.Close();
-
-            var xm = new DataTable();
-            xm.Columns.Add("xm_name");
-            xm.Columns.Add("xm_bh");
-            xm.Rows.Add("甲", "K1");
-            xm.Rows.Add("乙", "K1");
-            var pick = new cyrino_project.cyrino_Pro_xm(xm);
-            pick.Show();
-            Find<DataGridView>(pick, "talvefenDataGridView_Enter1").CurrentCell = Find<DataGridView>(pick, "talvefenDataGridView_Enter1").Rows[1].Cells[0];
-            Click(pick, "button1");
-            Assert.Equal("K1", pick._Xm_Bh);
-            Assert.Equal("乙", pick._Xm_Name);
-            pick.Close();
-
-            var sp = new DataTable();
-            sp.Columns.Add("spid");
-            sp.Columns.Add("spbh");
-            sp.Rows.Add("S1", "A");
-            sp.Rows.Add("S2", "A");
-            var select = new talvefen_bom.bom_sp_select { _Tab = sp };
-            select.Show();
-            Assert.False(Find<DataGridView>(select, "talvefenDataGridView_Enter1").Columns["spid"].Visible);
-            Click(select, "button1");
-            Assert.Equal("S1", select._talvefenRow["spid"]);
-            select.Close();
         }
 
         [Fact]

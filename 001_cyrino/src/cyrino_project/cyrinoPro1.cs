@@ -78,6 +78,9 @@ namespace cyrino.cyrino_project
              _dataTab_mx_cd.TableName = "b";
 
             _dataTab_mx.Columns[@"djbh"].DefaultValue = _djxl;
+            // A line not yet filled has empty customer and product codes, as a new project's first line has.
+            _dataTab_mx.Columns[@"xm_bh"].DefaultValue = "";
+            _dataTab_mx.Columns[@"spid"].DefaultValue = "";
             _dataTab_mx.PrimaryKey = new System.Data.DataColumn[] { _dataTab_mx.Columns[@"djbh"], _dataTab_mx.Columns[@"xm_bh"], _dataTab_mx.Columns[@"spid"] };
             _dataTab_mx.Columns[@"dj_sort"].AutoIncrement = true;
             _dataTab_mx.Columns[@"dj_sort"].AutoIncrementSeed = dj_sort + 1;
@@ -384,7 +387,12 @@ namespace cyrino.cyrino_project
                         {
 
                             if (!_talvefen_is_RowValidating())
+                            {
+                                // Under Mono the cursor put on the grid's new row adds that row twice and commits the first
+                                // one empty; the next line goes into the table first.
+                                if (talvefenDataGridView_Enter_Save1.Rows[e.RowIndex + 1].IsNewRow) { bindss_mxzd.EndEdit(); _dataTab_mx.Rows.Add(_dataTab_mx.NewRow()); }
                                 talvefenDataGridView_Enter_Save1.CurrentCell = talvefenDataGridView_Enter_Save1.Rows[e.RowIndex + 1].Cells["xm_bh"];
+                            }
 
                         }
                         else
