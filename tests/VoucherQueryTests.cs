@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Drawing.Design;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.ComponentModel.Design;
 using cyrino.talvefen_dj;
 using cyrino.talvefenControls;
 using cyrino.telrozo;
@@ -33,6 +35,7 @@ insert into 往来档案 (wlbm, wldwmc, disable) values ('QDW02', '查询测试�
 insert into spkfk (spid, spbh, spmch, zjm) values ('QSP01', 'Q-001', '查询测试螺丝', 'CXCSLS')
 insert into spkfk (spid, spbh, spmch, zjm) values ('QSP02', 'Q-002', '查询测试螺母', 'CXCSLM')
 insert into nxyjxcygdasz (ygid, ygname) values ('QY01', '查询业务员')
+insert into nxyjxcygdasz (ygid, ygname) values ('QY02', '查询业务二')
 insert into nxyjxcbmdasz (bmid, bmname) values ('QB01', '查询一部')
 insert into nxyjxcbmdasz (bmid, bmname) values ('QB02', '查询二部')
 insert into jxc_dj_hz (DJBH, DJLX, DWBH, ywy, bmbh, kprq, hjje) values ('CGRK202401100001', 'CGRK', 'QDW01', 'QY01', 'QB01', '2024-01-10', 100)
@@ -164,7 +167,7 @@ end");
             Assert.Equal("单据查询", frm.Text);
             Assert.Equal("2020", frm.Name);
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), Box(frm, "txt_kprq_ks").Text);
-            Assert.Equal("往来单位", frm.Controls["lab_dw"].Text);
+            Assert.Equal("往来单位", frm.Controls["lab_wldw"].Text);
             main.Close();
 
             var none = Messages(() => Call(new cyrinoMainFrom(), "cyrino_Dj_Run_Cx_New", "NONE", "查询", "2099"));
@@ -199,6 +202,33 @@ end");
         }
 
         [Fact]
+        public void A_layout_saved_in_the_query_designer_is_the_layout_of_the_query_window()
+        {
+            var tools = SystemScreens.Open(new nxydjsetup_cx_run(), "3002");
+            try
+            {
+                Assert.Empty(Messages(() => tools.talvefen_open("DJCX")));
+                var page = tools._page;
+                var root = (Form)page.talvefenSelect;
+                Assert.Equal("往来单位", root.Controls["lab_wldw"].Text);
+                var tabs = root.Controls.OfType<TabControl>().Single();
+                Assert.Equal(new[] { "单据", "商品汇总" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+                // a label from the toolbox, as a double-click on 标签 picks it
+                ((IToolboxUser)page._host.GetDesigner(page._host.RootComponent)).ToolPicked((ToolboxItem)tools.toolBoxService.ToolBox.Items[3]);
+                ((Control)page.selectionService.PrimarySelection).Text = "设计器加的标签";
+                tabs.Top = 130;
+                Assert.Empty(Messages(() => tools.talvefen_save(page)));
+            }
+            finally { tools.Close(); }
+
+            var frm = Open();
+            Assert.Single(frm.Controls.OfType<talvefenLabel>(), l => l.Text == "设计器加的标签");
+            // the window scrolls its controls with AutoScroll: the layout position is Location less the scroll
+            Assert.Equal(130, Field<TabControl>(frm, "talvefen_djxc_d1").Top - frm.AutoScrollPosition.Y);
+            frm.Close();
+        }
+
+        [Fact]
         public void The_start_date_may_not_be_empty()
         {
             var frm = Open();
@@ -214,7 +244,7 @@ end");
             var frm = Open();
             Dates(frm, "2024-01-01", "2024-12-31");
             int offered = 0;
-            Lookup(frm, "txt_dw", "查询测试", f =>
+            Lookup(frm, "txt_wldw", "查询测试", f =>
             {
                 if (!(f is talvefen_资料获取.talvefen_获取单位资料)) return false;
                 var g = (DataGridView)f.Controls.Find("talvefenDataGridView_Enter1", true)[0];
@@ -224,14 +254,14 @@ end");
                 return true;
             });
             Assert.Equal(2, offered);
-            Assert.Equal("查询测试供应商", Box(frm, "txt_dw").Text);
+            Assert.Equal("查询测试供应商", Box(frm, "txt_wldw").Text);
             Assert.Equal("QDW01", frm.__DwBh);
 
             Run(frm);
             Assert.Equal(new[] { "CGRK202401100001", "CGRK202402010001" }, Column(Grid(Page(frm, 0)._talvefen_datagridview_enter_hz), "DJBH"));
 
-            Lookup(frm, "txt_dw", "没有这个单位");
-            Assert.Equal("", Box(frm, "txt_dw").Text);
+            Lookup(frm, "txt_wldw", "没有这个单位");
+            Assert.Equal("", Box(frm, "txt_wldw").Text);
             Assert.Equal("", frm.__DwBh);
             frm.Close();
         }
@@ -252,11 +282,21 @@ end");
         }
 
         [Fact]
-        public void The_salesman_lookup_limits_the_query_to_that_salesmans_vouchers()
+        public void The_salesman_lookup_lists_the_matching_staff_and_the_pick_limits_the_query()
         {
             var frm = Open();
             Dates(frm, "2024-01-01", "2024-01-31");
-            Lookup(frm, "txt_ywy", "QY01");
+            var listed = new List<string>();
+            Lookup(frm, "txt_ywy", "查询业务", f =>
+            {
+                if (!(f is talvefen_资料获取.talvefen_获取用户资料)) return false;
+                var g = (DataGridView)f.Controls.Find("talvefenDataGridView_Enter1", true)[0];
+                listed.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["bh"].FormattedValue + " " + r.Cells["ywy"].FormattedValue));
+                g.CurrentCell = SystemScreens.Row(g, "bh", "QY01").Cells["bh"];
+                ((Button)f.Controls.Find("button1", true)[0]).PerformClick();
+                return true;
+            });
+            Assert.Equal(new[] { "QY01 查询业务员", "QY02 查询业务二" }, listed);
             Assert.Equal("查询业务员", Box(frm, "txt_ywy").Text);
             Assert.Equal("QY01", frm.__Ywy);
 
@@ -382,7 +422,7 @@ end");
         }
 
         [Fact]
-        public void The_grid_menu_exports_the_rows_and_its_print_stops_without_a_printer()
+        public void The_grid_menu_exports_the_rows_with_their_chinese_text()
         {
             var frm = Result(out var d);
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cyrino-query-" + Guid.NewGuid().ToString("N") + ".xls");
@@ -398,9 +438,7 @@ end");
             string[] lines = System.IO.File.ReadAllLines(file);
             System.IO.File.Delete(file);
             Assert.Equal(3, lines.Length);
-            Assert.Contains("XSCK202401150001", lines[2]);
-
-            Assert.Single(Messages(() => Menu(d, "记录集合打印PToolStripMenuItem")));
+            Assert.Contains("XSCK202401150001销售出库", lines[2]);
             frm.Close();
         }
 

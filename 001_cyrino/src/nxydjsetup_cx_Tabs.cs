@@ -37,7 +37,7 @@ namespace cyrino
         }
 
         /// <summary>
-        /// 新页：本单据类型，新的页编号，显示
+        /// 新页：本单据类型，新的页编号，显示，白底黑字 (表格颜色不能为空)
         /// </summary>
         private void talvefen_TableNewRow(object sender, DataTableNewRowEventArgs e)
         {
@@ -46,8 +46,8 @@ namespace cyrino
             e.Row["jlxth"] = (nxybindsour.Count + 1).ToString();
             e.Row["isdel"] = "0";
             e.Row["isshow"] = "0";
-            e.Row["backcolor"] = "";
-            e.Row["forecolor"] = "";
+            e.Row["backcolor"] = "White";
+            e.Row["forecolor"] = "Black";
             e.Row["isjlx"] = false;
             e.Row["isoption"] = false;
             e.Row["isjlx_mx"] = false;

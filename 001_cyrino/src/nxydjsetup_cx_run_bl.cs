@@ -87,7 +87,7 @@ namespace cyrino
             {
                 this.talvefenDataGridView_Enter1.EndEdit();
                 string str = this.nxytab.nxyDbUpdate_BindingSource();
-                if (str == "1")
+                if (str == "ok")
                 {
                     this.nxytab.talvefenMessageBoxShow("保存成功!");
                 }
@@ -136,9 +136,9 @@ namespace cyrino
                     }
                     rowIndex++;
                 }
-                // A result of "1" means success; any other string is shown as the error text.
+                // A result of "ok" means success; any other string is shown as the error text.
                 string str3 = this.nxytab.nxyDbUpdate_BindingSource();
-                if (str3 == "1")
+                if (str3 == "ok")
                 {
                     this.nxytab.talvefenMessageBoxShow("保存成功!");
                 }

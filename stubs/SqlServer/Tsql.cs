@@ -459,7 +459,9 @@ sealed class Translator
         var sb = new StringBuilder();
         sb.Append(Emit(new List<Tok> { Name(p[0]) }));
         int i = 1; string type = "";
-        if (i < p.Count && p[i].Is("as")) throw new TsqlError(50000, "替身不支持计算列。");
+        identity = false;
+        // a computed column (c AS expr): SQLite's generated column
+        if (i < p.Count && p[i].Is("as")) return sb.Append(" generated always as (").Append(Emit(Rewrite(p.GetRange(i + 1, p.Count - i - 1), false))).Append(") virtual").ToString();
         if (i < p.Count && p[i].Kind is K.Word or K.QIdent)
         {
             type = p[i].Text; i++;

@@ -145,6 +145,9 @@ namespace cyrino.talvefenControls
                 }
 
             }
+            // Nor the query form's own result tab control: it is taken from the root's controls.
+            foreach (Control c in ((Control)this.talvefenSelect).Controls)
+                if (this.talvefenSelect1 == null && c is TabControl) this.talvefenSelect1 = c;
             // The layout is loaded only after the root component and the TabControl in
             // talvefenSelect1 are found, because talvefenKjadd writes into both.
             talvefenKjadd(_djlx);

@@ -125,7 +125,7 @@ namespace cyrino.talvefen_资料获取
             button1.Name = "button1";
             button1.Size = new Size(75, 23);
             button1.TabIndex = 1;
-            button1.Text = "button1";
+            button1.Text = "确定";
             button1.UseVisualStyleBackColor = true;
             button1.Click += button1_Click;
             // 
@@ -136,7 +136,7 @@ namespace cyrino.talvefen_资料获取
             button2.Name = "button2";
             button2.Size = new Size(75, 23);
             button2.TabIndex = 2;
-            button2.Text = "button2";
+            button2.Text = "返回";
             button2.UseVisualStyleBackColor = true;
             button2.Click += button2_Click;
             // 

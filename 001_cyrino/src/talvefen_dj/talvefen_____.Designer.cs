@@ -529,6 +529,8 @@ namespace cyrino.talvefen_dj {
                     }
 
                     this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.talvefen_单据查询_FormClosed);
+                    // Mono 的分页控件加第一页时取得焦点并把窗口滚到它，窗口回到顶部(工具栏)。
+                    this.AutoScrollPosition = new System.Drawing.Point(0, 0);
                 }
                 else
                 {
