@@ -1,5 +1,5 @@
 -- 商品库编辑、共用商品、往来单位审核、系统菜单定义和日历 (issue 12 的窗口)。
--- 商品库 bcce_d_spk 以商品资料 spkfk 的 spid 为 id：商品资料维护双击一行打开同 id 的商品库记录 (cyrino_spkfk_edit)。
+-- 商品库 bcce_d_spk 以商品资料 spkfk 的 spid 为 id：新增登记同时写入两表，商品资料维护双击一行打开同 id 的商品库记录 (cyrino_spkfk_edit)。
 
 -- 商品库 (cyrino_spkfk_edit)：窗口用 SqlCommandBuilder 保存；is_mt/is_jg/is_pd 绑定复选框，不能为空。
 CREATE TABLE bcce_d_spk (
@@ -117,11 +117,13 @@ BEGIN
     RETURN 1
 END
 GO
--- 操作员菜单的角色/用户名称。
+-- 操作员菜单的角色/用户名称：每个操作员一行 (用户管理保存时补上，默认为姓名)。
 CREATE TABLE _NXYERP_JXC_USER (
     NXY_User nvarchar(100) NOT NULL PRIMARY KEY,
     NXY_USER_NAME nvarchar(100) NOT NULL DEFAULT ''
 )
+GO
+INSERT INTO _NXYERP_JXC_USER (NXY_User, NXY_USER_NAME) VALUES ('1', '系统管理员')
 GO
 
 -- 日历 (nxy_Calendar)：操作员本人的日程和公开的日程；保存时每条日程执行一次 _Add (有则更新，无则新增)。
