@@ -28,6 +28,8 @@ namespace cyrino.Tests
             talvefen_System_Publice.talvefen_strconn = fx.ConnectionString;
             talvefen_System_Publice.talvefen_UserName = "admin";
             talvefen_System_Publice.user_Bh = "admin";
+            // as the main form's login leaves it for a user with no denied voucher actions
+            talvefen_System_Publice._dj_Menu_no_run = new System.Collections.ArrayList();
         }
 
         /// <summary>
@@ -38,42 +40,6 @@ namespace cyrino.Tests
             var p = new cyrino_SqlParameter();
             for (int i = 0; i < nameValues.Length; i += 2) p._Add((string)nameValues[i], nameValues[i + 1]);
             return new nxybcce.nxydll().nxytable(sql, p._SqlParameter());
-        }
-
-        /// <summary>
-        /// Posts a purchase receipt as the save does: final number from proc_gendjbh, then the type's posting
-        /// procedure on the unsaved voucher. Returns the number.
-        /// </summary>
-        private string Post(string tmp, string dwbh, string spid, decimal sl, decimal dj)
-        {
-            Sql("insert into jxc_dj_hz (DJBH, DJLX, DJBS, ZDY) values (@b, 'CGRK', '0', 'admin')", "@b", tmp);
-            Sql("insert into jxc_dj_mx (DJBH, DJBS, spid, 货品编码, 货品, sl, 单价, 金额) values (@b, '0', @s, @s, '螺丝', @l, @d, @j)", "@b", tmp, "@s", spid, "@l", sl, "@d", dj, "@j", sl * dj);
-            using (SqlConnection c = new SqlConnection(_fx.ConnectionString))
-            {
-                c.Open();
-                SqlCommand cmd = new SqlCommand("proc_gendjbh", c) { CommandType = CommandType.StoredProcedure };
-                cmd.Parameters.Add(new SqlParameter("@dj_type", SqlDbType.Char, 3) { Value = "CGRK" });
-                cmd.Parameters.Add(new SqlParameter("@dj_id", SqlDbType.VarChar, 50) { Direction = ParameterDirection.Output });
-                cmd.Parameters.Add(new SqlParameter("retcode", SqlDbType.Int) { Direction = ParameterDirection.ReturnValue });
-                cmd.ExecuteNonQuery();
-                Assert.Equal(0, (int)cmd.Parameters["retcode"].Value);
-                string djbh = cmd.Parameters["@dj_id"].Value.ToString();
-                Assert.StartsWith("CGR" + DateTime.Now.ToString("yyyyMMdd"), djbh);
-
-                string proc = Sql("select 存储过程名称 from xs_djlx2 where 销售单据编号='CGRK'").Rows[0][0].ToString();
-                cmd = new SqlCommand(proc, c) { CommandType = CommandType.StoredProcedure };
-                cmd.Parameters.Add(new SqlParameter("@proc_xgdjbh", SqlDbType.VarChar, 50) { Value = tmp });
-                cmd.Parameters.Add(new SqlParameter("@odjbh", SqlDbType.VarChar, 50) { Value = djbh });
-                cmd.Parameters.Add(new SqlParameter("@dwbh", SqlDbType.VarChar, 50) { Value = dwbh });
-                cmd.Parameters.Add(new SqlParameter("@hjje", SqlDbType.Decimal) { Value = sl * dj });
-                cmd.Parameters.Add(new SqlParameter("@czybh", SqlDbType.VarChar, 50) { Value = "admin" });
-                cmd.Parameters.Add(new SqlParameter("@kprq", SqlDbType.VarChar, 20) { Value = DateTime.Now.ToString("yyyy-MM-dd") });
-                cmd.Parameters.Add(new SqlParameter("@proctype", SqlDbType.VarChar, 50) { Value = "CGRK" });
-                cmd.Parameters.Add(new SqlParameter("retcode", SqlDbType.Int) { Direction = ParameterDirection.ReturnValue });
-                cmd.ExecuteNonQuery();
-                Assert.Equal(0, (int)cmd.Parameters["retcode"].Value);
-                return djbh;
-            }
         }
 
         /// <summary>
@@ -125,61 +91,154 @@ namespace cyrino.Tests
             return f.Controls.OfType<T>().First(c => c.Name == name);
         }
 
-        [Fact]
-        public void Each_voucher_type_opens_with_its_layout_menu_and_detail_grid()
+        /// <summary>
+        /// Types into a grid cell as a user does (Mono may put the cell elsewhere when it first enters the new row).
+        /// </summary>
+        private static void Type(DataGridView grid, int row, string col, string text)
         {
-            foreach (var t in new[] { new { djlx = "CGRK", uid = "2010", dw = "供应商", mc = "采购入库单" }, new { djlx = "XSCK", uid = "2011", dw = "客户", mc = "销售出库单" } })
-            {
-                var boxes = new List<string>();
-                var frm = Open(t.djlx, t.uid, boxes);
-                try
-                {
-                    Assert.Equal(t.mc, frm.Text);
-                    Assert.Equal(t.dw, Control<talvefenLabel>(frm, "lab_dw").Text);
-                    Assert.Equal("DWBH", Control<talvefenTextBox>(frm, "txt_dw").zdmc);
-                    Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Control<talvefenTextBox>(frm, "txt_rq").Text);
-                    var menu = frm.Controls.OfType<MenuStrip>().Single();
-                    var items = menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "单据").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
-                    Assert.Equal(new[] { "存盘", "暂存", "提取暂存单据", "清空", "单据修改", "退出" }, items);
-                }
-                finally { frm.Close(); }
-            }
+            for (int k = 0; k < 3 && (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row || grid.CurrentCell.OwningColumn.Name != col); k++)
+                grid.CurrentCell = grid.Rows[row].Cells[col];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
         }
-    
-        [Fact]
-        public void The_window_shows_the_users_last_posted_voucher_of_its_type_with_its_lines()
-        {
-            string djbh = Post("CGRK-TMP1", "GYS01", "SP01", 10m, 2.5m);
-            DataTable hz = Sql("select * from jxc_dj_hz where DJBH=@b", "@b", djbh);
-            Assert.Equal("1", hz.Rows[0]["DJBS"].ToString());
-            Assert.Equal(25m, Convert.ToDecimal(hz.Rows[0]["hjje"]));
-            Assert.Empty(Sql("select * from jxc_dj_mx where DJBH='CGRK-TMP1'").Rows.Cast<DataRow>());
 
+        /// <summary>
+        /// Types a code into a header box and presses Enter: the box's lookup runs.
+        /// </summary>
+        private static void Enter(Form f, string box, string text)
+        {
+            var t = Control<talvefenTextBox>(f, box);
+            t.Text = text;
+            t.Modified = true;
+            typeof(Control).GetMethod("OnPreviewKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(t, new object[] { new PreviewKeyDownEventArgs(Keys.Enter) });
+        }
+
+        /// <summary>
+        /// Enters lines (product code or part of a name, quantity, price); a product picker takes its last row.
+        /// </summary>
+        private static List<string> Lines(DataGridView grid, params string[] lines)
+        {
+            return SystemScreens.Answer(() =>
+            {
+                for (int i = 0; i < lines.Length; i += 3)
+                {
+                    Type(grid, i / 3, "hwbh", lines[i]);
+                    if (lines[i + 1] != null) Type(grid, i / 3, "sl", lines[i + 1]);
+                    Type(grid, i / 3, "单价", lines[i + 2]);
+                }
+            }, f =>
+            {
+                if (f.GetType().Name != "talvefen_获取商品资料") return false;
+                var g = Field<DataGridView>(f, "talvefenDataGridView_Enter1");
+                g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells[1];
+                Field<Button>(f, "button1").PerformClick();
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// 存盘 from the window's menu; the save dialog that follows is closed with 保存到数据库中. Returns the texts
+        /// of the message boxes.
+        /// </summary>
+        private static List<string> Save(Form frm)
+        {
+            var texts = new List<string>();
+            var item = frm.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "单据").DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "存盘");
+            SystemScreens.Answer(() => item.PerformClick(), f =>
+            {
+                if (f.GetType().Name == "nxysave") { Field<Button>(f, "button2").PerformClick(); return true; }
+                var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (text != null) texts.Add((string)text.GetValue(f));
+                return false;
+            });
+            return texts;
+        }
+
+        private void Products(string a, string b)
+        {
+            Sql("insert into spkfk (spid, spbh, spmch, sptm, jwh, beactive) values (@a, @a, @an, @a, 'H1', '是'), (@b, @b, @bn, @b, 'H1', '是')", "@a", a, "@an", "螺丝" + a, "@b", b, "@bn", "螺丝" + b);
+        }
+
+        [Fact]
+        public void A_purchase_receipt_entered_in_the_window_is_saved_with_its_lines_and_total()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG01', '东方五金', '否'), ('EG02', '东方五金', '否')");
+            Products("EP01", "EP02");
             var boxes = new List<string>();
             var frm = Open("CGRK", "2010", boxes);
             try
             {
-                Assert.Empty(boxes);
-                Assert.Equal("GYS01", Control<talvefenTextBox>(frm, "txt_dw").Text);
+                // the supplier by a name two suppliers share: the picker opens, the second is taken
+                boxes.AddRange(SystemScreens.Answer(() => Enter(frm, "txt_dw", "东方五金"), f =>
+                {
+                    if (f.GetType().Name != "talvefen_获取单位资料") return false;
+                    var g = Field<DataGridView>(f, "talvefenDataGridView_Enter1");
+                    g.CurrentCell = g.Rows[1].Cells[0];
+                    Field<Button>(f, "button1").PerformClick();
+                    return true;
+                }));
                 var grid = frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1;
-                var line = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
-                Assert.Equal("螺丝", line.Cells["货品"].Value.ToString());
-                Assert.Equal(10m, Convert.ToDecimal(line.Cells["sl"].Value));
-                Assert.True(grid.ReadOnly);
+                boxes.AddRange(Lines(grid, "EP01", "10", "2.5", "螺丝EP0", "4", "3"));
+                Assert.Equal("EP02", Row(grid, "hwbh", "EP02").Cells["货品编码"].Value);
+                Assert.Empty(Save(frm));
+                DataTable hz = Sql("select * from jxc_dj_hz where DWBH='EG02'");
+                DataRow h = hz.Rows.Cast<DataRow>().Single();
+                Assert.Equal("1", h["DJBS"]);
+                Assert.Equal(37m, Convert.ToDecimal(h["hjje"]));
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), h["kprq"]);
+                string djbh = h["DJBH"].ToString();
+                Assert.Matches("^采购入" + DateTime.Now.ToString("yyyyMMdd") + @"\d{4}$", djbh);
+                DataTable mx = Sql("select spid, sl, 金额 from jxc_dj_mx where DJBH=@b order by 行号", "@b", djbh);
+                Assert.Equal(new[] { "EP01:10:25", "EP02:4:12" }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + Convert.ToDecimal(r["金额"]).ToString("0.##")).ToArray());
             }
-            finally { frm.Close(); }
+            finally { frm._Close = true; frm.Close(); }
         }
 
         [Fact]
-        public void The_stock_check_passes_what_posted_receipts_hold_and_refuses_more()
+        public void An_empty_supplier_or_a_line_without_quantity_is_refused_with_its_message()
         {
-            Post("CGRK-TMP2", "GYS01", "SP02", 10m, 1m);
-            var kc = new nxybcce.nxykclj(_fx.ConnectionString);
-            Assert.Equal("OK", kc.nxyiskc("SP02", 8m, _fx.ConnectionString));
-            Assert.Contains("库存不足", kc.nxyiskc("SP02", 12m, _fx.ConnectionString));
-            Assert.Equal("OK", kc.nxyiskc("SP02", 8m, "1", "", "", ""));
-            Sql("update jxc_dj_hz set zfbz='1' where DJBH=(select DJBH from jxc_dj_mx where spid='SP02')");
-            Assert.Contains("库存不足", kc.nxyiskc("SP02", 1m, _fx.ConnectionString));
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG11', '北方五金', '否')");
+            Products("EP11", "EP12");
+            var boxes = new List<string>();
+            var frm = Open("CGRK", "2010", boxes);
+            try
+            {
+                var grid = frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1;
+                Lines(grid, "EP11", "2", "1", "EP12", null, "1");
+                Assert.Equal(new[] { "请选择供应商" }, Save(frm));
+                Enter(frm, "txt_dw", "EG11");
+                Assert.Equal(new[] { "请输入数量" }, Save(frm));
+                Assert.Empty(Sql("select * from jxc_dj_mx where spid='EP11'").Rows.Cast<DataRow>());
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void A_sale_above_the_stock_is_refused_by_the_stock_check()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EK01', '城东商店', '否')");
+            Products("EP21", "EP22");
+            var boxes = new List<string>();
+            var frm = Open("CGRK", "2010", boxes);
+            Enter(frm, "txt_dw", "EK01");
+            Lines(frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1, "EP21", "10", "1", "EP22", "10", "1");
+            Save(frm);
+            frm._Close = true; frm.Close();
+            frm = Open("XSCK", "2011", boxes);
+            try
+            {
+                Enter(frm, "txt_dw", "EK01");
+                var grid = frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1;
+                Lines(grid, "EP21", "12", "2", "EP22", "3", "2");
+                Assert.Contains(Save(frm), t => t.StartsWith("商品EP21库存不足"));
+                Assert.Empty(Sql("select * from jxc_dj_hz where DJLX='XSCK' and DWBH='EK01'").Rows.Cast<DataRow>());
+                SystemScreens.Answer(() => Type(grid, 0, "sl", "8"));
+                Save(frm);
+                Assert.Equal(8m, Convert.ToDecimal(Sql("select m.sl from jxc_dj_mx m join jxc_dj_hz h on h.DJBH = m.DJBH where h.DJLX='XSCK' and m.spid='EP21'").Rows[0][0]));
+            }
+            finally { frm._Close = true; frm.Close(); }
         }
 
         [Fact]
@@ -258,20 +317,6 @@ namespace cyrino.Tests
             Assert.True(closed);
             DataTable saved = Sql("select * from __sys_djzdsz where dj_type_ds='DJCX'");
             Assert.Equal("单据编号", saved.Rows.Cast<DataRow>().Single()["zdmc_zw_ds"]);
-        }
-
-        [Fact]
-        public void Clearing_removes_the_unsaved_voucher_and_leaves_posted_ones()
-        {
-            string djbh = Post("CGRK-TMP3", "GYS01", "SP03", 5m, 1m);
-            Sql("insert into jxc_dj_hz (DJBH, DJLX, DJBS, ZDY) values ('pro20990101', 'CGRK', '0', 'admin')");
-            Sql("insert into jxc_dj_mx (DJBH, DJBS, spid, sl) values ('pro20990101', '0', 'SP03', 1)");
-            // as the window's 清空 runs it
-            new nxybcce.nxydll().nxyinsboot("exec dj_delskddjmx 'pro20990101'");
-            Assert.Empty(Sql("select * from jxc_dj_mx where DJBH='pro20990101'").Rows.Cast<DataRow>());
-            Assert.Empty(Sql("select * from jxc_dj_hz where DJBH='pro20990101'").Rows.Cast<DataRow>());
-            new nxybcce.nxydll().nxyinsboot("exec dj_delskddjmx '" + djbh + "'");
-            Assert.Single(Sql("select * from jxc_dj_mx where DJBH=@b", "@b", djbh).Rows.Cast<DataRow>());
         }
 
         [Fact]

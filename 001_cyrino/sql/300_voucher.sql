@@ -18,44 +18,44 @@ CREATE TABLE xs_djlx2 (
 )
 GO
 
--- 单头（两类单据共用，DJLX 分类）：DJBS=0 为暂存单据，ZDY 为制单人编号。
+-- 单头（两类单据共用，DJLX 分类）：DJBS=0 为暂存单据，ZDY 为制单人编号。单据录入按查询到的全部列写入新单据
+-- (未填的列为 NULL，过账过程再补编号和标志)，所以列可为空、没有自增列。
 CREATE TABLE jxc_dj_hz (
-    id int IDENTITY(1,1) PRIMARY KEY,
-    DJBH nvarchar(50) NOT NULL,
-    DJLX nvarchar(50) NOT NULL,
-    DJBS nvarchar(10) NOT NULL DEFAULT '1',
-    ZDY nvarchar(50) NOT NULL DEFAULT '',
-    dj_num nvarchar(50) NOT NULL DEFAULT '',
-    DWBH nvarchar(50) NOT NULL DEFAULT '',
-    KHBM nvarchar(50) NOT NULL DEFAULT '',
-    YSJE nvarchar(50) NOT NULL DEFAULT '',
-    bmbh nvarchar(50) NOT NULL DEFAULT '',
-    ywy nvarchar(50) NOT NULL DEFAULT '',
-    czybh nvarchar(50) NOT NULL DEFAULT '',
-    kprq nvarchar(20) NOT NULL DEFAULT '',
-    hjje decimal(18,2) NOT NULL DEFAULT 0,
-    XJHJ decimal(18,2) NOT NULL DEFAULT 0,
-    zfbz nvarchar(10) NOT NULL DEFAULT '0'
+    DJBH nvarchar(50) NULL,
+    DJLX nvarchar(50) NULL,
+    DJBS nvarchar(10) NULL DEFAULT '1',
+    ZDY nvarchar(50) NULL DEFAULT '',
+    dj_num nvarchar(50) NULL DEFAULT '',
+    DWBH nvarchar(50) NULL DEFAULT '',
+    KHBM nvarchar(50) NULL DEFAULT '',
+    YSJE nvarchar(50) NULL DEFAULT '',
+    bmbh nvarchar(50) NULL DEFAULT '',
+    ywy nvarchar(50) NULL DEFAULT '',
+    czybh nvarchar(50) NULL DEFAULT '',
+    kprq nvarchar(20) NULL DEFAULT '',
+    hjje decimal(18,2) NULL DEFAULT 0,
+    XJHJ decimal(18,2) NULL DEFAULT 0,
+    zfbz nvarchar(10) NULL DEFAULT '0'
 )
 GO
 
 -- 单身（两类单据共用）
 CREATE TABLE jxc_dj_mx (
-    id int IDENTITY(1,1) PRIMARY KEY,
-    DJBH nvarchar(50) NOT NULL,
-    DJBS nvarchar(10) NOT NULL DEFAULT '1',
-    dj_num nvarchar(50) NOT NULL DEFAULT '',
-    iid nvarchar(50) NOT NULL DEFAULT '',
-    ydjbh nvarchar(50) NOT NULL DEFAULT '',
-    spid nvarchar(50) NOT NULL DEFAULT '',
-    货品编码 nvarchar(50) NOT NULL DEFAULT '',
-    货品 nvarchar(100) NOT NULL DEFAULT '',
-    ck nvarchar(50) NOT NULL DEFAULT '',
-    hwbh nvarchar(50) NOT NULL DEFAULT '',
-    pihao nvarchar(50) NOT NULL DEFAULT '',
-    sl decimal(18,4) NOT NULL DEFAULT 0,
-    单价 decimal(18,4) NOT NULL DEFAULT 0,
-    金额 decimal(18,2) NOT NULL DEFAULT 0
+    id int NULL,
+    DJBH nvarchar(50) NULL,
+    DJBS nvarchar(10) NULL DEFAULT '1',
+    dj_num nvarchar(50) NULL DEFAULT '',
+    iid nvarchar(50) NULL DEFAULT '',
+    ydjbh nvarchar(50) NULL DEFAULT '',
+    spid nvarchar(50) NULL DEFAULT '',
+    货品编码 nvarchar(50) NULL DEFAULT '',
+    货品 nvarchar(100) NULL DEFAULT '',
+    ck nvarchar(50) NULL DEFAULT '',
+    hwbh nvarchar(50) NULL DEFAULT '',
+    pihao nvarchar(50) NULL DEFAULT '',
+    sl decimal(18,4) NULL DEFAULT 0,
+    单价 decimal(18,4) NULL DEFAULT 0,
+    金额 decimal(18,2) NULL DEFAULT 0
 )
 GO
 

@@ -74,15 +74,24 @@ CREATE TABLE nxy字段表 (
     sort_type int NOT NULL DEFAULT 0
 )
 GO
-INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx, field_Name, field_desc, view_width) VALUES ('xs_djzttb', '01', '货品编码', '货品编码', 1, 100, 1, 'nvarchar', '货品编码', '货品编码', 100)
-INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx, field_Name, field_desc, view_width) VALUES ('xs_djzttb', '02', '货品', '货品', 0, 160, 2, 'nvarchar', '货品', '货品', 160)
-INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx, field_Name, field_desc, view_width) VALUES ('xs_djzttb', '03', 'sl', '数量', 1, 80, 3, 'decimal', 'sl', '数量', 80)
-INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx, field_Name, field_desc, view_width) VALUES ('xs_djzttb', '04', '单价', '单价', 1, 80, 4, 'decimal', '单价', '单价', 80)
-INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Editalbe, nxy_ColWidth, nxy_ColIndex, nxy_Lx, field_Name, field_desc, view_width) VALUES ('xs_djzttb', '05', '金额', '金额', 0, 100, 5, 'decimal', '金额', '金额', 100)
+INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Isxs, nxy_Editalbe, nxy_ColWidth, nxy_CrkKpdz, nxy_JdQx, nxy_Total, nxy_IsYz, nxy_YzBds, nxy_YzMess, nxy_ColIndex, nxy_Lx, field_Name, field_desc, is_view, view_width) VALUES
+    ('xs_djzttb', '01', '行号', '序号', 1, 0, 50, '', '', '', 0, '', '', 1, 'int', '行号', '序号', 1, 50),
+    ('xs_djzttb', '02', 'hwbh', '货品编码', 1, 1, 100, '单据类型', 'sl', '', 0, '', '', 2, 'nvarchar', '货品编码', '货品编码', 1, 100),
+    ('xs_djzttb', '03', '货品', '货品', 1, 0, 160, '', '', '', 0, '', '', 3, 'nvarchar', '货品', '货品', 1, 160),
+    ('xs_djzttb', '04', 'pihao', '条码', 1, 0, 100, '', '', '', 0, '', '', 4, 'nvarchar', 'pihao', '条码', 1, 100),
+    ('xs_djzttb', '05', 'sl', '数量', 1, 1, 80, '', '单价', '', 1, '大于0', '请输入数量', 5, 'decimal', 'sl', '数量', 1, 80),
+    ('xs_djzttb', '06', '单价', '单价', 1, 1, 80, '', '', '', 0, '', '', 6, 'decimal', '单价', '单价', 1, 80),
+    ('xs_djzttb', '07', '金额', '金额', 1, 0, 100, '', '', '', 0, '', '', 7, 'decimal', '金额', '金额', 1, 100),
+    ('xs_djzttb', '08', '货品编码', '货品编码', 0, 0, 100, '', '', '', 0, '', '', 8, 'nvarchar', 'hwbh', '', 0, 100),
+    ('xs_djzttb', '09', 'ck', 'ck', 0, 0, 100, '', '', '', 0, '', '', 9, 'nvarchar', 'ck', '', 0, 100),
+    ('xs_djzttb', '10', 'hw', 'hw', 0, 0, 100, '', '', '', 0, '', '', 10, 'nvarchar', 'hw', '', 0, 100),
+    ('xs_djzttb', '11', 'phdm', 'phdm', 0, 0, 100, '', '', '', 0, '', '', 11, 'nvarchar', 'phdm', '', 0, 100),
+    ('xs_djzttb', '12', 'pc_big', 'pc_big', 0, 0, 100, '', '', '', 0, '', '', 12, 'nvarchar', 'pc_big', '', 0, 100),
+    ('xs_djzttb', '13', 'bfhw', 'bfhw', 0, 0, 100, '', '', '', 0, '', '', 13, 'nvarchar', 'bfhw', '', 0, 100)
 GO
 
 -- 单据菜单：TALVEFEN_menu='djcd' 为窗口菜单，'开单' 为表格右键菜单；TALVEFEN_GJ 为单据功能
--- (talvefen_Dj_Menu_Gl)，TALVEFEN_ZXBZ=1 的项可用。
+-- (talvefen_Dj_Menu_Gl)，TALVEFEN_ZXBZ=1 的项可用；TALVEFEN_CS/CS2 为功能的参数 (单据修改：选单据的列表和明细 SQL)。
 CREATE TABLE cyrino_MENU (
     TALVEFEN_menu nvarchar(20) NOT NULL,
     TALVEFEN_IS_1 nvarchar(50) NOT NULL,
@@ -104,7 +113,9 @@ INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'CGRK', 'CGRK_0102', 'CGRK_01', '暂存', '暂存当前单据')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'CGRK', 'CGRK_0103', 'CGRK_01', '提取暂存单据', '提取暂存单据')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'CGRK', 'CGRK_0104', 'CGRK_01', '清空', '清空当前单据')
-INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'CGRK', 'CGRK_0105', 'CGRK_01', '单据修改', '开票单据修改')
+INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ, TALVEFEN_CS, TALVEFEN_CS2) VALUES ('djcd', 'CGRK', 'CGRK_0105', 'CGRK_01', '单据修改', '开票单据修改',
+    'select DJBH as 单据编号, kprq as 开票日期, DWBH as 往来单位, hjje as 合计金额 from jxc_dj_hz where DJLX=@djlx and DJBS=''1'' order by DJBH',
+    'select 货品编码, 货品, sl as 数量, 单价, 金额 from jxc_dj_mx where DJBH=@__djbm order by 行号')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'CGRK', 'CGRK_0106', 'CGRK_01', '退出', '退出当前单据')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('开单', 'CGRK', 'CGRK_K01', '', '删除选定行', '删除选定行')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text) VALUES ('djcd', 'XSCK', 'XSCK_01', '', '单据')
@@ -112,24 +123,50 @@ INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'XSCK', 'XSCK_0102', 'XSCK_01', '暂存', '暂存当前单据')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'XSCK', 'XSCK_0103', 'XSCK_01', '提取暂存单据', '提取暂存单据')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'XSCK', 'XSCK_0104', 'XSCK_01', '清空', '清空当前单据')
-INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'XSCK', 'XSCK_0105', 'XSCK_01', '单据修改', '开票单据修改')
+INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ, TALVEFEN_CS, TALVEFEN_CS2) VALUES ('djcd', 'XSCK', 'XSCK_0105', 'XSCK_01', '单据修改', '开票单据修改',
+    'select DJBH as 单据编号, kprq as 开票日期, DWBH as 往来单位, hjje as 合计金额 from jxc_dj_hz where DJLX=@djlx and DJBS=''1'' order by DJBH',
+    'select 货品编码, 货品, sl as 数量, 单价, 金额 from jxc_dj_mx where DJBH=@__djbm order by 行号')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'XSCK', 'XSCK_0106', 'XSCK_01', '退出', '退出当前单据')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('开单', 'XSCK', 'XSCK_K01', '', '删除选定行', '删除选定行')
 GO
 
--- 查看单据时单身还要的列：行号 DY_LINENO 与 talvefenDataBind_djzx 给默认值的 ck_shl/wc_shl/rk_shl/is_zk。
-ALTER TABLE jxc_dj_mx ADD DY_LINENO int NOT NULL DEFAULT 0, ck_shl int NOT NULL DEFAULT 0, wc_shl int NOT NULL DEFAULT 0, rk_shl int NOT NULL DEFAULT 0, is_zk nvarchar(10) NOT NULL DEFAULT '1'
+-- 单据录入还要的列：新单据 (talvefenDataBind) 的统一编号 (未存盘的编号)、凭证日期，单身的删除列 Del、列关联编号、行号 rowid 与
+-- 数量缺省列 ynsl/qcsl/yssl/extsetdbm，表格序号 行号；查看单据 (talvefenDataBind_djzx) 的 DY_LINENO、ck_shl/wc_shl/rk_shl/is_zk；
+-- 单据修改 (开票单据修改、talvefenDataBind_edit) 读的单头 会计月 与单身 table_xh/mxid/xgdjbh (过账时为行号)。
+ALTER TABLE jxc_dj_hz ADD 统一编号 nvarchar(50) NULL, 凭证日期 nvarchar(20) NULL, 会计月 int NULL
+ALTER TABLE jxc_dj_mx ADD Del nvarchar(10) NULL, 统一编号 nvarchar(50) NULL, 列关联编号 nvarchar(50) NULL, rowid int NULL, 行号 int NULL, ynsl decimal(18,4) NULL, qcsl decimal(18,4) NULL,
+    yssl decimal(18,4) NULL, extsetdbm nvarchar(20) NULL, DY_LINENO int NULL DEFAULT 0, ck_shl int NULL DEFAULT 0, wc_shl int NULL DEFAULT 0, rk_shl int NULL DEFAULT 0,
+    is_zk nvarchar(10) NULL DEFAULT '1', table_xh int NULL, mxid int NULL, xgdjbh nvarchar(50) NULL
+GO
+
+-- 开单的数据集：FU_Get_Bill 表名, ' WHERE 条件' 给出该表合条件的行 (新单据时没有行，只取列)；FU_Get_Colname 不另返回
+-- 结果集 (开单按结果集的顺序取单头、单身)。
+CREATE PROCEDURE FU_Get_Bill
+    @table nvarchar(100),
+    @where nvarchar(2000) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC ('SELECT * FROM ' + @table + ' ' + @where)
+END
+GO
+CREATE PROCEDURE FU_Get_Colname
+AS
+BEGIN
+    SET NOCOUNT ON
+    RETURN 0
+END
 GO
 
 -- 单据类型的过账过程和查看单据的 SQL (@ywybm = 操作员编号：本人最近过账的一张单据)；
 -- 能否累计='是' 的单据存盘前检查库存。
-UPDATE xs_djlx2 SET 存储过程类型 = 'CGRK', 存储过程名称 = 'proc_jxc_dj_gz', 能否累计 = '否',
-    主表过账后根据BS编码找到能显示的BH = 'select top 1 * from jxc_dj_hz where DJLX=''CGRK'' and DJBS=''1'' and czybh=@ywybm order by id desc',
-    主表显示SQL = 'select * from jxc_dj_mx where DJBH=(select top 1 DJBH from jxc_dj_hz where DJLX=''CGRK'' and DJBS=''1'' and czybh=@ywybm order by id desc)'
+UPDATE xs_djlx2 SET 存储过程类型 = 'CGRK', 存储过程名称 = 'proc_jxc_dj_gz', 能否累计 = '否', 是否低价提示 = '0',
+    主表过账后根据BS编码找到能显示的BH = 'select top 1 * from jxc_dj_hz where DJLX=''CGRK'' and DJBS=''1'' and czybh=@ywybm order by DJBH desc',
+    主表显示SQL = 'select * from jxc_dj_mx where DJBH=(select top 1 DJBH from jxc_dj_hz where DJLX=''CGRK'' and DJBS=''1'' and czybh=@ywybm order by DJBH desc)'
     WHERE 销售单据编号 = 'CGRK'
-UPDATE xs_djlx2 SET 存储过程类型 = 'XSCK', 存储过程名称 = 'proc_jxc_dj_gz', 能否累计 = '是',
-    主表过账后根据BS编码找到能显示的BH = 'select top 1 * from jxc_dj_hz where DJLX=''XSCK'' and DJBS=''1'' and czybh=@ywybm order by id desc',
-    主表显示SQL = 'select * from jxc_dj_mx where DJBH=(select top 1 DJBH from jxc_dj_hz where DJLX=''XSCK'' and DJBS=''1'' and czybh=@ywybm order by id desc)'
+UPDATE xs_djlx2 SET 存储过程类型 = 'XSCK', 存储过程名称 = 'proc_jxc_dj_gz', 能否累计 = '是', 是否低价提示 = '0',
+    主表过账后根据BS编码找到能显示的BH = 'select top 1 * from jxc_dj_hz where DJLX=''XSCK'' and DJBS=''1'' and czybh=@ywybm order by DJBH desc',
+    主表显示SQL = 'select * from jxc_dj_mx where DJBH=(select top 1 DJBH from jxc_dj_hz where DJLX=''XSCK'' and DJBS=''1'' and czybh=@ywybm order by DJBH desc)'
     WHERE 销售单据编号 = 'XSCK'
 GO
 
@@ -146,7 +183,7 @@ BEGIN
 END
 GO
 
--- 库存检查：商品在货位上的库存 (过账的采购入库减销售出库，未作废) 够 @sl 时 @return='OK'，否则为提示。
+-- 库存检查：商品的库存 (过账的采购入库减销售出库，未作废) 够 @sl 时 @return='OK'，否则为提示。
 CREATE PROCEDURE talvefen_jxc_iskcfull
     @shangpin_id varchar(50),
     @sl decimal(18,4),
@@ -162,7 +199,6 @@ BEGIN
     SELECT @kc = ISNULL(SUM(CASE WHEN h.DJLX = 'CGRK' THEN m.sl ELSE -m.sl END), 0)
         FROM jxc_dj_mx m JOIN jxc_dj_hz h ON h.DJBH = m.DJBH
         WHERE h.DJBS = '1' AND h.zfbz = '0' AND m.spid = @shangpin_id
-          AND (ISNULL(@huowei, '') = '' OR m.hwbh = '' OR m.hwbh = @huowei)
     IF @kc >= @sl
         SET @return = 'OK'
     ELSE
@@ -170,7 +206,7 @@ BEGIN
 END
 GO
 
--- 过账：未存盘的单据 (单头 DJBH = @proc_xgdjbh) 改为正式编号 @odjbh，写入往来单位、部门、业务员、合计、
+-- 过账：未存盘的单据 (统一编号 = @proc_xgdjbh) 改为正式编号 @odjbh，写入往来单位、部门、业务员、合计、
 -- 操作员和开票日期，DJBS='1'。返回 0 = 成功，1 = 没有该单据。
 CREATE PROCEDURE proc_jxc_dj_gz
     @proc_xgdjbh varchar(50),
@@ -191,14 +227,54 @@ CREATE PROCEDURE proc_jxc_dj_gz
 AS
 BEGIN
     SET NOCOUNT ON
-    IF NOT EXISTS (SELECT 1 FROM jxc_dj_hz WHERE DJBH = @proc_xgdjbh OR DJBH = @odjbh)
+    IF NOT EXISTS (SELECT 1 FROM jxc_dj_hz WHERE 统一编号 = @proc_xgdjbh OR DJBH = @odjbh)
         RETURN 1
-    UPDATE jxc_dj_mx SET DJBH = @odjbh, DJBS = '1', dj_num = @odjbh WHERE DJBH = @proc_xgdjbh OR DJBH = @odjbh
-    UPDATE jxc_dj_hz SET DJBH = @odjbh, dj_num = @odjbh, DJLX = REPLACE(@proctype, '_TEMP', ''), DJBS = '1',
-        DWBH = @dwbh, bmbh = @bmbh, ywy = @ywy, hjje = @hjje, czybh = @czybh, kprq = @kprq
-        WHERE DJBH = @proc_xgdjbh OR DJBH = @odjbh
+    UPDATE jxc_dj_mx SET DJBH = @odjbh, DJBS = '1', dj_num = @odjbh, table_xh = ISNULL(table_xh, 行号), mxid = ISNULL(mxid, 行号)
+        WHERE 统一编号 = @proc_xgdjbh OR DJBH = @odjbh
+    UPDATE jxc_dj_hz SET DJBH = @odjbh, dj_num = @odjbh, DJLX = REPLACE(@proctype, '_TEMP', ''), DJBS = '1', zfbz = ISNULL(zfbz, '0'),
+        ZDY = ISNULL(ZDY, @czybh), DWBH = @dwbh, bmbh = @bmbh, ywy = @ywy, hjje = @hjje, czybh = @czybh, kprq = @kprq
+        WHERE 统一编号 = @proc_xgdjbh OR DJBH = @odjbh
     RETURN 0
 END
+GO
+
+-- 单据修改的占用记录：打开一张已过账单据修改时记下 (cyrino_DJxgjlsetailInsert)，清空、关闭窗口时删除；
+-- cyrino_DJxgjsy 有记录即单据正被修改，cyrino_DJxgjlsetRewrite 有记录即被别的操作员占用。
+CREATE TABLE cyrino_DJxgjl (
+    djbh nvarchar(50) NOT NULL PRIMARY KEY,
+    djlx nvarchar(50) NULL,
+    computer_name nvarchar(100) NULL,
+    ip_address nvarchar(100) NULL,
+    windows_user nvarchar(100) NULL,
+    user_bh nvarchar(50) NULL,
+    mac nvarchar(50) NULL,
+    zt int NULL
+)
+GO
+CREATE PROCEDURE cyrino_DJxgjsy @cyrino_djbh nvarchar(50)
+AS
+    SELECT djbh FROM cyrino_DJxgjl WHERE djbh = @cyrino_djbh
+GO
+CREATE PROCEDURE cyrino_DJxgjlsetRewrite @djbh nvarchar(50), @mac nvarchar(50) = '', @djlx nvarchar(50) = '', @user_bh nvarchar(50) = ''
+AS
+    SELECT djbh FROM cyrino_DJxgjl WHERE djbh = @djbh AND ISNULL(user_bh, '') <> @user_bh
+GO
+CREATE PROCEDURE cyrino_DJxgjlsetailInsert @djbh nvarchar(50), @djlx nvarchar(50), @computer_name nvarchar(100), @ip_address nvarchar(100),
+    @windows_user nvarchar(100), @user_bh nvarchar(50), @mac nvarchar(50), @zt int
+AS
+BEGIN
+    DELETE FROM cyrino_DJxgjl WHERE djbh = @djbh
+    INSERT INTO cyrino_DJxgjl (djbh, djlx, computer_name, ip_address, windows_user, user_bh, mac, zt)
+        VALUES (@djbh, @djlx, @computer_name, @ip_address, @windows_user, @user_bh, @mac, @zt)
+END
+GO
+CREATE PROCEDURE cyrino_DJxgjlsetDelete @djbh nvarchar(50)
+AS
+    DELETE FROM cyrino_DJxgjl WHERE djbh = @djbh
+GO
+CREATE PROCEDURE talvefen_boot_00_delete_订单编号 @djbh nvarchar(50)
+AS
+    DELETE FROM cyrino_DJxgjl WHERE djbh = @djbh
 GO
 
 -- 清空单据：删除未存盘单据 (编号 @djbh，DJBS<>'1') 的单头和单身。
@@ -213,14 +289,29 @@ END
 GO
 
 -- 单据录入的选择窗口：商品、往来单位字典，及按单据类型的往来单位选择方案。
+-- sp_zt/dw_zt 为整数 (0 可用)；其余列是选择窗口 talvefen_获取商品资料 / talvefen_获取单位资料 的列。
 CREATE VIEW nx_jxc_sp_zd AS
-    SELECT CASE WHEN ISNULL(beactive, '') = '否' THEN '1' ELSE '0' END AS sp_zt, spmch AS sp_mc, spbh AS sp_bh, spid AS sp_id FROM spkfk
+    SELECT CASE WHEN ISNULL(beactive, '') = '否' THEN 1 ELSE 0 END AS sp_zt, spmch AS sp_mc, spbh AS sp_bh, spid AS sp_id,
+        spid, spbh, spmch, shpchd, shpgg, dw, jlzb, jlgg, jwh, sptm, shj, lshj, jj FROM spkfk
 GO
 CREATE VIEW nx_jxc_dw_zd AS
-    SELECT CASE WHEN ISNULL(disable, '否') = '否' THEN '0' ELSE '1' END AS dw_zt, wldwmc AS dw_mc, wlbm AS dw_bh, wlbm AS dw_id FROM 往来档案
+    SELECT CASE WHEN ISNULL(disable, '否') = '否' THEN 0 ELSE 1 END AS dw_zt, wldwmc AS dw_mc, wlbm AS dw_bh, wlbm AS dw_id,
+        wlbm AS dwbh, wlbm AS danwbh, wldwmc AS dwmch, lianxr AS jingren, lianxdh AS dzhdh FROM 往来档案
 GO
-INSERT INTO nx_jxc_xzfa (fa_bh, fa_mc, yj_zd, hs_zd, bcz_zd) VALUES ('CGRK_DW', '供应商选择', 'select dw_bh, dw_mc from nx_jxc_dw_zd where dw_zt=''0'' and (dw_bh like ''%''+@dwbh+''%'' or dw_mc like ''%''+@dwbh+''%'') order by dw_bh', 'dw_bh', 'dw_mc')
-INSERT INTO nx_jxc_xzfa (fa_bh, fa_mc, yj_zd, hs_zd, bcz_zd) VALUES ('XSCK_DW', '客户选择', 'select dw_bh, dw_mc from nx_jxc_dw_zd where dw_zt=''0'' and (dw_bh like ''%''+@dwbh+''%'' or dw_mc like ''%''+@dwbh+''%'') order by dw_bh', 'dw_bh', 'dw_mc')
+-- 单据明细表格的商品 (货品编码列，单据类型)：按商品编号、条码或名称的一部分找商品，结果列按名字填入表格 (hwbh 商品
+-- 编号、货品编码、货品、条码 pihao、库存检查的商品 ck 与货位 hw)，多于一行时在 talvefen_获取商品资料 中选。
+CREATE PROCEDURE select_nxydj_tyBc
+    @spid nvarchar(100)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT spid, spbh, spmch, shpchd, shpgg, dw, jlzb, jlgg, jwh, sptm, shj, lshj, jj,
+        spbh AS hwbh, spbh AS 货品编码, spmch AS 货品, ISNULL(NULLIF(sptm, ''), spbh) AS pihao, spid AS ck, ISNULL(jwh, '') AS hw
+        FROM nx_jxc_sp_zd WHERE sp_zt = 0 AND (spbh = @spid OR sptm = @spid OR spmch LIKE '%' + @spid + '%') ORDER BY spbh
+END
+GO
+INSERT INTO nx_jxc_xzfa (fa_bh, fa_mc, yj_zd, hs_zd, bcz_zd) VALUES ('CGRK_DW', '供应商选择', 'select dw_bh, dw_mc from nx_jxc_dw_zd where dw_zt=0 and (dw_bh like ''%''+@dwbh+''%'' or dw_mc like ''%''+@dwbh+''%'') order by dw_bh', 'dw_bh', 'dw_mc')
+INSERT INTO nx_jxc_xzfa (fa_bh, fa_mc, yj_zd, hs_zd, bcz_zd) VALUES ('XSCK_DW', '客户选择', 'select dw_bh, dw_mc from nx_jxc_dw_zd where dw_zt=0 and (dw_bh like ''%''+@dwbh+''%'' or dw_mc like ''%''+@dwbh+''%'') order by dw_bh', 'dw_bh', 'dw_mc')
 GO
 
 -- 单据界面设计 (nxydjsetup_TabControl) 的保存：talvefen_SysDocumentsDesign_Add / _cx_add 每个控件一行，写入
@@ -261,16 +352,21 @@ CREATE TABLE Sys_Documents_Design_search (
 )
 GO
 
--- 两种单据的默认界面：往来单位、开票日期和明细表格。
+-- 两种单据的默认界面：往来单位、开票日期 (字段 开票日期：选的日期即开票日期)、合计金额 (单身金额之和，字段名 数量 的合计
+-- 即单据合计金额) 和明细表格。
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('CGRK', 'lab_dw', '[nxyLabel]', 'talvefen_Label', 'lab_dw', 10, 40, 70, 21, '供应商', 1)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex, cyrino_isnull, talvefen_note) VALUES ('CGRK', 'txt_dw', '[nxyTextBox]', 'talvefen_TextBox', 'txt_dw', 80, 40, 160, 21, 'DWBH', '获取单位__根据编号或名称', 2, 0, '请选择供应商')
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('CGRK', 'lab_rq', '[nxyLabel]', 'talvefen_Label', 'lab_rq', 260, 40, 70, 21, '开票日期', 3)
-INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex) VALUES ('CGRK', 'txt_rq', '[nxyTextBox]', 'talvefen_TextBox', 'txt_rq', 330, 40, 100, 21, 'kprq', '获取日期', 4)
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex) VALUES ('CGRK', 'txt_rq', '[nxyTextBox]', 'talvefen_TextBox', 'txt_rq', 330, 40, 100, 21, '开票日期', '获取日期', 4)
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('CGRK', 'lab_hjmc', '[nxyLabel]', 'talvefen_Label', 'lab_hjmc', 450, 40, 70, 21, '合计金额', 6)
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_ctrl, talvefen_fieldname, talvefen_tabindex) VALUES ('CGRK', 'lab_hj', 'Label_Sum', 'talvefen_Sum', 'lab_hj', 520, 40, 100, 21, 'Sum(金额)', '数量', 7)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_tabindex, cyrino_ForeColor, cyrino_backcolor) VALUES ('CGRK', 'talvefenDataGridView_New', 'DataGrid', 'talvefen_DataGridView', 'talvefenDataGridView_New', 10, 80, 820, 360, 5, 'WindowText', 'Window')
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('XSCK', 'lab_dw', '[nxyLabel]', 'talvefen_Label', 'lab_dw', 10, 40, 70, 21, '客户', 1)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex, cyrino_isnull, talvefen_note) VALUES ('XSCK', 'txt_dw', '[nxyTextBox]', 'talvefen_TextBox', 'txt_dw', 80, 40, 160, 21, 'DWBH', '获取单位__根据编号或名称', 2, 0, '请选择客户')
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('XSCK', 'lab_rq', '[nxyLabel]', 'talvefen_Label', 'lab_rq', 260, 40, 70, 21, '开票日期', 3)
-INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex) VALUES ('XSCK', 'txt_rq', '[nxyTextBox]', 'talvefen_TextBox', 'txt_rq', 330, 40, 100, 21, 'kprq', '获取日期', 4)
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex) VALUES ('XSCK', 'txt_rq', '[nxyTextBox]', 'talvefen_TextBox', 'txt_rq', 330, 40, 100, 21, '开票日期', '获取日期', 4)
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('XSCK', 'lab_hjmc', '[nxyLabel]', 'talvefen_Label', 'lab_hjmc', 450, 40, 70, 21, '合计金额', 6)
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_ctrl, talvefen_fieldname, talvefen_tabindex) VALUES ('XSCK', 'lab_hj', 'Label_Sum', 'talvefen_Sum', 'lab_hj', 520, 40, 100, 21, 'Sum(金额)', '数量', 7)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_tabindex, cyrino_ForeColor, cyrino_backcolor) VALUES ('XSCK', 'talvefenDataGridView_New', 'DataGrid', 'talvefen_DataGridView', 'talvefenDataGridView_New', 10, 80, 820, 360, 5, 'WindowText', 'Window')
 GO
 

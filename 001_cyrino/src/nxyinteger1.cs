@@ -194,6 +194,42 @@ namespace cyrino
             get { return this.ShowCellToolTips; }
             set { this.ShowCellToolTips = value; }
         }
+        /// <summary>
+        /// Mono adds a grid row for a new line when the cell enters it and again when the line is kept, and keeps
+        /// its mark that a new line is being added (new_row_editing) after that: when the grid has more rows than
+        /// the bound list (and the new-line row), the mark is dropped and the rows are read again from the list, as
+        /// .NET shows them. The same is done when adding rows is switched off, after a row is left and for a new
+        /// data source.
+        /// </summary>
+        static readonly System.Reflection.FieldInfo talvefen_new_row = typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        void talvefen_Rows_Sync()
+        {
+            if (IsDisposed || DataSource == null || BindingContext == null) return;
+            CurrencyManager cm = (CurrencyManager)BindingContext[DataSource, DataMember];
+            if (Rows.Count <= cm.Count + (AllowUserToAddRows ? 1 : 0)) return;
+            talvefen_new_row?.SetValue(this, false);
+            cm.Refresh();
+        }
+        protected override void OnAllowUserToAddRowsChanged(EventArgs e)
+        {
+            talvefen_Rows_Sync();
+            base.OnAllowUserToAddRowsChanged(e);
+        }
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            talvefen_new_row?.SetValue(this, false);
+            base.OnDataSourceChanged(e);
+            if (AllowUserToAddRows) { AllowUserToAddRows = false; AllowUserToAddRows = true; }
+        }
+        /// <summary>
+        /// Mono raises no RowValidated when the current row is left; it is raised here after RowLeave.
+        /// </summary>
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnRowLeave(e);
+            OnRowValidated(e);
+            if (IsHandleCreated) BeginInvoke(new MethodInvoker(talvefen_Rows_Sync));
+        }
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (nxyis_zx)

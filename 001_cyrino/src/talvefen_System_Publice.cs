@@ -377,8 +377,8 @@ namespace cyrino
 		/// script creates the detail tables with these names.
 		/// </summary>
 		public const string talvefen_sl_数量 = "sl";
-		public const string talvefen_jg_单价 = "jg";
-		public const string talvefen_je_金额 = "je";
+		public const string talvefen_jg_单价 = "单价";
+		public const string talvefen_je_金额 = "金额";
 		public const string talvefen_sljzh_实际金额 = "sljzh";
 		public const string talvefen_shul_实际数量 = "shul";
 		public const string talvefen_jj_金价 = "jj";

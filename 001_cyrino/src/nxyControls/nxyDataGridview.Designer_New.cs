@@ -227,6 +227,7 @@ namespace cyrino.talvefenControls
 
             talvefenDataGridView_Enter1.AutoGenerateColumns = false;
             talvefenDataGridView_Enter1.DataSource = nxy_DataSource;
+            _nxytab_crkmx = nxy_DataSource;
         }
     }
 }

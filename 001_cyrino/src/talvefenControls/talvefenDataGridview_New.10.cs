@@ -112,25 +112,25 @@ namespace cyrino.talvefenControls
                             // dt1 supplies the header values for the new-document case. With any
                             // __is_edit other than 0 or 1, dt1 stays empty and the default branch
                             // below throws.
-                            dt1 = nxyds.Tables["nxytable"].Copy();
+                            dt1 = nxyds.Tables[nxytab._dj_hz_tab_name].Copy();
 
                         }
                         //修改单据
                         if (__is_edit == 1)
                         {
-                            dt1 = nxyds_edit.Tables["nxytable_edit"].Copy();
+                            dt1 = nxyds_edit.Tables[nxytab._dj_hz_tab_name_edit].Copy();
                         }
 
 
                         string ziduan11 = "";
                         string ziduan12 = "";
-                        // The column list always comes from nxytable, even when editing. The edit
+                        // The column list always comes from the new-document header table, even when editing. The edit
                         // table must therefore carry every one of these columns.
-                        for (int k1 = 0; k1 < nxyds.Tables["nxytable"].Columns.Count; k1++)
+                        for (int k1 = 0; k1 < nxyds.Tables[nxytab._dj_hz_tab_name].Columns.Count; k1++)
                         {
 
-                            ziduan11 += nxyds.Tables["nxytable"].Columns[k1].ColumnName + ",";
-                            ziduan12 += "@" + nxyds.Tables["nxytable"].Columns[k1].ColumnName + ",";
+                            ziduan11 += nxyds.Tables[nxytab._dj_hz_tab_name].Columns[k1].ColumnName + ",";
+                            ziduan12 += "@" + nxyds.Tables[nxytab._dj_hz_tab_name].Columns[k1].ColumnName + ",";
                         }
 
                         ziduan11 = ziduan11.Substring(0, ziduan11.Length - 1);
@@ -146,9 +146,9 @@ namespace cyrino.talvefenControls
                         command = new SqlCommand(sql1, connection);
                         try
                         {
-                            for (int k1 = 0; k1 < nxyds.Tables["nxytable"].Columns.Count; k1++)
+                            for (int k1 = 0; k1 < nxyds.Tables[nxytab._dj_hz_tab_name].Columns.Count; k1++)
                             {
-                                string column_name = nxyds.Tables["nxytable"].Columns[k1].ColumnName;
+                                string column_name = nxyds.Tables[nxytab._dj_hz_tab_name].Columns[k1].ColumnName;
                                 switch (column_name)
                                 {
                                     // These columns take values from the control's state rather
@@ -272,8 +272,8 @@ namespace cyrino.talvefenControls
                     {
                         for (int k1 = 0; k1 < ds1.Tables[0].Rows.Count; k1++)
                         {
-                            DataRow dr1 = nxyds.Tables["nxytable_items"].NewRow();
-                            foreach (DataColumn dc1 in nxyds.Tables["nxytable_items"].Columns)
+                            DataRow dr1 = nxyds.Tables[nxytab._dj_mx_tab_name].NewRow();
+                            foreach (DataColumn dc1 in nxyds.Tables[nxytab._dj_mx_tab_name].Columns)
                             {
                                 if (ds1.Tables[0].Columns.Contains(dc1.ColumnName))
                                 {
@@ -287,7 +287,7 @@ namespace cyrino.talvefenControls
                                     }
                                 }
                             }
-                            nxyds.Tables["nxytable_items"].Rows.Add(dr1);
+                            nxyds.Tables[nxytab._dj_mx_tab_name].Rows.Add(dr1);
                         }
                     }
                     //商品资料
@@ -297,8 +297,8 @@ namespace cyrino.talvefenControls
                         // In edit mode the same copy targets the edit dataset instead.
                         for (int k1 = 0; k1 < ds1.Tables[0].Rows.Count; k1++)
                         {
-                            DataRow dr1 = nxyds_edit.Tables["nxytable_items_edit"].NewRow();
-                            foreach (DataColumn dc1 in nxyds_edit.Tables["nxytable_items_edit"].Columns)
+                            DataRow dr1 = nxyds_edit.Tables[nxytab._dj_mx_tab_name_edit].NewRow();
+                            foreach (DataColumn dc1 in nxyds_edit.Tables[nxytab._dj_mx_tab_name_edit].Columns)
                             {
                                 if (ds1.Tables[0].Columns.Contains(dc1.ColumnName))
                                 {
@@ -310,7 +310,7 @@ namespace cyrino.talvefenControls
                                     }
                                 }
                             }
-                            nxyds_edit.Tables["nxytable_items_edit"].Rows.Add(dr1);
+                            nxyds_edit.Tables[nxytab._dj_mx_tab_name_edit].Rows.Add(dr1);
                         }
 
                     }
@@ -420,8 +420,8 @@ namespace cyrino.talvefenControls
                         {
                             for (int k1 = 0; k1 < datatable.Rows.Count; k1++)
                             {
-                                DataRow dr1 = nxyds.Tables["nxytable_items"].NewRow();
-                                foreach (DataColumn dc1 in nxyds.Tables["nxytable_items"].Columns)
+                                DataRow dr1 = nxyds.Tables[nxytab._dj_mx_tab_name].NewRow();
+                                foreach (DataColumn dc1 in nxyds.Tables[nxytab._dj_mx_tab_name].Columns)
                                 {
                                     if (datatable.Columns.Contains(dc1.ColumnName))
                                     {
@@ -433,7 +433,7 @@ namespace cyrino.talvefenControls
                                         }
                                     }
                                 }
-                                nxyds.Tables["nxytable_items"].Rows.Add(dr1);
+                                nxyds.Tables[nxytab._dj_mx_tab_name].Rows.Add(dr1);
                             }
                         }
                         //商品资料
@@ -442,8 +442,8 @@ namespace cyrino.talvefenControls
                         {
                             for (int k1 = 0; k1 < datatable.Rows.Count; k1++)
                             {
-                                DataRow dr1 = nxyds_edit.Tables["nxytable_items_edit"].NewRow();
-                                foreach (DataColumn dc1 in nxyds_edit.Tables["nxytable_items_edit"].Columns)
+                                DataRow dr1 = nxyds_edit.Tables[nxytab._dj_mx_tab_name_edit].NewRow();
+                                foreach (DataColumn dc1 in nxyds_edit.Tables[nxytab._dj_mx_tab_name_edit].Columns)
                                 {
                                     if (datatable.Columns.Contains(dc1.ColumnName))
                                     {
@@ -455,7 +455,7 @@ namespace cyrino.talvefenControls
                                         }
                                     }
                                 }
-                                nxyds_edit.Tables["nxytable_items_edit"].Rows.Add(dr1);
+                                nxyds_edit.Tables[nxytab._dj_mx_tab_name_edit].Rows.Add(dr1);
                             }
                         }
 
@@ -537,8 +537,8 @@ namespace cyrino.talvefenControls
                         {
                             for (int k1 = 0; k1 < datatable.Rows.Count; k1++)
                             {
-                                DataRow dr1 = nxyds.Tables["nxytable_items"].NewRow();
-                                foreach (DataColumn dc1 in nxyds.Tables["nxytable_items"].Columns)
+                                DataRow dr1 = nxyds.Tables[nxytab._dj_mx_tab_name].NewRow();
+                                foreach (DataColumn dc1 in nxyds.Tables[nxytab._dj_mx_tab_name].Columns)
                                 {
                                     if (datatable.Columns.Contains(dc1.ColumnName))
                                     {
@@ -550,7 +550,7 @@ namespace cyrino.talvefenControls
                                         }
                                     }
                                 }
-                                nxyds.Tables["nxytable_items"].Rows.Add(dr1);
+                                nxyds.Tables[nxytab._dj_mx_tab_name].Rows.Add(dr1);
                             }
                         }
                         //修改单据
@@ -558,8 +558,8 @@ namespace cyrino.talvefenControls
                         {
                             for (int k1 = 0; k1 < datatable.Rows.Count; k1++)
                             {
-                                DataRow dr1 = nxyds_edit.Tables["nxytable_items_edit"].NewRow();
-                                foreach (DataColumn dc1 in nxyds_edit.Tables["nxytable_items_edit"].Columns)
+                                DataRow dr1 = nxyds_edit.Tables[nxytab._dj_mx_tab_name_edit].NewRow();
+                                foreach (DataColumn dc1 in nxyds_edit.Tables[nxytab._dj_mx_tab_name_edit].Columns)
                                 {
                                     if (datatable.Columns.Contains(dc1.ColumnName))
                                     {
@@ -571,7 +571,7 @@ namespace cyrino.talvefenControls
                                         }
                                     }
                                 }
-                                nxyds_edit.Tables["nxytable_items_edit"].Rows.Add(dr1);
+                                nxyds_edit.Tables[nxytab._dj_mx_tab_name_edit].Rows.Add(dr1);
                             }
                         }
                     }

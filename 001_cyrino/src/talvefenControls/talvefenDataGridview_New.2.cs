@@ -38,15 +38,15 @@ namespace cyrino.talvefenControls
                 // Each batch runs FU_Get_Bill and then FU_Get_Colname. Tables[0] is therefore
                 // taken as the header result, and Tables[1] as the detail result only when the
                 // detail batch is appended.
-                string str = "EXEC " + "FU_Get_Bill " + this.talvefen_table_hz + @" ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ";
+                string str = "EXEC " + "FU_Get_Bill " + this.talvefen_table_hz + @", ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ";
                 if (this._is_mx)
                 {
                     str = str + Environment.NewLine;
-                    str = str + "EXEC " + "FU_Get_Bill " + this.talvefen_table_mx + @" ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ";
+                    str = str + "EXEC " + "FU_Get_Bill " + this.talvefen_table_mx + @", ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ";
                 }
                 // This uses the header-only batch even when _is_mx is set, so the type information
                 // never reflects the detail table.
-                this._sqldata_type = this.nxytab._Sql_Data_Type("EXEC " + "FU_Get_Bill " + this.talvefen_table_hz + @" ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ");
+                this._sqldata_type = this.nxytab._Sql_Data_Type("EXEC " + "FU_Get_Bill " + this.talvefen_table_hz + @", ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ");
                 this.nxyda = new SqlDataAdapter(str, this.nxytab.nxyconn);
                 this.nxyds = new DataSet();
                 // The schema is filled before the data so that column types, keys and constraints
@@ -165,11 +165,11 @@ namespace cyrino.talvefenControls
             {
                 this.proc_xgdjbh = this.nxytab.Get_Djbh_New(xgdjtype);
                 this.xgdjType = xgdjtype;
-                string str = "EXEC " + "FU_Get_Bill " + this.talvefen_table_hz + @" ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ";
+                string str = "EXEC " + "FU_Get_Bill " + this.talvefen_table_hz + @", ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ";
                 if (this._is_mx)
                 {
                     str = str + Environment.NewLine;
-                    str = str + "EXEC " + "FU_Get_Bill " + this.talvefen_table_mx + @" ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ";
+                    str = str + "EXEC " + "FU_Get_Bill " + this.talvefen_table_mx + @", ' WHERE 统一编号=''" + talvefenSqlText(this.proc_xgdjbh) + "'' ' EXEC " + "FU_Get_Colname ";
                 }
                 this.nxyda = new SqlDataAdapter(str, this.nxytab.nxyconn);
                 this.nxyds = new DataSet();

@@ -15,9 +15,16 @@ namespace cyrino.talvefenControls
         /// and totals. NoInlining keeps this handler as its own frame in stack traces, which is
         /// what the dialog in the catch block reports.
         /// </summary>
+        /// <summary>
+        /// Set while the handler below runs. Mono's EndEdit raises CellValueChanged again before it
+        /// leaves edit mode, so the events raised from inside the handler are let pass here.
+        /// </summary>
+        private bool talvefen_CellValueChanged_run;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void talvefenDataGridView_Enter1_talvefen_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (talvefen_CellValueChanged_run) return;
+            talvefen_CellValueChanged_run = true;
             // Any exception in this handler is caught at the bottom and shown in a dialog rather
             // than propagated, so a failed step leaves the row as it was when the exception was
             // thrown.
@@ -58,6 +65,7 @@ namespace cyrino.talvefenControls
                                 // but fills nothing.
                                 switch(talvefenColumn._hsMc)
                                 {
+                                    case "单据类型":
                                     case "st_物料条码":
                                         // Every result column whose name matches a grid column is
                                         // copied as trimmed text. Result columns with no matching
@@ -731,6 +739,7 @@ namespace cyrino.talvefenControls
                     // the exception.
                     MessageBox.Show("系统提示:" + ex.ToString() + "可能错误='" + ex.TargetSite + "'" + ",错误产生位置:" + ex.Source, "出现错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                finally { talvefen_CellValueChanged_run = false; }
         }
     }
 }

@@ -480,11 +480,11 @@ namespace cyrino.talvefenControls
         /// <summary>
         /// 是否单据再现,值为所需单签单据编号
         /// </summary>
-        private string nxyis_zx = "talvefen";
+        private string nxyis_zx = "否";
         /// <summary>
         /// 是否单据再现,值为所需单签单据编号
         /// </summary>
-        [Description("是否单据再现,值为 talvefen 时非再现,再现时值为单据编号")]
+        [Description("是否单据再现,值为 否 时非再现,再现时值为单据编号")]
         public string nxyis_ZX
         {
             get { return nxyis_zx; }

@@ -51,7 +51,7 @@ namespace cyrino.talvefen_dj
 							talvefenButton1.BackColor = talvefenConvert_.talvefenColor( dt_Data.Rows[j]["cyrino_backcolor"].ToString().Trim());  
 							talvefenButton1.Font = talvefenConvert_.cyrino_FontStrint(dt_Data.Rows[j]["cyrino_font"].ToString());
 							talvefenButton1.zdmc = dt_Data.Rows[j]["talvefen_fieldname"].ToString().Trim();
-							if (nxyis_zx == "talvefen_AdoCreate")
+							if (nxyis_zx == "否")
 							{
 							 
 								talvefenButton1.Click += new EventHandler(b_Click);
@@ -75,7 +75,7 @@ namespace cyrino.talvefen_dj
 							
 								talvefenTextBox1.Text = System.DateTime.Now.ToString("yyyy-MM-dd");
 							 
-								if (dt_Data.Rows[j]["talvefen_fieldname"].ToString().Trim() == "cyrino_djsj")
+								if (dt_Data.Rows[j]["talvefen_fieldname"].ToString().Trim() == "开票日期")
 								{
 									talvefenDataGridview_New1.__Kprq = System.DateTime.Now.ToString("yyyy-MM-dd");
 

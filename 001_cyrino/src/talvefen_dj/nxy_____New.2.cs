@@ -51,9 +51,9 @@ namespace cyrino.talvefen_dj
                         if (date_list.ShowDialog() == DialogResult.OK)
                         {
                             textbox.Text = date_list._rq;
-                            // Only the field bound to endrq also pushes the chosen date into the
+                            // Only the field bound to 开票日期 also pushes the chosen date into the
                             // grid as the bill date.
-                            if (textbox.zdmc == "endrq") talvefenDataGridview_New1.__Kprq = date_list._rq;       //获取开票日期
+                            if (textbox.zdmc == "开票日期") talvefenDataGridview_New1.__Kprq = date_list._rq;       //获取开票日期
                             SendKeys.Send("{TAB}");      //TAB跳转至下一个控件
                         }
                         else

@@ -18,9 +18,8 @@ namespace cyrino.talvefen_dj
 
             try
             {
-                // The flag is compared as the string "False", so any other value, including an
-                // empty string, blocks the save.
-                if (this.talvefenDataGridview_New1.nxyis_ZX != "False")
+                // Only a voucher entered in this window ("否", not a replay of a number) is saved.
+                if (this.talvefenDataGridview_New1.nxyis_ZX != "否")
                 {
                     MessageBox.Show("该单正在修改，不能保存", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 

@@ -125,7 +125,7 @@ namespace cyrino.talvefen_dj
                         }
                         else
                         {
-                            if (nxyis_zx == "总部")
+                            if (nxyis_zx == "否")
                             {
                                 MdiParent.Refresh();
 
@@ -141,7 +141,7 @@ namespace cyrino.talvefen_dj
                     // The field table is kept in a field for use after Load.
                     tab11 = tab1;
 
-                    if (nxyis_zx == "总部")
+                    if (nxyis_zx == "否")
                     {
 
                         var xszdbm = tab2.Rows[0]["销售单据编码"].ToString().Trim();
@@ -153,7 +153,8 @@ namespace cyrino.talvefen_dj
 
                         nxytextbox("销售单据编号", this.__cyrino_cglx);
 
-                        talvefenDataGridview_New1.__Djbs = xszdbm;
+                        // A new voucher's flag is 0 (not posted), the flag 暂存 writes and 提取暂存单据 reads.
+                        talvefenDataGridview_New1.__Djbs = "0";
                         talvefenDataGridview_New1.__Djbh = this.__cyrino_cglx;
 
                         talvefenDataGridview_New1.talvefen_ZS_djbs = xszdbm;
@@ -191,7 +192,7 @@ namespace cyrino.talvefen_dj
                             return;
                         }
 
-                        talvefenDataGridview_New1.talvefenDataBind(tab2.Rows[0]["存储过程名称"].ToString().Trim());
+                        talvefenDataGridview_New1.talvefenDataBind(tab2.Rows[0]["存储过程类型"].ToString().Trim());
                         // The unsaved-work prompt is attached only on the head-office path, so
                         // branch windows close without this handler.
                         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.talvefen__进销单据_New_FormClosing);
@@ -428,12 +429,12 @@ namespace cyrino.talvefen_dj
 
                         var is_save = true;
 
-                        // Mode 1 counts rows kept in the "单表_old" table, mode 0 counts rows in
-                        // "单表", and any other mode counts grid rows. is_save starts true, so other
+                        // Mode 1 counts rows of the edited document's lines, mode 0 rows of the new
+                        // document's lines, and any other mode counts grid rows. is_save starts true, so other
                         // modes always reach the prompt.
                         if (talvefenDataGridview_New1.__Is_Edit == 1)
                         {
-                            if (talvefenDataGridview_New1.nxyds_edit.Tables["单表_old"].Rows.Count > 0)
+                            if (talvefenDataGridview_New1.nxyds_edit.Tables[nxytab._dj_mx_tab_name_edit].Rows.Count > 0)
                             {
 
                                 is_save = true;
@@ -446,7 +447,7 @@ namespace cyrino.talvefen_dj
                         }
                         else if (talvefenDataGridview_New1.__Is_Edit == 0)
                         {
-                            if (talvefenDataGridview_New1.nxyds.Tables["单表"].Rows.Count > 0)
+                            if (talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].Rows.Count > 0)
                             {
                                 is_save = true;
                             }

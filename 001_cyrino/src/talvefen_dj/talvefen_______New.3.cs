@@ -27,9 +27,9 @@ namespace cyrino.talvefen_dj
         {
             try
             {
-                // A different document must not be opened while the grid holds unsaved or
-                // uncancelled changes; only the "Y" state lets the command go on.
-                if (talvefenDataGridview_New1.nxyis_ZX != "Y")
+                // A posted document is opened for change only in the entry window ("否"), not while
+                // a number is replayed.
+                if (talvefenDataGridview_New1.nxyis_ZX != "否")
                 {
                     MessageBox.Show("请先保存或取消当前单据的修改操作，再进行此操作", "单据修改", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
