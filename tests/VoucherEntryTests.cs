@@ -139,21 +139,59 @@ namespace cyrino.Tests
         }
 
         /// <summary>
-        /// 存盘 from the window's menu; the save dialog that follows is closed with 保存到数据库中. Returns the texts
-        /// of the message boxes.
+        /// Runs an item of the window's 单据 menu; handle takes the windows it opens (as SystemScreens.Answer), the save
+        /// dialog that follows 存盘 is closed with 保存到数据库中. Returns the texts of the message boxes.
         /// </summary>
-        private static List<string> Save(Form frm)
+        private static List<string> Do(Form frm, string text, Func<Form, bool> handle = null)
         {
             var texts = new List<string>();
-            var item = frm.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "单据").DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "存盘");
+            var item = frm.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "单据").DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
             SystemScreens.Answer(() => item.PerformClick(), f =>
             {
+                if (handle != null && handle(f)) return true;
                 if (f.GetType().Name == "nxysave") { Field<Button>(f, "button2").PerformClick(); return true; }
-                var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                if (text != null) texts.Add((string)text.GetValue(f));
+                var msg = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (msg != null) texts.Add((string)msg.GetValue(f));
                 return false;
             });
             return texts;
+        }
+
+        private static List<string> Save(Form frm) => Do(frm, "存盘");
+
+        /// <summary>
+        /// In a list window of the given type: takes the row and presses its OK key (the shared picker cyrino_单据选择
+        /// or a lookup window with button1).
+        /// </summary>
+        private static bool Pick(Form f, string type, int row)
+        {
+            if (f.GetType().Name != type) return false;
+            bool shared = f is cyrino_单据选择;
+            var g = Find<DataGridView>(f, shared ? "dataGridView_hz" : "talvefenDataGridView_Enter1");
+            g.CurrentCell = g.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Find<Button>(f, shared ? "button_ok" : "button1").PerformClick();
+            return true;
+        }
+
+        private static DataGridView Grid(Form frm) => frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1;
+
+        private static talvefenDataGridview_New Engine(Form frm) => frm.Controls.OfType<talvefenDataGridview_New>().Single();
+
+        /// <summary>
+        /// Enters and saves a voucher of the type through its window (partner code, then product, quantity, price per
+        /// line); returns its number.
+        /// </summary>
+        private string Voucher(string djlx, string dw, params string[] lines)
+        {
+            var frm = Open(djlx, djlx == "CGRK" ? "2010" : "2011", new List<string>());
+            try
+            {
+                Enter(frm, "txt_dw", dw);
+                Lines(Grid(frm), lines);
+                Assert.Empty(Save(frm));
+                return Engine(frm).__Djbh;
+            }
+            finally { frm._Close = true; frm.Close(); }
         }
 
         private void Products(string a, string b)
@@ -189,7 +227,7 @@ namespace cyrino.Tests
                 Assert.Equal(37m, Convert.ToDecimal(h["hjje"]));
                 Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), h["kprq"]);
                 string djbh = h["DJBH"].ToString();
-                Assert.Matches("^采购入" + DateTime.Now.ToString("yyyyMMdd") + @"\d{4}$", djbh);
+                Assert.Matches("^CGR" + DateTime.Now.ToString("yyyyMMdd") + @"\d{4}$", djbh);
                 DataTable mx = Sql("select spid, sl, 金额 from jxc_dj_mx where DJBH=@b order by 行号", "@b", djbh);
                 Assert.Equal(new[] { "EP01:10:25", "EP02:4:12" }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + Convert.ToDecimal(r["金额"]).ToString("0.##")).ToArray());
             }
@@ -237,6 +275,336 @@ namespace cyrino.Tests
                 SystemScreens.Answer(() => Type(grid, 0, "sl", "8"));
                 Save(frm);
                 Assert.Equal(8m, Convert.ToDecimal(Sql("select m.sl from jxc_dj_mx m join jxc_dj_hz h on h.DJBH = m.DJBH where h.DJLX='XSCK' and m.spid='EP21'").Rows[0][0]));
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Reversal_writes_the_chosen_voucher_again_with_negative_lines_and_offers_it_no_more()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG31', '西方五金', '否')");
+            Products("EP31", "EP32");
+            string first = Voucher("CGRK", "EG31", "EP31", "5", "2", "EP32", "1", "3");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                var listed = new List<string>();
+                Do(frm, "单据反执行", f =>
+                {
+                    if (f.GetType().Name != "talvefen_进销单据冲红") return false;
+                    var g = Find<DataGridView>(f, "dataGridView_hz");
+                    listed.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Zb_Dj"].Value.ToString()));
+                    return Pick(f, "talvefen_进销单据冲红", listed.IndexOf(first));
+                });
+                Assert.Contains(first, listed);
+                Assert.Equal("EG31", Control<talvefenTextBox>(frm, "txt_dw").Text);
+                Assert.Equal(2, Grid(frm).Rows.Count);
+                Assert.Empty(Save(frm));
+                DataTable red = Sql("select h.DJBH, h.hjje, m.spid, m.sl from jxc_dj_hz h join jxc_dj_mx m on m.DJBH = h.DJBH where m.xgdjbh=@d order by m.行号", "@d", first);
+                Assert.Equal(new[] { "EP31:-5", "EP32:-1" }, red.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##")).ToArray());
+                Assert.Equal(-13m, Convert.ToDecimal(red.Rows[0]["hjje"]));
+                Assert.NotEqual(first, red.Rows[0]["DJBH"]);
+                Assert.Empty(Sql("select * from CGRK_CH where Zb_Dj=@d", "@d", first).Rows.Cast<DataRow>());
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Print_reaches_the_print_call_and_says_there_is_no_printer()
+        {
+            var frm = Open("CGRK", "2010", new List<string>());
+            try { Assert.Equal(new[] { "没有安装打印机不能打印此单据!!" }, Do(frm, "单据打印")); }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Preview_shows_the_saved_voucher_number_partner_lines_and_total()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG41', '南方五金', '否')");
+            Products("EP41", "EP42");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                Enter(frm, "txt_dw", "EG41");
+                Lines(Grid(frm), "EP41", "3", "2", "EP42", "5", "1");
+                Assert.Empty(Save(frm));
+                DataSet shown = null;
+                Do(frm, "打印预览", f =>
+                {
+                    if (Pick(f, "talvefen_打印方案选择", 0)) return true;
+                    if (!(f is cyrino.talvefen_print.cyrino_print2_Design_View)) return false;
+                    shown = ((cyrino.talvefen_print.cyrino_print2_Design_View)f)._ds_data;
+                    f.Close();
+                    return true;
+                });
+                DataRow head = shown.Tables["View_cyrino_print_jcFW_All"].Rows[0];
+                Assert.Equal(Engine(frm).__Djbh, head["djbh"]);
+                Assert.Equal("EG41", head["dwbh"]);
+                Assert.Equal(11m, Convert.ToDecimal(head["hjje"]));
+                Assert.Equal(new[] { "EP41", "EP42" }, shown.Tables["View_cyrino_print_jcFW_All_Mx"].Rows.Cast<DataRow>().Select(r => r["spid"]).ToArray());
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        /// <summary>
+        /// Runs a print-scheme designer item: the chooser takes its first scheme of the type, the designer opens its
+        /// template, which is replaced and saved. Returns the scheme's id.
+        /// </summary>
+        private string Design(string djlx, string item, string designer, string template)
+        {
+            string id = null, opened = null;
+            var frm = Open(djlx, djlx == "CGRK" ? "2010" : "2011", new List<string>());
+            try
+            {
+                Do(frm, item, f =>
+                {
+                    if (f.GetType().Name == "talvefen_打印方案选择")
+                    {
+                        id = Find<DataGridView>(f, "dataGridView_hz").Rows[0].Cells["ID"].Value.ToString();
+                        return Pick(f, "talvefen_打印方案选择", 0);
+                    }
+                    if (f.GetType().Name != designer) return false;
+                    Control d = f.Controls.Find(designer == "talvefenPrint_set" ? "designerControl1" : "stiRibbonDesignerControl1", true).Single();
+                    TextBox t = d.Controls.OfType<TextBox>().Single();
+                    opened = t.Text;
+                    t.Text = template;
+                    SystemScreens.Answer(() => d.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "保存").PerformClick());
+                    f.Close();
+                    return true;
+                });
+            }
+            finally { frm._Close = true; frm.Close(); }
+            Assert.NotEmpty(opened);
+            return id;
+        }
+
+        private static string Template(string sql, string id)
+        {
+            using (var s = new nxybcce.nxydll()._stream(sql, new cyrino_SqlParameter("@id", id)._SqlParameter()))
+            using (var r = new System.IO.StreamReader(s, System.Text.Encoding.UTF8))
+                return r.ReadToEnd();
+        }
+
+        [Fact]
+        public void Print_scheme_one_designer_opens_the_saved_scheme_and_saves_it_back()
+        {
+            string t = "<?xml version=\"1.0\"?><Report Name=\"F09\"/>";
+            Assert.Equal(t, Template("select print_content from nxysys_print where id=@id", Design("CGRK", "打印方案一设置", "talvefenPrint_set", t)));
+        }
+
+        [Fact]
+        public void Print_scheme_two_designer_opens_the_saved_scheme_and_saves_it_back()
+        {
+            string t = "<?xml version=\"1.0\"?><StiSerializer Name=\"F10\"/>";
+            Assert.Equal(t, Template("select 模块流 from cyrino_print2 where ID=@id", Design("XSCK", "打印方案二设置", "cyrino_print2_Design", t)));
+        }
+
+        [Fact]
+        public void Generate_production_voucher_is_switched_off_by_the_program()
+        {
+            var frm = Open("CGRK", "2010", new List<string>());
+            try { Assert.Equal(new[] { "暂时禁用该功能" }, Do(frm, "生成生产单据")); }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        /// <summary>
+        /// Runs an item that fills a new receipt's lines from a voucher chosen by number in its list, then enters the
+        /// supplier and saves; returns the product codes the grid showed and the new voucher's number.
+        /// </summary>
+        private string Fill(string item, string picker, string chosen, string dw, out string[] codes)
+        {
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                Do(frm, item, f => f.GetType().Name == picker && Pick(f, picker, Row(Find<DataGridView>(f, "dataGridView_hz"), "DJBH", chosen).Index));
+                Application.DoEvents();
+                codes = Grid(frm).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["货品编码"].Value.ToString()).ToArray();
+                Enter(frm, "txt_dw", dw);
+                Assert.Empty(Save(frm));
+                return Engine(frm).__Djbh;
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Generate_purchase_voucher_takes_the_lines_of_a_sale_into_a_new_receipt()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG51', '中原五金', '否'), ('EK51', '城西商店', '否')");
+            Products("EP51", "EP52");
+            Voucher("CGRK", "EG51", "EP51", "9", "1", "EP52", "9", "1");
+            string sale = Voucher("XSCK", "EK51", "EP51", "2", "4", "EP52", "3", "5");
+            string djbh = Fill("生成采购单据", "cyrino_生成采购单据选择", sale, "EG51", out var codes);
+            Assert.Equal(new[] { "EP51", "EP52" }, codes);
+            DataTable mx = Sql("select spid, sl from jxc_dj_mx where DJBH=@d order by 行号", "@d", djbh);
+            Assert.Equal(new[] { "EP51:2", "EP52:3" }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##")).ToArray());
+        }
+
+        [Fact]
+        public void Pull_fills_the_lines_of_the_chosen_voucher_and_saves_them_as_a_new_one()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG61', '华北五金', '否')");
+            Products("EP61", "EP62");
+            string chosen = Voucher("CGRK", "EG61", "EP61", "6", "2", "EP62", "7", "3");
+            string djbh = Fill("提取单据数据", "cyrino_单据选择", chosen, "EG61", out var codes);
+            Assert.Equal(new[] { "EP61", "EP62" }, codes);
+            Assert.NotEqual(chosen, djbh);
+            Assert.Equal(33m, Convert.ToDecimal(Sql("select hjje from jxc_dj_hz where DJBH=@d", "@d", djbh).Rows[0][0]));
+            Assert.Equal(2, Sql("select * from jxc_dj_mx where DJBH=@d", "@d", djbh).Rows.Count);
+        }
+
+        /// <summary>
+        /// Runs a price-history item on the first line (its product); returns the prices the list shows.
+        /// </summary>
+        private List<string> Prices(string djlx, string item, string product)
+        {
+            var frm = Open(djlx, djlx == "CGRK" ? "2010" : "2011", new List<string>());
+            try
+            {
+                Lines(Grid(frm), product, "1", "1");
+                Grid(frm).CurrentCell = Grid(frm).Rows[0].Cells["货品"];
+                var prices = new List<string>();
+                Do(frm, item, f =>
+                {
+                    if (!(f is cyrino_单据选择)) return false;
+                    prices.AddRange(Find<DataGridView>(f, "dataGridView_hz").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["单价"].Value).ToString("0.##")));
+                    f.Close();
+                    return true;
+                });
+                return prices;
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Purchase_price_history_lists_the_earlier_purchase_prices_of_the_product()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG71', '华南五金', '否')");
+            Products("EP71", "EP72");
+            Voucher("CGRK", "EG71", "EP71", "1", "2", "EP72", "1", "1");
+            Voucher("CGRK", "EG71", "EP71", "1", "2.5", "EP72", "1", "1");
+            Assert.Equal(new[] { "2", "2.5" }, Prices("CGRK", "商品历史进价查询", "EP71").OrderBy(x => x));
+        }
+
+        [Fact]
+        public void Sale_price_history_lists_the_earlier_sale_prices_of_the_product()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG81', '西南五金', '否'), ('EK81', '城北商店', '否')");
+            Products("EP81", "EP82");
+            Voucher("CGRK", "EG81", "EP81", "9", "1", "EP82", "9", "1");
+            Voucher("XSCK", "EK81", "EP81", "1", "4", "EP82", "1", "2");
+            Voucher("XSCK", "EK81", "EP81", "1", "4.5", "EP82", "1", "2");
+            Assert.Equal(new[] { "4", "4.5" }, Prices("XSCK", "商品历史售价查询", "EP81").OrderBy(x => x));
+        }
+
+        [Fact]
+        public void The_ledger_of_a_line_lists_its_product_movements_and_replays_the_chosen_voucher()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG91', '东北五金', '否'), ('EK91', '城中商店', '否')");
+            Products("EP91", "EP92");
+            string a = Voucher("CGRK", "EG91", "EP91", "8", "1", "EP92", "1", "1");
+            string b = Voucher("CGRK", "EG91", "EP91", "2", "1.5", "EP92", "1", "1");
+            string c = Voucher("XSCK", "EK91", "EP91", "3", "4", "EP92", "1", "2");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                Lines(Grid(frm), "EP91", "1", "1");
+                Grid(frm).CurrentCell = Grid(frm).Rows[0].Cells["货品"];
+                var rows = new List<string>();
+                string replayed = null;
+                var item = Engine(frm).ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "商品帐页");
+                SystemScreens.Answer(() => item.PerformClick(), f =>
+                {
+                    if (f is cyrino.telrozo.nxy商品帐页)
+                    {
+                        var g = Field<DataGridView>(f, "treeHeadDataGridView1");
+                        rows.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["djbh"].Value + ":" + Convert.ToDecimal(r.Cells["rkshl"].Value).ToString("0.##") + ":" + Convert.ToDecimal(r.Cells["chkshl"].Value).ToString("0.##")));
+                        g.CurrentCell = Row(g, "djbh", a).Cells["djbh"];
+                        Field<ToolStripMenuItem>(f, "toolStripMenuItem21").PerformClick();
+                        f.Close();
+                        return true;
+                    }
+                    if (!(f is talvefen__进销单据_New)) return false;
+                    replayed = Engine(f).__Djbh + ":" + Control<talvefenTextBox>(f, "txt_dw").Text + ":" + Grid(f).Rows.Count;
+                    f.Close();
+                    return true;
+                });
+                Assert.Equal(new[] { a + ":8:0", b + ":2:0", c + ":0:3" }, rows.OrderBy(x => x));
+                Assert.Equal(a + ":EG91:2", replayed);
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        /// <summary>
+        /// Types into a header box of a new purchase receipt and presses Enter; the list window of the given type (two
+        /// rows or more) takes its second row. Returns the box's text and what more tells of the window's values.
+        /// </summary>
+        private string Lookup(string box, string text, string picker, Func<talvefenDataGridview_New, string> more)
+        {
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                int rows = 0;
+                SystemScreens.Answer(() => Enter(frm, box, text), f =>
+                {
+                    if (f.GetType().Name != picker) return false;
+                    rows = f.Controls.Find(f is cyrino_单据选择 ? "dataGridView_hz" : "talvefenDataGridView_Enter1", true).OfType<DataGridView>().First().Rows.Count;
+                    return Pick(f, picker, 1);
+                });
+                Assert.True(rows >= 2);
+                return Control<talvefenTextBox>(frm, box).Text + ":" + more(Engine(frm));
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Salesman_lookup_fills_the_box_from_the_staff_of_that_name()
+        {
+            Sql("insert into nxyjxcygdasz (ygid, ygname, beactive) values ('EY01', '李四', '是'), ('EY02', '李四', '是')");
+            Assert.Equal("李四:EY02", Lookup("txt_ywy", "李四", "talvefen_获取用户资料", e => e.__Ywy));
+        }
+
+        [Fact]
+        public void Department_lookup_fills_the_box_from_the_departments_of_that_name()
+        {
+            Sql("insert into nxyjxcbmdasz (bmid, bmname, beactive) values ('EB01', '仓储部', '是'), ('EB02', '仓储部', '是')");
+            Assert.Equal("仓储部:EB02", Lookup("txt_bm", "仓储部", "talvefen_获取部门资料", e => e.__Bm));
+        }
+
+        [Fact]
+        public void Location_lookup_fills_the_box_from_the_locations_of_that_name()
+        {
+            Sql("insert into cyrinoHw (hwid, hwname, beactive) values ('EH01', '二号库', '是'), ('EH02', '二号库', '是')");
+            Assert.Equal("二号库:", Lookup("txt_hw", "二号库", "talvefen_获取货位资料", e => ""));
+        }
+
+        [Fact]
+        public void Candidate_scheme_fills_the_handler_box_from_the_staff_it_lists()
+        {
+            Sql("insert into nxyjxcygdasz (ygid, ygname, beactive) values ('EJ01', '王五', '是'), ('EJ02', '赵六', '是')");
+            Assert.Equal("赵六:", Lookup("txt_jbr", "EJ0", "nxyspxz_new", e => ""));
+        }
+
+        [Fact]
+        public void Batch_lookup_of_a_line_lists_the_receipts_of_its_product()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EGA1', '华中五金', '否')");
+            Products("EPA1", "EPA2");
+            string a = Voucher("CGRK", "EGA1", "EPA1", "4", "1", "EPA2", "1", "1");
+            string b = Voucher("CGRK", "EGA1", "EPA1", "5", "1", "EPA2", "1", "1");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                var grid = Grid(frm);
+                Lines(grid, "EPA1", "1", "1");
+                var listed = new List<string>();
+                SystemScreens.Answer(() => Type(grid, 0, "phdm", "?"), f =>
+                {
+                    if (f.GetType().Name != "talvefen_获取货位批次") return false;
+                    listed.AddRange(Find<DataGridView>(f, "talvefenDataGridView_Enter1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["phdm"].Value.ToString()));
+                    return Pick(f, "talvefen_获取货位批次", 1);
+                });
+                Assert.Equal(new[] { a, b }, listed);
+                Assert.Equal(b, grid.Rows[0].Cells["phdm"].Value);
             }
             finally { frm._Close = true; frm.Close(); }
         }

@@ -33,7 +33,8 @@ GO
 CREATE VIEW v_zd_bm AS SELECT CASE WHEN beactive = '是' THEN 0 ELSE 1 END AS bm_zt, bmid AS bm_bh, bmname AS bm_mc, bmid AS bm_id FROM nxyjxcbmdasz
 GO
 
--- 人员 (nxy_人员档案管理)：业务员下拉框读 nxysys_ywy_info，单据查找读 v_zd_users (user_zt=0 为启用)。
+-- 人员 (nxy_人员档案管理)：业务员下拉框读 nxysys_ywy_info，单据查找读 v_zd_users (user_zt=0 为启用；bh、ywy 为选择窗口
+-- talvefen_获取用户资料 的列)。
 CREATE TABLE nxyjxcygdasz (
     ygid nvarchar(50) NOT NULL PRIMARY KEY,
     ygname nvarchar(100) NULL,
@@ -47,7 +48,8 @@ CREATE TABLE nxyjxcygdasz (
 GO
 CREATE VIEW nxysys_ywy_info AS SELECT ygname AS _name FROM nxyjxcygdasz WHERE beactive = '是'
 GO
-CREATE VIEW v_zd_users AS SELECT CASE WHEN beactive = '是' THEN 0 ELSE 1 END AS user_zt, ygid AS user_bh, ygname AS user_mc, ygid AS ywy_id FROM nxyjxcygdasz
+CREATE VIEW v_zd_users AS SELECT CASE WHEN beactive = '是' THEN 0 ELSE 1 END AS user_zt, ygid AS user_bh, ygname AS user_mc, ygid AS ywy_id,
+    ygid AS bh, ygname AS ywy FROM nxyjxcygdasz
 GO
 
 -- 商品 (talvefen_商品资料维护 与 _添加)：beactive='否' 为暂停开单。

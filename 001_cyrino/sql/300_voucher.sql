@@ -1,7 +1,8 @@
 -- 单据：采购入库 (CGRK)、销售出库 (XSCK) 两种单据的单头/单身表和单据类型，以及单据窗口打开的选择窗口所读的表。
 -- 单据删除 (nxyjxcdj_shanchu) 的方案 SQL 以 @djbh 接收单据编号（列表 SQL 以它作模糊条件）。
 
--- 单据类型：单据单头/单据单身为该类单据的表名，存储过程名称为过账过程。
+-- 单据类型：单据单头/单据单身为该类单据的表名，存储过程名称为过账过程；销售单据编码的前 3 个字符为单据编号的字头
+-- (单据再现按编号前 3 位找单据类型)。
 CREATE TABLE xs_djlx2 (
     销售单据编号 nvarchar(50) NOT NULL PRIMARY KEY,
     审核 nvarchar(10) NOT NULL DEFAULT '',
@@ -59,8 +60,8 @@ CREATE TABLE jxc_dj_mx (
 )
 GO
 
-INSERT INTO xs_djlx2 (销售单据编号, 销售单据编码, 单据单头, 单据单身) VALUES ('CGRK', '采购入库', 'jxc_dj_hz', 'jxc_dj_mx')
-INSERT INTO xs_djlx2 (销售单据编号, 销售单据编码, 单据单头, 单据单身) VALUES ('XSCK', '销售出库', 'jxc_dj_hz', 'jxc_dj_mx')
+INSERT INTO xs_djlx2 (销售单据编号, 销售单据编码, 单据单头, 单据单身) VALUES ('CGRK', 'CGRK', 'jxc_dj_hz', 'jxc_dj_mx')
+INSERT INTO xs_djlx2 (销售单据编号, 销售单据编码, 单据单头, 单据单身) VALUES ('XSCK', 'XSCK', 'jxc_dj_hz', 'jxc_dj_mx')
 GO
 
 -- 单据删除方案 (nxyjxcdj_shanchu / nxy_进销单据删除方案)：bh 即菜单参数。

@@ -85,7 +85,7 @@ INSERT INTO nxy字段表 (指定表, 序号, nxy_Mc, nxy_Cap, nxy_Isxs, nxy_Edit
     ('xs_djzttb', '08', '货品编码', '货品编码', 0, 0, 100, '', '', '', 0, '', '', 8, 'nvarchar', 'hwbh', '', 0, 100),
     ('xs_djzttb', '09', 'ck', 'ck', 0, 0, 100, '', '', '', 0, '', '', 9, 'nvarchar', 'ck', '', 0, 100),
     ('xs_djzttb', '10', 'hw', 'hw', 0, 0, 100, '', '', '', 0, '', '', 10, 'nvarchar', 'hw', '', 0, 100),
-    ('xs_djzttb', '11', 'phdm', 'phdm', 0, 0, 100, '', '', '', 0, '', '', 11, 'nvarchar', 'phdm', '', 0, 100),
+    ('xs_djzttb', '11', 'phdm', '批次', 1, 1, 100, '货位批次', '', '', 0, '', '', 11, 'nvarchar', 'phdm', '', 0, 100),
     ('xs_djzttb', '12', 'pc_big', 'pc_big', 0, 0, 100, '', '', '', 0, '', '', 12, 'nvarchar', 'pc_big', '', 0, 100),
     ('xs_djzttb', '13', 'bfhw', 'bfhw', 0, 0, 100, '', '', '', 0, '', '', 13, 'nvarchar', 'bfhw', '', 0, 100)
 GO
@@ -128,6 +128,18 @@ INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN
     'select 货品编码, 货品, sl as 数量, 单价, 金额 from jxc_dj_mx where DJBH=@__djbm order by 行号')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('djcd', 'XSCK', 'XSCK_0106', 'XSCK_01', '退出', '退出当前单据')
 INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ) VALUES ('开单', 'XSCK', 'XSCK_K01', '', '删除选定行', '删除选定行')
+-- 两种单据的其它功能 (见 610_voucher_actions.sql)：生成生产单据的参数 SCDJ 只为走到该功能；生成采购单据的参数为来源单据的
+-- 类型；提取单据数据的参数 CS2 = 选单据的 TALVEFEN_JXC_DJLX_MX 编号,明细编号,,单身表。
+INSERT INTO cyrino_MENU (TALVEFEN_menu, TALVEFEN_IS_1, TALVEFEN_NODEID, TALVEFEN_UP_NODEID, TALVEFEN_Text, TALVEFEN_GJ, TALVEFEN_CS, TALVEFEN_CS2)
+    SELECT i.menu, t.djlx, t.djlx + i.id, CASE WHEN i.menu = 'djcd' THEN t.djlx + '_01' ELSE '' END, REPLACE(i.gj, '__', ''), i.gj,
+        CASE i.gj WHEN '生成生产单据' THEN 'SCDJ' WHEN '生成采购单据' THEN t.ly ELSE '' END, i.cs2
+    FROM (SELECT 'CGRK' AS djlx, 'XSCK' AS ly UNION ALL SELECT 'XSCK', 'CGRK') t
+    CROSS JOIN (SELECT 'djcd' AS menu, '_0107' AS id, '单据反执行' AS gj, '' AS cs2 UNION ALL SELECT 'djcd', '_0108', '单据打印', ''
+        UNION ALL SELECT 'djcd', '_0109', '打印预览', '' UNION ALL SELECT 'djcd', '_0110', '打印方案一设置', ''
+        UNION ALL SELECT 'djcd', '_0111', '打印方案二设置', '' UNION ALL SELECT 'djcd', '_0112', '生成生产单据', ''
+        UNION ALL SELECT 'djcd', '_0113', '生成采购单据', '' UNION ALL SELECT 'djcd', '_0114', '提取__单据数据', 'CGRK_HZ,CGRK_MX,,jxc_dj_tq_mx'
+        UNION ALL SELECT 'djcd', '_0115', '商品历史进价查询', '' UNION ALL SELECT 'djcd', '_0116', '商品历史售价查询', ''
+        UNION ALL SELECT '开单', '_K02', '商品帐页', '') i
 GO
 
 -- 单据录入还要的列：新单据 (talvefenDataBind) 的统一编号 (未存盘的编号)、凭证日期，单身的删除列 Del、列关联编号、行号 rowid 与
@@ -158,15 +170,15 @@ BEGIN
 END
 GO
 
--- 单据类型的过账过程和查看单据的 SQL (@ywybm = 操作员编号：本人最近过账的一张单据)；
+-- 单据类型的过账过程和查看单据 (单据再现) 的 SQL (@ywy = 再现的单据编号；单头另给窗口读的 销售单据编号、往来单位等)；
 -- 能否累计='是' 的单据存盘前检查库存。
 UPDATE xs_djlx2 SET 存储过程类型 = 'CGRK', 存储过程名称 = 'proc_jxc_dj_gz', 能否累计 = '否', 是否低价提示 = '0',
-    主表过账后根据BS编码找到能显示的BH = 'select top 1 * from jxc_dj_hz where DJLX=''CGRK'' and DJBS=''1'' and czybh=@ywybm order by DJBH desc',
-    主表显示SQL = 'select * from jxc_dj_mx where DJBH=(select top 1 DJBH from jxc_dj_hz where DJLX=''CGRK'' and DJBS=''1'' and czybh=@ywybm order by DJBH desc)'
+    主表过账后根据BS编码找到能显示的BH = 'select *, DJBH as 销售单据编号, DWBH as 往来单位, kprq as 开票日期, ywy as 业务员编码, bmbh as 经办人 from jxc_dj_hz where DJBH=@ywy',
+    主表显示SQL = 'select * from jxc_dj_mx where DJBH=@ywy order by 行号'
     WHERE 销售单据编号 = 'CGRK'
 UPDATE xs_djlx2 SET 存储过程类型 = 'XSCK', 存储过程名称 = 'proc_jxc_dj_gz', 能否累计 = '是', 是否低价提示 = '0',
-    主表过账后根据BS编码找到能显示的BH = 'select top 1 * from jxc_dj_hz where DJLX=''XSCK'' and DJBS=''1'' and czybh=@ywybm order by DJBH desc',
-    主表显示SQL = 'select * from jxc_dj_mx where DJBH=(select top 1 DJBH from jxc_dj_hz where DJLX=''XSCK'' and DJBS=''1'' and czybh=@ywybm order by DJBH desc)'
+    主表过账后根据BS编码找到能显示的BH = 'select *, DJBH as 销售单据编号, DWBH as 往来单位, kprq as 开票日期, ywy as 业务员编码, bmbh as 经办人 from jxc_dj_hz where DJBH=@ywy',
+    主表显示SQL = 'select * from jxc_dj_mx where DJBH=@ywy order by 行号'
     WHERE 销售单据编号 = 'XSCK'
 GO
 
@@ -207,7 +219,7 @@ END
 GO
 
 -- 过账：未存盘的单据 (统一编号 = @proc_xgdjbh) 改为正式编号 @odjbh，写入往来单位、部门、业务员、合计、
--- 操作员和开票日期，DJBS='1'。返回 0 = 成功，1 = 没有该单据。
+-- 操作员和开票日期，DJBS='1'；@proctype 带 _TEMP (单据反执行) 时另写原单的负数单据。返回 0 = 成功，1 = 没有该单据。
 CREATE PROCEDURE proc_jxc_dj_gz
     @proc_xgdjbh varchar(50),
     @odjbh varchar(50),
@@ -227,9 +239,20 @@ CREATE PROCEDURE proc_jxc_dj_gz
 AS
 BEGIN
     SET NOCOUNT ON
+    IF RIGHT(@proctype, 5) = '_TEMP'
+    BEGIN
+        -- 单据反执行 (冲红)：原单 @proc_xgdjbh 写成一张负数的新单据，单身 xgdjbh 记原单号
+        DECLARE @ch varchar(50)
+        EXEC proc_gendjbh @proc_xgdjbh, @ch OUTPUT
+        INSERT INTO jxc_dj_hz (DJBH, DJLX, DJBS, ZDY, dj_num, DWBH, bmbh, ywy, czybh, kprq, hjje, zfbz, 统一编号)
+            SELECT @ch, DJLX, '1', @czybh, @ch, DWBH, bmbh, ywy, @czybh, @kprq, -hjje, '0', @ch FROM jxc_dj_hz WHERE DJBH = @proc_xgdjbh
+        INSERT INTO jxc_dj_mx (DJBH, DJBS, dj_num, spid, 货品编码, 货品, ck, hwbh, pihao, sl, 单价, 金额, 行号, 统一编号, table_xh, mxid, DY_LINENO, xgdjbh)
+            SELECT @ch, '1', @ch, spid, 货品编码, 货品, ck, hwbh, pihao, -sl, 单价, -金额, 行号, @ch, 行号, 行号, 行号, DJBH FROM jxc_dj_mx WHERE DJBH = @proc_xgdjbh
+        RETURN 0
+    END
     IF NOT EXISTS (SELECT 1 FROM jxc_dj_hz WHERE 统一编号 = @proc_xgdjbh OR DJBH = @odjbh)
         RETURN 1
-    UPDATE jxc_dj_mx SET DJBH = @odjbh, DJBS = '1', dj_num = @odjbh, table_xh = ISNULL(table_xh, 行号), mxid = ISNULL(mxid, 行号)
+    UPDATE jxc_dj_mx SET DJBH = @odjbh, DJBS = '1', dj_num = @odjbh, table_xh = ISNULL(table_xh, 行号), mxid = ISNULL(mxid, 行号), DY_LINENO = ISNULL(DY_LINENO, 行号)
         WHERE 统一编号 = @proc_xgdjbh OR DJBH = @odjbh
     UPDATE jxc_dj_hz SET DJBH = @odjbh, dj_num = @odjbh, DJLX = REPLACE(@proctype, '_TEMP', ''), DJBS = '1', zfbz = ISNULL(zfbz, '0'),
         ZDY = ISNULL(ZDY, @czybh), DWBH = @dwbh, bmbh = @bmbh, ywy = @ywy, hjje = @hjje, czybh = @czybh, kprq = @kprq
@@ -360,14 +383,14 @@ INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, ta
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex) VALUES ('CGRK', 'txt_rq', '[nxyTextBox]', 'talvefen_TextBox', 'txt_rq', 330, 40, 100, 21, '开票日期', '获取日期', 4)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('CGRK', 'lab_hjmc', '[nxyLabel]', 'talvefen_Label', 'lab_hjmc', 450, 40, 70, 21, '合计金额', 6)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_ctrl, talvefen_fieldname, talvefen_tabindex) VALUES ('CGRK', 'lab_hj', 'Label_Sum', 'talvefen_Sum', 'lab_hj', 520, 40, 100, 21, 'Sum(金额)', '数量', 7)
-INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_tabindex, cyrino_ForeColor, cyrino_backcolor) VALUES ('CGRK', 'talvefenDataGridView_New', 'DataGrid', 'talvefen_DataGridView', 'talvefenDataGridView_New', 10, 80, 820, 360, 5, 'WindowText', 'Window')
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_tabindex, cyrino_ForeColor, cyrino_backcolor) VALUES ('CGRK', 'talvefenDataGridView_New', 'DataGrid', 'talvefen_DataGridView', 'talvefenDataGridView_New', 10, 104, 820, 336, 5, 'WindowText', 'Window')
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('XSCK', 'lab_dw', '[nxyLabel]', 'talvefen_Label', 'lab_dw', 10, 40, 70, 21, '客户', 1)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex, cyrino_isnull, talvefen_note) VALUES ('XSCK', 'txt_dw', '[nxyTextBox]', 'talvefen_TextBox', 'txt_dw', 80, 40, 160, 21, 'DWBH', '获取单位__根据编号或名称', 2, 0, '请选择客户')
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('XSCK', 'lab_rq', '[nxyLabel]', 'talvefen_Label', 'lab_rq', 260, 40, 70, 21, '开票日期', 3)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_tabindex) VALUES ('XSCK', 'txt_rq', '[nxyTextBox]', 'talvefen_TextBox', 'txt_rq', 330, 40, 100, 21, '开票日期', '获取日期', 4)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex) VALUES ('XSCK', 'lab_hjmc', '[nxyLabel]', 'talvefen_Label', 'lab_hjmc', 450, 40, 70, 21, '合计金额', 6)
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_ctrl, talvefen_fieldname, talvefen_tabindex) VALUES ('XSCK', 'lab_hj', 'Label_Sum', 'talvefen_Sum', 'lab_hj', 520, 40, 100, 21, 'Sum(金额)', '数量', 7)
-INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_tabindex, cyrino_ForeColor, cyrino_backcolor) VALUES ('XSCK', 'talvefenDataGridView_New', 'DataGrid', 'talvefen_DataGridView', 'talvefenDataGridView_New', 10, 80, 820, 360, 5, 'WindowText', 'Window')
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_tabindex, cyrino_ForeColor, cyrino_backcolor) VALUES ('XSCK', 'talvefenDataGridView_New', 'DataGrid', 'talvefen_DataGridView', 'talvefenDataGridView_New', 10, 104, 820, 336, 5, 'WindowText', 'Window')
 GO
 
 -- 保存时先逐个写控件，再按单据类型清空此表 (DELETE Sys_Documents_Design WHERE Lx=单据类型)。

@@ -97,12 +97,15 @@ CREATE VIEW CyriNoDwdaSz AS
     FROM 往来档案 WHERE disable = '否'
 GO
 
--- 商品帐页：一行一笔单据明细，入库取采购入库，出库取销售出库。
+-- 商品帐页：一行一笔单据明细，入库取采购入库，出库取销售出库；列名即帐页窗口设计的列 (日期 rq、摘要 zhy、往来单位
+-- danwbh/dwmch、入库 rkshl/rkdj/rkje、出库 chkshl/chkdj/chkje、条码 pihao、部门 bm、业务员 ywy、操作员 username)。
 CREATE VIEW nxy_spzy AS
-    SELECT m.spid, m.货品编码, m.货品, h.DJBH AS djbh, h.DJLX AS djlx, h.kprq, h.DWBH,
-        CASE WHEN h.DJLX = 'CGRK' THEN m.sl ELSE 0 END AS 入库数量,
-        CASE WHEN h.DJLX = 'XSCK' THEN m.sl ELSE 0 END AS 出库数量, m.单价, m.金额
-    FROM jxc_dj_mx m JOIN jxc_dj_hz h ON h.DJBH = m.DJBH WHERE h.DJBS = '1' AND h.zfbz = '0'
+    SELECT m.spid, h.DJBH AS djbh, h.DJLX AS djlx, h.kprq AS rq, m.货品 AS zhy, h.DWBH AS danwbh, w.wldwmc AS dwmch,
+        CASE WHEN h.DJLX = 'CGRK' THEN m.sl ELSE 0 END AS rkshl, CASE WHEN h.DJLX = 'CGRK' THEN m.单价 ELSE 0 END AS rkdj,
+        CASE WHEN h.DJLX = 'CGRK' THEN m.金额 ELSE 0 END AS rkje, CASE WHEN h.DJLX = 'XSCK' THEN m.sl ELSE 0 END AS chkshl,
+        CASE WHEN h.DJLX = 'XSCK' THEN m.单价 ELSE 0 END AS chkdj, CASE WHEN h.DJLX = 'XSCK' THEN m.金额 ELSE 0 END AS chkje,
+        m.pihao, h.bmbh AS bm, h.ywy, h.czybh AS username
+    FROM jxc_dj_mx m JOIN jxc_dj_hz h ON h.DJBH = m.DJBH LEFT JOIN 往来档案 w ON w.wlbm = h.DWBH WHERE h.DJBS = '1' AND h.zfbz = '0'
 GO
 -- 单据再现：djlx 前 3 位即单据编号前 3 位；sptable 为存放该类单据的表 (含 sptable、djbh、djlx 列)。
 CREATE TABLE talvefen_djzx (
@@ -153,7 +156,7 @@ GO
 
 -- 结果页：单据 (主表为两类单据的单头，从表为所选单据的明细) 与商品汇总。
 INSERT INTO nxyjxcdjlxzcxkz (djlxzcxkzid, djname, djzcxname, sqlcxtoz, sqlcxzcc, iszcx, istoz) VALUES ('DJCX_DJ', 'DJCX', '单据',
-    'select h.DJBH, t.销售单据编码 as 单据类型, h.kprq as 开票日期, h.DWBH as 单位编号, w.wldwmc as 往来单位, h.ywy as 业务员, h.bmbh as 部门, h.hjje as 合计金额, h.zfbz as 作废 from jxc_dj_hz h join xs_djlx2 t on t.销售单据编号 = h.DJLX left join 往来档案 w on w.wlbm = h.DWBH where h.DJBS = ''1'' and h.DJLX in (''CGRK'', ''XSCK'') and left(h.kprq, 10) between @kprq_ks and @kprq_js and (@dwbh = '''' or h.DWBH = @dwbh) and (@ywy = '''' or h.ywy = @ywy) and (@bmid = '''' or h.bmbh = @bmid) and (@spid = '''' or h.DJBH in (select m.DJBH from jxc_dj_mx m where m.spid = @spid)) order by h.kprq, h.DJBH',
+    'select h.DJBH, t.spname as 单据类型, h.kprq as 开票日期, h.DWBH as 单位编号, w.wldwmc as 往来单位, h.ywy as 业务员, h.bmbh as 部门, h.hjje as 合计金额, h.zfbz as 作废 from jxc_dj_hz h join talvefen_djzx t on t.djlx = h.DJLX left join 往来档案 w on w.wlbm = h.DWBH where h.DJBS = ''1'' and h.DJLX in (''CGRK'', ''XSCK'') and left(h.kprq, 10) between @kprq_ks and @kprq_js and (@dwbh = '''' or h.DWBH = @dwbh) and (@ywy = '''' or h.ywy = @ywy) and (@bmid = '''' or h.bmbh = @bmid) and (@spid = '''' or h.DJBH in (select m.DJBH from jxc_dj_mx m where m.spid = @spid)) order by h.kprq, h.DJBH',
     'select m.spid, m.货品编码, m.货品, m.ck as 仓库, m.hwbh as 货位, m.pihao as 批号, m.sl as 数量, m.单价, m.金额 from jxc_dj_mx m where m.DJBH = @djbh order by m.id',
     1, 1)
 INSERT INTO nxyjxcdjlxzcxkz (djlxzcxkzid, djname, djzcxname, sqlcxtoz, sqlcxzcc, iszcx, istoz) VALUES ('DJCX_SP', 'DJCX', '商品汇总',

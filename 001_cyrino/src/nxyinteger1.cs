@@ -206,9 +206,24 @@ namespace cyrino
         {
             if (IsDisposed || DataSource == null || BindingContext == null) return;
             CurrencyManager cm = (CurrencyManager)BindingContext[DataSource, DataMember];
-            if (Rows.Count <= cm.Count + (AllowUserToAddRows ? 1 : 0)) return;
+            if (Rows.Count < cm.Count + (AllowUserToAddRows ? 1 : 0))
+            {
+                // Lines added to the list by code while the cell sat on the new-line row: Mono started a blank line
+                // in the list and left a line out of the grid; the blank line is dropped and the grid bound again.
+                cm.CancelCurrentEdit();
+                object ds = DataSource;
+                DataSource = null;
+                DataSource = ds;
+                return;
+            }
+            if (Rows.Count == cm.Count + (AllowUserToAddRows ? 1 : 0)) return;
             talvefen_new_row?.SetValue(this, false);
             cm.Refresh();
+        }
+        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
+        {
+            base.OnRowsAdded(e);
+            if (IsHandleCreated) BeginInvoke(new MethodInvoker(talvefen_Rows_Sync));
         }
         protected override void OnAllowUserToAddRowsChanged(EventArgs e)
         {

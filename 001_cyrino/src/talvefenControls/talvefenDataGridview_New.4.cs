@@ -348,6 +348,8 @@ namespace cyrino.talvefenControls
                     if (!talvefenDataGridView_Enter1.Rows[intc].IsNewRow)
                     {
                         talvefenDataGridView_Enter1.Rows[intc].Cells["行号"].Value = intc + 1;
+                        // the print line number, as a removal renumbers it (GetDgvToTable prints numbered lines)
+                        if (talvefenDataGridView_Enter1.Columns.Contains(nxycc.talvefen_DY_LINENO)) talvefenDataGridView_Enter1.Rows[intc].Cells[nxycc.talvefen_DY_LINENO].Value = intc + 1;
                     }
 
                 }

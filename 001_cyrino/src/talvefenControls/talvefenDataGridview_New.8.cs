@@ -65,6 +65,7 @@ namespace cyrino.talvefenControls
                                 // but fills nothing.
                                 switch(talvefenColumn._hsMc)
                                 {
+                                    case "货位批次":
                                     case "单据类型":
                                     case "st_物料条码":
                                         // Every result column whose name matches a grid column is

@@ -499,8 +499,9 @@ namespace cyrino.talvefenControls
                         {
                             telrozo.nxy商品帐页 nxy辅助资料 = new telrozo.nxy商品帐页();
                             // The product id is trimmed before it is passed, matching the blank
-                            // test above.
-                            nxy辅助资料.__spid = talvefenDataGridView_Enter1.CurrentCell.OwningRow.Cells["talvefenShPID"].Value.ToString().Trim();
+                            // test above; the ledger lists that product's rows of nxy_spzy.
+                            nxy辅助资料.__spzy_spid = talvefenDataGridView_Enter1.CurrentCell.OwningRow.Cells["talvefenShPID"].Value.ToString().Trim();
+                            nxy辅助资料.__spid = "nxy_spzy";
                             if (talvefenDataGridView_Enter1.Columns.Contains("talvefenShpMC"))
                             {
                                 // The title is the form's existing title followed by the product

@@ -25,9 +25,9 @@ namespace cyrino.talvefen_dj
         {
             try
             {
-                // Reversal is allowed only when the grid reports the document as saved ("可操作");
-                // any other status stops here.
-                if (talvefenDataGridview_New1.nxyis_ZX != "可操作")
+                // Reversal is chosen in the entry window ("否", no number replayed); any other status
+                // stops here.
+                if (talvefenDataGridview_New1.nxyis_ZX != "否")
                 {
                     MessageBox.Show("单据状态为没有保存的单据不能冲红!!", "提示!!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -39,7 +39,7 @@ namespace cyrino.talvefen_dj
                 DataTable dtzb = new DataTable();
                 // The first row of this result supplies both table names used below. An empty
                 // result throws at Rows[0], and the catch block reports it.
-                dtzb = nxytab.nxytable("select * from " + this.__cyrino_djlx_ + "' order by ID");
+                dtzb = nxytab.nxytable("select * from " + this.__cyrino_djlx_ + " order by ID");
                 talvefen_dj.talvefen_进销单据冲红 frmcrkgh = new talvefen_进销单据冲红();
                 frmcrkgh.__nxydjlx = talvefenDataGridview_New1.talvefen_ZS_djbs;
                 frmcrkgh.__nxydanjlx = talvefenDataGridview_New1.__DanjLx;
@@ -123,7 +123,7 @@ namespace cyrino.talvefen_dj
         /// </summary>
         private void 保存当前单据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (talvefenDataGridview_New1.nxyis_ZX != "可操作")
+            if (talvefenDataGridview_New1.nxyis_ZX != "否")
             {
                 MessageBox.Show("单据状态为没有保存的单据不能冲红!!", "提示!!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

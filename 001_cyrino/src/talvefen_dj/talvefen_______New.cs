@@ -446,14 +446,14 @@ namespace cyrino.talvefen_dj
 
         #region 打印方案1
         /// <summary>
-        /// Opens print layout one for editing or creation. This works only for documents whose
-        /// nxyis_ZX is "是".
+        /// Opens print layout one for editing or creation. This works only in the entry window (nxyis_ZX
+        /// "否", no number replayed).
         /// </summary>
         private void talvefen_打印方案一设置()
         {
             try
             {
-                if (talvefenDataGridview_New1.nxyis_ZX != "是")
+                if (talvefenDataGridview_New1.nxyis_ZX != "否")
                 {
                     MessageBox.Show("当前单据不是正执行单据，禁用此功能、、", "系统提示！", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -530,7 +530,7 @@ namespace cyrino.talvefen_dj
             try
             {
 
-                if (talvefenDataGridview_New1.nxyis_ZX != "是")
+                if (talvefenDataGridview_New1.nxyis_ZX != "否")
                 {
                     MessageBox.Show("当前单据不是正执行单据，禁用此功能、、", "系统提示！", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

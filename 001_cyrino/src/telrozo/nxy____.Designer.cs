@@ -691,6 +691,16 @@ namespace cyrino.telrozo
             set { spid = value; }
         }
 
+        private string spzy_spid = "";
+        /// <summary>
+        /// 单据表格所选的商品：有值时 __spid 为帐页表 (如 nxy_spzy)，只列出这个商品的行
+        /// </summary>
+        public string __spzy_spid
+        {
+            get { return spzy_spid; }
+            set { spzy_spid = value; }
+        }
+
         public string __talvefenTitle
         {
             get { return talvefenTitle__; }
@@ -733,7 +743,9 @@ namespace cyrino.telrozo
             this.Text += talvefenTitle__;
             if (spid.Length > 0)
             {
-                _nxybindsour = nxytab.nxytable_UP_BindingSource("select * from " + spid + " order by spid");
+                _nxybindsour = spzy_spid.Length > 0
+                    ? nxytab.nxytable_UP_BindingSource("select * from " + spid + " where spid=@spid order by rq, djbh", new cyrino_SqlParameter("@spid", spzy_spid)._SqlParameter())
+                    : nxytab.nxytable_UP_BindingSource("select * from " + spid + " order by spid");
                 treeHeadDataGridView1.DataSource = this._nxybindsour;
                 treeHeadDataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             }
