@@ -28,6 +28,8 @@ namespace cyrino.Tests
             talvefen_System_Publice.talvefen_strconn = fx.ConnectionString;
             talvefen_System_Publice.talvefen_UserName = "admin";
             talvefen_System_Publice.user_Bh = "admin";
+            // as the main form's login leaves it for a user with no denied voucher actions
+            talvefen_System_Publice._dj_Menu_no_run = new System.Collections.ArrayList();
         }
 
         /// <summary>
@@ -38,42 +40,6 @@ namespace cyrino.Tests
             var p = new cyrino_SqlParameter();
             for (int i = 0; i < nameValues.Length; i += 2) p._Add((string)nameValues[i], nameValues[i + 1]);
             return new nxybcce.nxydll().nxytable(sql, p._SqlParameter());
-        }
-
-        /// <summary>
-        /// Posts a purchase receipt as the save does: final number from proc_gendjbh, then the type's posting
-        /// procedure on the unsaved voucher. Returns the number.
-        /// </summary>
-        private string Post(string tmp, string dwbh, string spid, decimal sl, decimal dj)
-        {
-            Sql("insert into jxc_dj_hz (DJBH, DJLX, DJBS, ZDY) values (@b, 'CGRK', '0', 'admin')", "@b", tmp);
-            Sql("insert into jxc_dj_mx (DJBH, DJBS, spid, 货品编码, 货品, sl, 单价, 金额) values (@b, '0', @s, @s, '螺丝', @l, @d, @j)", "@b", tmp, "@s", spid, "@l", sl, "@d", dj, "@j", sl * dj);
-            using (SqlConnection c = new SqlConnection(_fx.ConnectionString))
-            {
-                c.Open();
-                SqlCommand cmd = new SqlCommand("proc_gendjbh", c) { CommandType = CommandType.StoredProcedure };
-                cmd.Parameters.Add(new SqlParameter("@dj_type", SqlDbType.Char, 3) { Value = "CGRK" });
-                cmd.Parameters.Add(new SqlParameter("@dj_id", SqlDbType.VarChar, 50) { Direction = ParameterDirection.Output });
-                cmd.Parameters.Add(new SqlParameter("retcode", SqlDbType.Int) { Direction = ParameterDirection.ReturnValue });
-                cmd.ExecuteNonQuery();
-                Assert.Equal(0, (int)cmd.Parameters["retcode"].Value);
-                string djbh = cmd.Parameters["@dj_id"].Value.ToString();
-                Assert.StartsWith("CGR" + DateTime.Now.ToString("yyyyMMdd"), djbh);
-
-                string proc = Sql("select 存储过程名称 from xs_djlx2 where 销售单据编号='CGRK'").Rows[0][0].ToString();
-                cmd = new SqlCommand(proc, c) { CommandType = CommandType.StoredProcedure };
-                cmd.Parameters.Add(new SqlParameter("@proc_xgdjbh", SqlDbType.VarChar, 50) { Value = tmp });
-                cmd.Parameters.Add(new SqlParameter("@odjbh", SqlDbType.VarChar, 50) { Value = djbh });
-                cmd.Parameters.Add(new SqlParameter("@dwbh", SqlDbType.VarChar, 50) { Value = dwbh });
-                cmd.Parameters.Add(new SqlParameter("@hjje", SqlDbType.Decimal) { Value = sl * dj });
-                cmd.Parameters.Add(new SqlParameter("@czybh", SqlDbType.VarChar, 50) { Value = "admin" });
-                cmd.Parameters.Add(new SqlParameter("@kprq", SqlDbType.VarChar, 20) { Value = DateTime.Now.ToString("yyyy-MM-dd") });
-                cmd.Parameters.Add(new SqlParameter("@proctype", SqlDbType.VarChar, 50) { Value = "CGRK" });
-                cmd.Parameters.Add(new SqlParameter("retcode", SqlDbType.Int) { Direction = ParameterDirection.ReturnValue });
-                cmd.ExecuteNonQuery();
-                Assert.Equal(0, (int)cmd.Parameters["retcode"].Value);
-                return djbh;
-            }
         }
 
         /// <summary>
@@ -125,61 +91,522 @@ namespace cyrino.Tests
             return f.Controls.OfType<T>().First(c => c.Name == name);
         }
 
-        [Fact]
-        public void Each_voucher_type_opens_with_its_layout_menu_and_detail_grid()
+        /// <summary>
+        /// Types into a grid cell as a user does (Mono may put the cell elsewhere when it first enters the new row).
+        /// </summary>
+        private static void Type(DataGridView grid, int row, string col, string text)
         {
-            foreach (var t in new[] { new { djlx = "CGRK", uid = "2010", dw = "供应商", mc = "采购入库单" }, new { djlx = "XSCK", uid = "2011", dw = "客户", mc = "销售出库单" } })
-            {
-                var boxes = new List<string>();
-                var frm = Open(t.djlx, t.uid, boxes);
-                try
-                {
-                    Assert.Equal(t.mc, frm.Text);
-                    Assert.Equal(t.dw, Control<talvefenLabel>(frm, "lab_dw").Text);
-                    Assert.Equal("DWBH", Control<talvefenTextBox>(frm, "txt_dw").zdmc);
-                    Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Control<talvefenTextBox>(frm, "txt_rq").Text);
-                    var menu = frm.Controls.OfType<MenuStrip>().Single();
-                    var items = menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "单据").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
-                    Assert.Equal(new[] { "存盘", "暂存", "提取暂存单据", "清空", "单据修改", "退出" }, items);
-                }
-                finally { frm.Close(); }
-            }
+            for (int k = 0; k < 3 && (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row || grid.CurrentCell.OwningColumn.Name != col); k++)
+                grid.CurrentCell = grid.Rows[row].Cells[col];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
         }
-    
-        [Fact]
-        public void The_window_shows_the_users_last_posted_voucher_of_its_type_with_its_lines()
-        {
-            string djbh = Post("CGRK-TMP1", "GYS01", "SP01", 10m, 2.5m);
-            DataTable hz = Sql("select * from jxc_dj_hz where DJBH=@b", "@b", djbh);
-            Assert.Equal("1", hz.Rows[0]["DJBS"].ToString());
-            Assert.Equal(25m, Convert.ToDecimal(hz.Rows[0]["hjje"]));
-            Assert.Empty(Sql("select * from jxc_dj_mx where DJBH='CGRK-TMP1'").Rows.Cast<DataRow>());
 
+        /// <summary>
+        /// Types a code into a header box and presses Enter: the box's lookup runs.
+        /// </summary>
+        private static void Enter(Form f, string box, string text)
+        {
+            var t = Control<talvefenTextBox>(f, box);
+            t.Text = text;
+            t.Modified = true;
+            typeof(Control).GetMethod("OnPreviewKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(t, new object[] { new PreviewKeyDownEventArgs(Keys.Enter) });
+        }
+
+        /// <summary>
+        /// Enters lines (product code or part of a name, quantity, price); a product picker takes its last row.
+        /// </summary>
+        private static List<string> Lines(DataGridView grid, params string[] lines)
+        {
+            return SystemScreens.Answer(() =>
+            {
+                for (int i = 0; i < lines.Length; i += 3)
+                {
+                    Type(grid, i / 3, "hwbh", lines[i]);
+                    if (lines[i + 1] != null) Type(grid, i / 3, "sl", lines[i + 1]);
+                    Type(grid, i / 3, "单价", lines[i + 2]);
+                }
+            }, f =>
+            {
+                if (f.GetType().Name != "talvefen_获取商品资料") return false;
+                var g = Field<DataGridView>(f, "talvefenDataGridView_Enter1");
+                g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells[1];
+                Field<Button>(f, "button1").PerformClick();
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// Runs an item of the window's 单据 menu; handle takes the windows it opens (as SystemScreens.Answer), the save
+        /// dialog that follows 存盘 is closed with 保存到数据库中. Returns the texts of the message boxes.
+        /// </summary>
+        private static List<string> Do(Form frm, string text, Func<Form, bool> handle = null)
+        {
+            var texts = new List<string>();
+            var item = frm.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "单据").DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
+            SystemScreens.Answer(() => item.PerformClick(), f =>
+            {
+                if (handle != null && handle(f)) return true;
+                if (f.GetType().Name == "nxysave") { Field<Button>(f, "button2").PerformClick(); return true; }
+                var msg = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (msg != null) texts.Add((string)msg.GetValue(f));
+                return false;
+            });
+            return texts;
+        }
+
+        private static List<string> Save(Form frm) => Do(frm, "存盘");
+
+        /// <summary>
+        /// In a list window of the given type: takes the row and presses its OK key (the shared picker cyrino_单据选择
+        /// or a lookup window with button1).
+        /// </summary>
+        private static bool Pick(Form f, string type, int row)
+        {
+            if (f.GetType().Name != type) return false;
+            bool shared = f is cyrino_单据选择;
+            var g = Find<DataGridView>(f, shared ? "dataGridView_hz" : "talvefenDataGridView_Enter1");
+            g.CurrentCell = g.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Find<Button>(f, shared ? "button_ok" : "button1").PerformClick();
+            return true;
+        }
+
+        private static DataGridView Grid(Form frm) => frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1;
+
+        private static talvefenDataGridview_New Engine(Form frm) => frm.Controls.OfType<talvefenDataGridview_New>().Single();
+
+        /// <summary>
+        /// Enters and saves a voucher of the type through its window (partner code, then product, quantity, price per
+        /// line); returns its number.
+        /// </summary>
+        private string Voucher(string djlx, string dw, params string[] lines)
+        {
+            var frm = Open(djlx, djlx == "CGRK" ? "2010" : "2011", new List<string>());
+            try
+            {
+                Enter(frm, "txt_dw", dw);
+                Lines(Grid(frm), lines);
+                Assert.Empty(Save(frm));
+                return Engine(frm).__Djbh;
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        private void Products(string a, string b)
+        {
+            Sql("insert into spkfk (spid, spbh, spmch, sptm, jwh, beactive) values (@a, @a, @an, @a, 'H1', '是'), (@b, @b, @bn, @b, 'H1', '是')", "@a", a, "@an", "螺丝" + a, "@b", b, "@bn", "螺丝" + b);
+        }
+
+        [Fact]
+        public void A_purchase_receipt_entered_in_the_window_is_saved_with_its_lines_and_total()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG01', '东方五金', '否'), ('EG02', '东方五金', '否')");
+            Products("EP01", "EP02");
             var boxes = new List<string>();
             var frm = Open("CGRK", "2010", boxes);
             try
             {
-                Assert.Empty(boxes);
-                Assert.Equal("GYS01", Control<talvefenTextBox>(frm, "txt_dw").Text);
+                // the supplier by a name two suppliers share: the picker opens, the second is taken
+                boxes.AddRange(SystemScreens.Answer(() => Enter(frm, "txt_dw", "东方五金"), f =>
+                {
+                    if (f.GetType().Name != "talvefen_获取单位资料") return false;
+                    var g = Field<DataGridView>(f, "talvefenDataGridView_Enter1");
+                    g.CurrentCell = g.Rows[1].Cells[0];
+                    Field<Button>(f, "button1").PerformClick();
+                    return true;
+                }));
                 var grid = frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1;
-                var line = grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow);
-                Assert.Equal("螺丝", line.Cells["货品"].Value.ToString());
-                Assert.Equal(10m, Convert.ToDecimal(line.Cells["sl"].Value));
-                Assert.True(grid.ReadOnly);
+                boxes.AddRange(Lines(grid, "EP01", "10", "2.5", "螺丝EP0", "4", "3"));
+                Assert.Equal("EP02", Row(grid, "hwbh", "EP02").Cells["货品编码"].Value);
+                Assert.Empty(Save(frm));
+                DataTable hz = Sql("select * from jxc_dj_hz where DWBH='EG02'");
+                DataRow h = hz.Rows.Cast<DataRow>().Single();
+                Assert.Equal("1", h["DJBS"]);
+                Assert.Equal(37m, Convert.ToDecimal(h["hjje"]));
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), h["kprq"]);
+                string djbh = h["DJBH"].ToString();
+                Assert.Matches("^CGR" + DateTime.Now.ToString("yyyyMMdd") + @"\d{4}$", djbh);
+                DataTable mx = Sql("select spid, sl, 金额 from jxc_dj_mx where DJBH=@b order by 行号", "@b", djbh);
+                Assert.Equal(new[] { "EP01:10:25", "EP02:4:12" }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + Convert.ToDecimal(r["金额"]).ToString("0.##")).ToArray());
             }
-            finally { frm.Close(); }
+            finally { frm._Close = true; frm.Close(); }
         }
 
         [Fact]
-        public void The_stock_check_passes_what_posted_receipts_hold_and_refuses_more()
+        public void An_empty_supplier_or_a_line_without_quantity_is_refused_with_its_message()
         {
-            Post("CGRK-TMP2", "GYS01", "SP02", 10m, 1m);
-            var kc = new nxybcce.nxykclj(_fx.ConnectionString);
-            Assert.Equal("OK", kc.nxyiskc("SP02", 8m, _fx.ConnectionString));
-            Assert.Contains("库存不足", kc.nxyiskc("SP02", 12m, _fx.ConnectionString));
-            Assert.Equal("OK", kc.nxyiskc("SP02", 8m, "1", "", "", ""));
-            Sql("update jxc_dj_hz set zfbz='1' where DJBH=(select DJBH from jxc_dj_mx where spid='SP02')");
-            Assert.Contains("库存不足", kc.nxyiskc("SP02", 1m, _fx.ConnectionString));
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG11', '北方五金', '否')");
+            Products("EP11", "EP12");
+            var boxes = new List<string>();
+            var frm = Open("CGRK", "2010", boxes);
+            try
+            {
+                var grid = frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1;
+                Lines(grid, "EP11", "2", "1", "EP12", null, "1");
+                Assert.Equal(new[] { "请选择供应商" }, Save(frm));
+                Enter(frm, "txt_dw", "EG11");
+                Assert.Equal(new[] { "请输入数量" }, Save(frm));
+                Assert.Empty(Sql("select * from jxc_dj_mx where spid='EP11'").Rows.Cast<DataRow>());
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void A_sale_above_the_stock_is_refused_by_the_stock_check()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EK01', '城东商店', '否')");
+            Products("EP21", "EP22");
+            var boxes = new List<string>();
+            var frm = Open("CGRK", "2010", boxes);
+            Enter(frm, "txt_dw", "EK01");
+            Lines(frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1, "EP21", "10", "1", "EP22", "10", "1");
+            Save(frm);
+            frm._Close = true; frm.Close();
+            frm = Open("XSCK", "2011", boxes);
+            try
+            {
+                Enter(frm, "txt_dw", "EK01");
+                var grid = frm.Controls.OfType<talvefenDataGridview_New>().Single().talvefenDataGridView_Enter1_1;
+                Lines(grid, "EP21", "12", "2", "EP22", "3", "2");
+                Assert.Contains(Save(frm), t => t.StartsWith("商品EP21库存不足"));
+                Assert.Empty(Sql("select * from jxc_dj_hz where DJLX='XSCK' and DWBH='EK01'").Rows.Cast<DataRow>());
+                SystemScreens.Answer(() => Type(grid, 0, "sl", "8"));
+                Save(frm);
+                Assert.Equal(8m, Convert.ToDecimal(Sql("select m.sl from jxc_dj_mx m join jxc_dj_hz h on h.DJBH = m.DJBH where h.DJLX='XSCK' and m.spid='EP21'").Rows[0][0]));
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Reversal_writes_the_chosen_voucher_again_with_negative_lines_and_offers_it_no_more()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG31', '西方五金', '否')");
+            Products("EP31", "EP32");
+            string first = Voucher("CGRK", "EG31", "EP31", "5", "2", "EP32", "1", "3");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                var listed = new List<string>();
+                Do(frm, "单据反执行", f =>
+                {
+                    if (f.GetType().Name != "talvefen_进销单据冲红") return false;
+                    var g = Find<DataGridView>(f, "dataGridView_hz");
+                    listed.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Zb_Dj"].Value.ToString()));
+                    return Pick(f, "talvefen_进销单据冲红", listed.IndexOf(first));
+                });
+                Assert.Contains(first, listed);
+                Assert.Equal("EG31", Control<talvefenTextBox>(frm, "txt_dw").Text);
+                Assert.Equal(2, Grid(frm).Rows.Count);
+                Assert.Empty(Save(frm));
+                DataTable red = Sql("select h.DJBH, h.hjje, m.spid, m.sl from jxc_dj_hz h join jxc_dj_mx m on m.DJBH = h.DJBH where m.xgdjbh=@d order by m.行号", "@d", first);
+                Assert.Equal(new[] { "EP31:-5", "EP32:-1" }, red.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##")).ToArray());
+                Assert.Equal(-13m, Convert.ToDecimal(red.Rows[0]["hjje"]));
+                Assert.NotEqual(first, red.Rows[0]["DJBH"]);
+                Assert.Empty(Sql("select * from CGRK_CH where Zb_Dj=@d", "@d", first).Rows.Cast<DataRow>());
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Print_reaches_the_print_call_and_says_there_is_no_printer()
+        {
+            var frm = Open("CGRK", "2010", new List<string>());
+            try { Assert.Equal(new[] { "没有安装打印机不能打印此单据!!" }, Do(frm, "单据打印")); }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Preview_shows_the_saved_voucher_number_partner_lines_and_total()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG41', '南方五金', '否')");
+            Products("EP41", "EP42");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                Enter(frm, "txt_dw", "EG41");
+                Lines(Grid(frm), "EP41", "3", "2", "EP42", "5", "1");
+                Assert.Empty(Save(frm));
+                DataSet shown = null;
+                Do(frm, "打印预览", f =>
+                {
+                    if (Pick(f, "talvefen_打印方案选择", 0)) return true;
+                    if (!(f is cyrino.talvefen_print.cyrino_print2_Design_View)) return false;
+                    shown = ((cyrino.talvefen_print.cyrino_print2_Design_View)f)._ds_data;
+                    f.Close();
+                    return true;
+                });
+                DataRow head = shown.Tables["View_cyrino_print_jcFW_All"].Rows[0];
+                Assert.Equal(Engine(frm).__Djbh, head["djbh"]);
+                Assert.Equal("EG41", head["dwbh"]);
+                Assert.Equal(11m, Convert.ToDecimal(head["hjje"]));
+                Assert.Equal(new[] { "EP41", "EP42" }, shown.Tables["View_cyrino_print_jcFW_All_Mx"].Rows.Cast<DataRow>().Select(r => r["spid"]).ToArray());
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        /// <summary>
+        /// Runs a print-scheme designer item: the chooser takes its first scheme of the type, the designer opens its
+        /// template, which is replaced and saved. Returns the scheme's id.
+        /// </summary>
+        private string Design(string djlx, string item, string designer, string template)
+        {
+            string id = null, opened = null;
+            var frm = Open(djlx, djlx == "CGRK" ? "2010" : "2011", new List<string>());
+            try
+            {
+                Do(frm, item, f =>
+                {
+                    if (f.GetType().Name == "talvefen_打印方案选择")
+                    {
+                        id = Find<DataGridView>(f, "dataGridView_hz").Rows[0].Cells["ID"].Value.ToString();
+                        return Pick(f, "talvefen_打印方案选择", 0);
+                    }
+                    if (f.GetType().Name != designer) return false;
+                    Control d = f.Controls.Find(designer == "talvefenPrint_set" ? "designerControl1" : "stiRibbonDesignerControl1", true).Single();
+                    TextBox t = d.Controls.OfType<TextBox>().Single();
+                    opened = t.Text;
+                    t.Text = template;
+                    SystemScreens.Answer(() => d.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "保存").PerformClick());
+                    f.Close();
+                    return true;
+                });
+            }
+            finally { frm._Close = true; frm.Close(); }
+            Assert.NotEmpty(opened);
+            return id;
+        }
+
+        private static string Template(string sql, string id)
+        {
+            using (var s = new nxybcce.nxydll()._stream(sql, new cyrino_SqlParameter("@id", id)._SqlParameter()))
+            using (var r = new System.IO.StreamReader(s, System.Text.Encoding.UTF8))
+                return r.ReadToEnd();
+        }
+
+        [Fact]
+        public void Print_scheme_one_designer_opens_the_saved_scheme_and_saves_it_back()
+        {
+            string t = "<?xml version=\"1.0\"?><Report Name=\"F09\"/>";
+            Assert.Equal(t, Template("select print_content from nxysys_print where id=@id", Design("CGRK", "打印方案一设置", "talvefenPrint_set", t)));
+        }
+
+        [Fact]
+        public void Print_scheme_two_designer_opens_the_saved_scheme_and_saves_it_back()
+        {
+            string t = "<?xml version=\"1.0\"?><StiSerializer Name=\"F10\"/>";
+            Assert.Equal(t, Template("select 模块流 from cyrino_print2 where ID=@id", Design("XSCK", "打印方案二设置", "cyrino_print2_Design", t)));
+        }
+
+        [Fact]
+        public void Generate_production_voucher_is_switched_off_by_the_program()
+        {
+            var frm = Open("CGRK", "2010", new List<string>());
+            try { Assert.Equal(new[] { "暂时禁用该功能" }, Do(frm, "生成生产单据")); }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        /// <summary>
+        /// Runs an item that fills a new receipt's lines from a voucher chosen by number in its list, then enters the
+        /// supplier and saves; returns the product codes the grid showed and the new voucher's number.
+        /// </summary>
+        private string Fill(string item, string picker, string chosen, string dw, out string[] codes)
+        {
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                Do(frm, item, f => f.GetType().Name == picker && Pick(f, picker, Row(Find<DataGridView>(f, "dataGridView_hz"), "DJBH", chosen).Index));
+                Application.DoEvents();
+                codes = Grid(frm).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["货品编码"].Value.ToString()).ToArray();
+                Enter(frm, "txt_dw", dw);
+                Assert.Empty(Save(frm));
+                return Engine(frm).__Djbh;
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Generate_purchase_voucher_takes_the_lines_of_a_sale_into_a_new_receipt()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG51', '中原五金', '否'), ('EK51', '城西商店', '否')");
+            Products("EP51", "EP52");
+            Voucher("CGRK", "EG51", "EP51", "9", "1", "EP52", "9", "1");
+            string sale = Voucher("XSCK", "EK51", "EP51", "2", "4", "EP52", "3", "5");
+            string djbh = Fill("生成采购单据", "cyrino_生成采购单据选择", sale, "EG51", out var codes);
+            Assert.Equal(new[] { "EP51", "EP52" }, codes);
+            DataTable mx = Sql("select spid, sl from jxc_dj_mx where DJBH=@d order by 行号", "@d", djbh);
+            Assert.Equal(new[] { "EP51:2", "EP52:3" }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##")).ToArray());
+        }
+
+        [Fact]
+        public void Pull_fills_the_lines_of_the_chosen_voucher_and_saves_them_as_a_new_one()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG61', '华北五金', '否')");
+            Products("EP61", "EP62");
+            string chosen = Voucher("CGRK", "EG61", "EP61", "6", "2", "EP62", "7", "3");
+            string djbh = Fill("提取单据数据", "cyrino_单据选择", chosen, "EG61", out var codes);
+            Assert.Equal(new[] { "EP61", "EP62" }, codes);
+            Assert.NotEqual(chosen, djbh);
+            Assert.Equal(33m, Convert.ToDecimal(Sql("select hjje from jxc_dj_hz where DJBH=@d", "@d", djbh).Rows[0][0]));
+            Assert.Equal(2, Sql("select * from jxc_dj_mx where DJBH=@d", "@d", djbh).Rows.Count);
+        }
+
+        /// <summary>
+        /// Runs a price-history item on the first line (its product); returns the prices the list shows.
+        /// </summary>
+        private List<string> Prices(string djlx, string item, string product)
+        {
+            var frm = Open(djlx, djlx == "CGRK" ? "2010" : "2011", new List<string>());
+            try
+            {
+                Lines(Grid(frm), product, "1", "1");
+                Grid(frm).CurrentCell = Grid(frm).Rows[0].Cells["货品"];
+                var prices = new List<string>();
+                Do(frm, item, f =>
+                {
+                    if (!(f is cyrino_单据选择)) return false;
+                    prices.AddRange(Find<DataGridView>(f, "dataGridView_hz").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["单价"].Value).ToString("0.##")));
+                    f.Close();
+                    return true;
+                });
+                return prices;
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Purchase_price_history_lists_the_earlier_purchase_prices_of_the_product()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG71', '华南五金', '否')");
+            Products("EP71", "EP72");
+            Voucher("CGRK", "EG71", "EP71", "1", "2", "EP72", "1", "1");
+            Voucher("CGRK", "EG71", "EP71", "1", "2.5", "EP72", "1", "1");
+            Assert.Equal(new[] { "2", "2.5" }, Prices("CGRK", "商品历史进价查询", "EP71").OrderBy(x => x));
+        }
+
+        [Fact]
+        public void Sale_price_history_lists_the_earlier_sale_prices_of_the_product()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG81', '西南五金', '否'), ('EK81', '城北商店', '否')");
+            Products("EP81", "EP82");
+            Voucher("CGRK", "EG81", "EP81", "9", "1", "EP82", "9", "1");
+            Voucher("XSCK", "EK81", "EP81", "1", "4", "EP82", "1", "2");
+            Voucher("XSCK", "EK81", "EP81", "1", "4.5", "EP82", "1", "2");
+            Assert.Equal(new[] { "4", "4.5" }, Prices("XSCK", "商品历史售价查询", "EP81").OrderBy(x => x));
+        }
+
+        [Fact]
+        public void The_ledger_of_a_line_lists_its_product_movements_and_replays_the_chosen_voucher()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG91', '东北五金', '否'), ('EK91', '城中商店', '否')");
+            Products("EP91", "EP92");
+            string a = Voucher("CGRK", "EG91", "EP91", "8", "1", "EP92", "1", "1");
+            string b = Voucher("CGRK", "EG91", "EP91", "2", "1.5", "EP92", "1", "1");
+            string c = Voucher("XSCK", "EK91", "EP91", "3", "4", "EP92", "1", "2");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                Lines(Grid(frm), "EP91", "1", "1");
+                Grid(frm).CurrentCell = Grid(frm).Rows[0].Cells["货品"];
+                var rows = new List<string>();
+                string replayed = null;
+                var item = Engine(frm).ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "商品帐页");
+                SystemScreens.Answer(() => item.PerformClick(), f =>
+                {
+                    if (f is cyrino.telrozo.nxy商品帐页)
+                    {
+                        var g = Field<DataGridView>(f, "treeHeadDataGridView1");
+                        rows.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["djbh"].Value + ":" + Convert.ToDecimal(r.Cells["rkshl"].Value).ToString("0.##") + ":" + Convert.ToDecimal(r.Cells["chkshl"].Value).ToString("0.##")));
+                        g.CurrentCell = Row(g, "djbh", a).Cells["djbh"];
+                        Field<ToolStripMenuItem>(f, "toolStripMenuItem21").PerformClick();
+                        f.Close();
+                        return true;
+                    }
+                    if (!(f is talvefen__进销单据_New)) return false;
+                    replayed = Engine(f).__Djbh + ":" + Control<talvefenTextBox>(f, "txt_dw").Text + ":" + Grid(f).Rows.Count;
+                    f.Close();
+                    return true;
+                });
+                Assert.Equal(new[] { a + ":8:0", b + ":2:0", c + ":0:3" }, rows.OrderBy(x => x));
+                Assert.Equal(a + ":EG91:2", replayed);
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        /// <summary>
+        /// Types into a header box of a new purchase receipt and presses Enter; the list window of the given type (two
+        /// rows or more) takes its second row. Returns the box's text and what more tells of the window's values.
+        /// </summary>
+        private string Lookup(string box, string text, string picker, Func<talvefenDataGridview_New, string> more)
+        {
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                int rows = 0;
+                SystemScreens.Answer(() => Enter(frm, box, text), f =>
+                {
+                    if (f.GetType().Name != picker) return false;
+                    rows = f.Controls.Find(f is cyrino_单据选择 ? "dataGridView_hz" : "talvefenDataGridView_Enter1", true).OfType<DataGridView>().First().Rows.Count;
+                    return Pick(f, picker, 1);
+                });
+                Assert.True(rows >= 2);
+                return Control<talvefenTextBox>(frm, box).Text + ":" + more(Engine(frm));
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Salesman_lookup_fills_the_box_from_the_staff_of_that_name()
+        {
+            Sql("insert into nxyjxcygdasz (ygid, ygname, beactive) values ('EY01', '李四', '是'), ('EY02', '李四', '是')");
+            Assert.Equal("李四:EY02", Lookup("txt_ywy", "李四", "talvefen_获取用户资料", e => e.__Ywy));
+        }
+
+        [Fact]
+        public void Department_lookup_fills_the_box_from_the_departments_of_that_name()
+        {
+            Sql("insert into nxyjxcbmdasz (bmid, bmname, beactive) values ('EB01', '仓储部', '是'), ('EB02', '仓储部', '是')");
+            Assert.Equal("仓储部:EB02", Lookup("txt_bm", "仓储部", "talvefen_获取部门资料", e => e.__Bm));
+        }
+
+        [Fact]
+        public void Location_lookup_fills_the_box_from_the_locations_of_that_name()
+        {
+            Sql("insert into cyrinoHw (hwid, hwname, beactive) values ('EH01', '二号库', '是'), ('EH02', '二号库', '是')");
+            Assert.Equal("二号库:", Lookup("txt_hw", "二号库", "talvefen_获取货位资料", e => ""));
+        }
+
+        [Fact]
+        public void Candidate_scheme_fills_the_handler_box_from_the_staff_it_lists()
+        {
+            Sql("insert into nxyjxcygdasz (ygid, ygname, beactive) values ('EJ01', '王五', '是'), ('EJ02', '赵六', '是')");
+            Assert.Equal("赵六:", Lookup("txt_jbr", "EJ0", "nxyspxz_new", e => ""));
+        }
+
+        [Fact]
+        public void Batch_lookup_of_a_line_lists_the_receipts_of_its_product()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EGA1', '华中五金', '否')");
+            Products("EPA1", "EPA2");
+            string a = Voucher("CGRK", "EGA1", "EPA1", "4", "1", "EPA2", "1", "1");
+            string b = Voucher("CGRK", "EGA1", "EPA1", "5", "1", "EPA2", "1", "1");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                var grid = Grid(frm);
+                Lines(grid, "EPA1", "1", "1");
+                var listed = new List<string>();
+                SystemScreens.Answer(() => Type(grid, 0, "phdm", "?"), f =>
+                {
+                    if (f.GetType().Name != "talvefen_获取货位批次") return false;
+                    listed.AddRange(Find<DataGridView>(f, "talvefenDataGridView_Enter1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["phdm"].Value.ToString()));
+                    return Pick(f, "talvefen_获取货位批次", 1);
+                });
+                Assert.Equal(new[] { a, b }, listed);
+                Assert.Equal(b, grid.Rows[0].Cells["phdm"].Value);
+            }
+            finally { frm._Close = true; frm.Close(); }
         }
 
         [Fact]
@@ -258,20 +685,6 @@ namespace cyrino.Tests
             Assert.True(closed);
             DataTable saved = Sql("select * from __sys_djzdsz where dj_type_ds='DJCX'");
             Assert.Equal("单据编号", saved.Rows.Cast<DataRow>().Single()["zdmc_zw_ds"]);
-        }
-
-        [Fact]
-        public void Clearing_removes_the_unsaved_voucher_and_leaves_posted_ones()
-        {
-            string djbh = Post("CGRK-TMP3", "GYS01", "SP03", 5m, 1m);
-            Sql("insert into jxc_dj_hz (DJBH, DJLX, DJBS, ZDY) values ('pro20990101', 'CGRK', '0', 'admin')");
-            Sql("insert into jxc_dj_mx (DJBH, DJBS, spid, sl) values ('pro20990101', '0', 'SP03', 1)");
-            // as the window's 清空 runs it
-            new nxybcce.nxydll().nxyinsboot("exec dj_delskddjmx 'pro20990101'");
-            Assert.Empty(Sql("select * from jxc_dj_mx where DJBH='pro20990101'").Rows.Cast<DataRow>());
-            Assert.Empty(Sql("select * from jxc_dj_hz where DJBH='pro20990101'").Rows.Cast<DataRow>());
-            new nxybcce.nxydll().nxyinsboot("exec dj_delskddjmx '" + djbh + "'");
-            Assert.Single(Sql("select * from jxc_dj_mx where DJBH=@b", "@b", djbh).Rows.Cast<DataRow>());
         }
 
         [Fact]

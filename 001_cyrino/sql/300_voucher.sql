@@ -1,7 +1,8 @@
 -- 单据：采购入库 (CGRK)、销售出库 (XSCK) 两种单据的单头/单身表和单据类型，以及单据窗口打开的选择窗口所读的表。
 -- 单据删除 (nxyjxcdj_shanchu) 的方案 SQL 以 @djbh 接收单据编号（列表 SQL 以它作模糊条件）。
 
--- 单据类型：单据单头/单据单身为该类单据的表名，存储过程名称为过账过程。
+-- 单据类型：单据单头/单据单身为该类单据的表名，存储过程名称为过账过程；销售单据编码的前 3 个字符为单据编号的字头
+-- (单据再现按编号前 3 位找单据类型)。
 CREATE TABLE xs_djlx2 (
     销售单据编号 nvarchar(50) NOT NULL PRIMARY KEY,
     审核 nvarchar(10) NOT NULL DEFAULT '',
@@ -18,49 +19,49 @@ CREATE TABLE xs_djlx2 (
 )
 GO
 
--- 单头（两类单据共用，DJLX 分类）：DJBS=0 为暂存单据，ZDY 为制单人编号。
+-- 单头（两类单据共用，DJLX 分类）：DJBS=0 为暂存单据，ZDY 为制单人编号。单据录入按查询到的全部列写入新单据
+-- (未填的列为 NULL，过账过程再补编号和标志)，所以列可为空、没有自增列。
 CREATE TABLE jxc_dj_hz (
-    id int IDENTITY(1,1) PRIMARY KEY,
-    DJBH nvarchar(50) NOT NULL,
-    DJLX nvarchar(50) NOT NULL,
-    DJBS nvarchar(10) NOT NULL DEFAULT '1',
-    ZDY nvarchar(50) NOT NULL DEFAULT '',
-    dj_num nvarchar(50) NOT NULL DEFAULT '',
-    DWBH nvarchar(50) NOT NULL DEFAULT '',
-    KHBM nvarchar(50) NOT NULL DEFAULT '',
-    YSJE nvarchar(50) NOT NULL DEFAULT '',
-    bmbh nvarchar(50) NOT NULL DEFAULT '',
-    ywy nvarchar(50) NOT NULL DEFAULT '',
-    czybh nvarchar(50) NOT NULL DEFAULT '',
-    kprq nvarchar(20) NOT NULL DEFAULT '',
-    hjje decimal(18,2) NOT NULL DEFAULT 0,
-    XJHJ decimal(18,2) NOT NULL DEFAULT 0,
-    zfbz nvarchar(10) NOT NULL DEFAULT '0'
+    DJBH nvarchar(50) NULL,
+    DJLX nvarchar(50) NULL,
+    DJBS nvarchar(10) NULL DEFAULT '1',
+    ZDY nvarchar(50) NULL DEFAULT '',
+    dj_num nvarchar(50) NULL DEFAULT '',
+    DWBH nvarchar(50) NULL DEFAULT '',
+    KHBM nvarchar(50) NULL DEFAULT '',
+    YSJE nvarchar(50) NULL DEFAULT '',
+    bmbh nvarchar(50) NULL DEFAULT '',
+    ywy nvarchar(50) NULL DEFAULT '',
+    czybh nvarchar(50) NULL DEFAULT '',
+    kprq nvarchar(20) NULL DEFAULT '',
+    hjje decimal(18,2) NULL DEFAULT 0,
+    XJHJ decimal(18,2) NULL DEFAULT 0,
+    zfbz nvarchar(10) NULL DEFAULT '0'
 )
 GO
 
 -- 单身（两类单据共用）
 CREATE TABLE jxc_dj_mx (
-    id int IDENTITY(1,1) PRIMARY KEY,
-    DJBH nvarchar(50) NOT NULL,
-    DJBS nvarchar(10) NOT NULL DEFAULT '1',
-    dj_num nvarchar(50) NOT NULL DEFAULT '',
-    iid nvarchar(50) NOT NULL DEFAULT '',
-    ydjbh nvarchar(50) NOT NULL DEFAULT '',
-    spid nvarchar(50) NOT NULL DEFAULT '',
-    货品编码 nvarchar(50) NOT NULL DEFAULT '',
-    货品 nvarchar(100) NOT NULL DEFAULT '',
-    ck nvarchar(50) NOT NULL DEFAULT '',
-    hwbh nvarchar(50) NOT NULL DEFAULT '',
-    pihao nvarchar(50) NOT NULL DEFAULT '',
-    sl decimal(18,4) NOT NULL DEFAULT 0,
-    单价 decimal(18,4) NOT NULL DEFAULT 0,
-    金额 decimal(18,2) NOT NULL DEFAULT 0
+    id int NULL,
+    DJBH nvarchar(50) NULL,
+    DJBS nvarchar(10) NULL DEFAULT '1',
+    dj_num nvarchar(50) NULL DEFAULT '',
+    iid nvarchar(50) NULL DEFAULT '',
+    ydjbh nvarchar(50) NULL DEFAULT '',
+    spid nvarchar(50) NULL DEFAULT '',
+    货品编码 nvarchar(50) NULL DEFAULT '',
+    货品 nvarchar(100) NULL DEFAULT '',
+    ck nvarchar(50) NULL DEFAULT '',
+    hwbh nvarchar(50) NULL DEFAULT '',
+    pihao nvarchar(50) NULL DEFAULT '',
+    sl decimal(18,4) NULL DEFAULT 0,
+    单价 decimal(18,4) NULL DEFAULT 0,
+    金额 decimal(18,2) NULL DEFAULT 0
 )
 GO
 
-INSERT INTO xs_djlx2 (销售单据编号, 销售单据编码, 单据单头, 单据单身) VALUES ('CGRK', '采购入库', 'jxc_dj_hz', 'jxc_dj_mx')
-INSERT INTO xs_djlx2 (销售单据编号, 销售单据编码, 单据单头, 单据单身) VALUES ('XSCK', '销售出库', 'jxc_dj_hz', 'jxc_dj_mx')
+INSERT INTO xs_djlx2 (销售单据编号, 销售单据编码, 单据单头, 单据单身) VALUES ('CGRK', 'CGRK', 'jxc_dj_hz', 'jxc_dj_mx')
+INSERT INTO xs_djlx2 (销售单据编号, 销售单据编码, 单据单头, 单据单身) VALUES ('XSCK', 'XSCK', 'jxc_dj_hz', 'jxc_dj_mx')
 GO
 
 -- 单据删除方案 (nxyjxcdj_shanchu / nxy_进销单据删除方案)：bh 即菜单参数。
