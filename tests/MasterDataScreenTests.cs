@@ -102,13 +102,14 @@ namespace cyrino.Tests
             frm.Show();
             var grid = Find<DataGridView>(frm, "talvefenDataGridView_Enter1");
             // Rows added one after another, each typed in as a user does, then saved together.
+            int before = grid.Rows.Count;
             foreach (string hw in new[] { "HW01", "HW02", "HW03" })
             {
                 Click(frm, "toolStripButton2");
                 Type(grid, grid.CurrentCell.RowIndex, "hwid", hw);
                 Type(grid, grid.CurrentCell.RowIndex, "hwname", hw == "HW01" ? "一号货位" : hw);
             }
-            Assert.Equal(3, grid.Rows.Count);
+            Assert.Equal(before + 3, grid.Rows.Count);
             Assert.Contains("数据保存成功！", Closing(() => Click(frm, "toolStripButton1")));
             Assert.Equal(3, Convert.ToInt32(Scalar("select count(*) from cyrinoHw where hwid in ('HW01','HW02','HW03')")));
             Assert.Equal("一号货位", Scalar("select hw_mc from v_zd_hw where hw_id='HW01'"));
