@@ -721,5 +721,40 @@ namespace cyrino.Tests
             }
             finally { frm.Close(); }
         }
+
+        [Fact]
+        public void Execution_pulls_the_chosen_receipt_into_a_sale_and_saves_it_as_a_new_one()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EGZ1', '江南五金', '否'), ('EKZ1', '城北商店', '否')");
+            Products("EPZ1", "EPZ2");
+            string other = Voucher("CGRK", "EGZ1", "EPZ1", "3", "2", "EPZ2", "1", "4");
+            string chosen = Voucher("CGRK", "EGZ1", "EPZ2", "6", "5", "EPZ1", "2", "2");
+            var frm = Open("XSCK", "2011", new List<string>());
+            try
+            {
+                // a double-click on the empty 执行单号 box lists the receipts not yet executed
+                var box = Control<talvefenTextBox>(frm, "txt_zx");
+                var listed = new List<string>();
+                SystemScreens.Answer(() => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty }), f =>
+                {
+                    if (f.GetType().Name != "talvefen_单据出库") return false;
+                    listed.AddRange(Find<DataGridView>(f, "dataGridView_hz").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["djbh"].Value.ToString()));
+                    return Pick(f, "talvefen_单据出库", listed.IndexOf(chosen));
+                });
+                Assert.Contains(other, listed);
+                Assert.Equal(chosen, box.Text);
+                Assert.Equal(new[] { "EPZ2", "EPZ1" }, Grid(frm).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["hwbh"].Value.ToString()).ToArray());
+                Enter(frm, "txt_dw", "EKZ1");
+                Assert.Empty(Save(frm));
+                string djbh = Engine(frm).__Djbh;
+                Assert.StartsWith("XSC", djbh);
+                Assert.Equal(34m, Convert.ToDecimal(Sql("select hjje from jxc_dj_hz where DJBH=@d and DWBH='EKZ1'", "@d", djbh).Rows[0][0]));
+                DataTable mx = Sql("select spid, sl, ydjbh from jxc_dj_mx where DJBH=@d order by 行号", "@d", djbh);
+                Assert.Equal(new[] { "EPZ2:6:" + chosen, "EPZ1:2:" + chosen }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + r["ydjbh"]).ToArray());
+                Assert.Equal(2, Sql("select * from jxc_dj_mx where DJBH=@d", "@d", chosen).Rows.Count);
+                Assert.Equal(new[] { "1", "0" }, new[] { chosen, other }.Select(d => Sql("select djbs from nx_jxc_dhd_zb where djbh=@d", "@d", d).Rows[0][0].ToString()).ToArray());
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
     }
 }

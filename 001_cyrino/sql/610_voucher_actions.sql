@@ -92,3 +92,26 @@ BEGIN
         WHERE h.DJLX = 'CGRK' AND h.DJBS = '1' AND m.hwbh = @spid ORDER BY h.DJBH
 END
 GO
+
+-- 单据执行 (直接拉取单据)：销售出库单头的 执行单号 框 (函数 单据执行，参数 = nx_jxc_dhd_mx 的方案 CGRK_XSCK) 按单号或 (空时)
+-- 从列表取一张待执行的采购入库单，把它的单身取进当前单据，存盘 (复制后新增) 写一张新的销售出库单。待执行单据 nx_jxc_dhd_zb
+-- 为已过账的单据 (代替 300 的空表；djlx_bs = DJBS)，djbs = 1 即已被执行 (有单身的 ydjbh 记着它)；拉取的单头、单身的 统一编号 为原单号，过账
+-- 过程按 @proc_xgdjbh (原单号) 找到新单据改为正式编号。单身另给库存检查的货位 hw，iid 另记在新单身的 mx_iid。
+ALTER TABLE jxc_dj_mx ADD mx_iid nvarchar(50) NULL
+GO
+DROP TABLE nx_jxc_dhd_zb
+GO
+CREATE VIEW nx_jxc_dhd_zb AS
+    SELECT DJBH AS djbh, CASE WHEN DJBH IN (SELECT ydjbh FROM jxc_dj_mx WHERE ydjbh IS NOT NULL) THEN '1' ELSE '0' END AS djbs, DJLX AS djlx_id, DJBS AS djlx_bs,
+        kprq AS djrq, bmbh AS bm_id, DWBH AS dw_id, ywy AS ywy_id, hjje AS djje, DJBH AS 统一编号 FROM jxc_dj_hz
+GO
+CREATE VIEW jxc_dj_zx_mx AS
+    SELECT m.DJBH AS djbh, m.DJBH AS 统一编号, m.ydjbh, m.iid, m.行号, m.spid, m.货品编码, m.货品, m.hwbh, m.pihao, m.ck, ISNULL(s.jwh, '') AS hw, m.sl, m.单价, m.金额
+        FROM jxc_dj_mx m LEFT JOIN spkfk s ON s.spid = m.spid
+GO
+UPDATE nx_jxc_dhd_mx SET mxb = 'jxc_dj_zx_mx' WHERE iid = 'CGRK_XSCK'
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex)
+    VALUES ('XSCK', 'lab_zx', '[nxyLabel]', 'talvefen_Label', 'lab_zx', 630, 40, 60, 21, '执行单号', 16)
+INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, talvefen_fieldname, talvefen_function, talvefen_ctrl, talvefen_tabindex)
+    VALUES ('XSCK', 'txt_zx', '[nxyTextBox]', 'talvefen_TextBox', 'txt_zx', 690, 40, 140, 21, 'djbh', '单据执行', 'CGRK_XSCK', 17)
+GO

@@ -1037,8 +1037,8 @@ namespace cyrino.talvefen_dj
                 // an audit entry for it.
                 case talvefen_Run.单据执行:
                     {
-                        // Runs only when the grid's nxyis_ZX is "1".
-                        if (talvefenDataGridview_New1.nxyis_ZX != "1") return;
+                        // Runs only in the entry window (nxyis_ZX "否"), not while a voucher number is replayed.
+                        if (talvefenDataGridview_New1.nxyis_ZX != "否") return;
                         DataTable dt_dj = new DataTable();
                         // bdslr is split on nxyfg into at most three parts: the config id, an
                         // optional header scheme id, and an optional detail scheme id. More than
@@ -1170,11 +1170,11 @@ namespace cyrino.talvefen_dj
                                                 //将单据主表的值粘贴至DATASET_HEAD表
                                                 for (int __rs = 0; __rs < dt_mx.Columns.Count; __rs++)
                                                 {
-                                                    // Needs dataset_head to already hold row 0. Only
+                                                    // Needs the header table to already hold row 0. Only
                                                     // columns present in both tables are copied.
-                                                    if (talvefenDataGridview_New1.nxyds.Tables["dataset_head"].Columns.Contains(dt_mx.Columns[__rs].ColumnName))
+                                                    if (talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_hz_tab_name].Columns.Contains(dt_mx.Columns[__rs].ColumnName))
                                                     {
-                                                        talvefenDataGridview_New1.nxyds.Tables["dataset_head"].Rows[0][dt_mx.Columns[__rs].ColumnName] =
+                                                        talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_hz_tab_name].Rows[0][dt_mx.Columns[__rs].ColumnName] =
                                                                dt_mx.Rows[0][__rs];
                                                     }
                                                 }
@@ -1194,21 +1194,20 @@ namespace cyrino.talvefen_dj
                                                 // Old detail rows are cleared first so the loaded
                                                 // rows replace the grid's contents instead of adding
                                                 // to them.
-                                                if (talvefenDataGridview_New1.nxyds.Tables["dataset_mx"].Rows.Count > 0) talvefenDataGridview_New1.nxyds.Tables["dataset_mx"].Rows.Clear();
+                                                if (talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].Rows.Count > 0) talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].Rows.Clear();
                                                 for (int __rs = 0; __rs < dt_crkmx.Rows.Count; __rs++)
                                                 {
-                                                    DataRow __row = talvefenDataGridview_New1.nxyds.Tables["dataset_mx"].NewRow();
+                                                    DataRow __row = talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].NewRow();
                                                     for (int __ls = 0; __ls < dt_crkmx.Columns.Count; __ls++)
                                                     {
-                                                        if (talvefenDataGridview_New1.nxyds.Tables["dataset_mx"].Columns.Contains(dt_crkmx.Columns[__ls].ColumnName))
+                                                        if (talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].Columns.Contains(dt_crkmx.Columns[__ls].ColumnName))
                                                         {
                                                             __row[dt_crkmx.Columns[__ls].ColumnName] = dt_crkmx.Rows[__rs][__ls];
                                                         }
                                                         // The source detail iid is also stored as mx_iid.
-                                                        // This assumes dataset_mx has an mx_iid column.
                                                         if (dt_crkmx.Columns[__ls].ColumnName == "iid") __row["mx_iid"] = dt_crkmx.Rows[__rs]["iid"];
                                                     }
-                                                    talvefenDataGridview_New1.nxyds.Tables["dataset_mx"].Rows.Add(__row);
+                                                    talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].Rows.Add(__row);
                                                 }
                                                 // 2 marks the grid as editing an existing bill.
                                                 // proc_xgdjbh, set above, names that bill.
@@ -1365,9 +1364,9 @@ namespace cyrino.talvefen_dj
                                                 //将单据主表的值粘贴至DATASET_HEAD表
                                                 for (int __rs = 0; __rs < dt_mx.Columns.Count; __rs++)
                                                 {
-                                                    if (talvefenDataGridview_New1.nxyds.Tables["dataset_head"].Columns.Contains(dt_mx.Columns[__rs].ColumnName))
+                                                    if (talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_hz_tab_name].Columns.Contains(dt_mx.Columns[__rs].ColumnName))
                                                     {
-                                                        talvefenDataGridview_New1.nxyds.Tables["dataset_head"].Rows[0][dt_mx.Columns[__rs].ColumnName] =
+                                                        talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_hz_tab_name].Rows[0][dt_mx.Columns[__rs].ColumnName] =
                                                                dt_mx.Rows[0][__rs];
                                                     }
                                                 }
@@ -1381,19 +1380,19 @@ namespace cyrino.talvefen_dj
                                                     }
                                                 }
                                                 talvefenDataGridview_New1._nxytab_CrkMx = dt_crkmx;
-                                                if (talvefenDataGridview_New1.nxyds.Tables["dataset_mx"].Rows.Count > 0) talvefenDataGridview_New1.nxyds.Tables["dataset_mx"].Rows.Clear();
+                                                if (talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].Rows.Count > 0) talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].Rows.Clear();
                                                 for (int __rs = 0; __rs < dt_crkmx.Rows.Count; __rs++)
                                                 {
-                                                    DataRow __row = talvefenDataGridview_New1.nxyds.Tables["dataset_mx"].NewRow();
+                                                    DataRow __row = talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].NewRow();
                                                     for (int __ls = 0; __ls < dt_crkmx.Columns.Count; __ls++)
                                                     {
-                                                        if (talvefenDataGridview_New1.nxyds.Tables["dataset_mx"].Columns.Contains(dt_crkmx.Columns[__ls].ColumnName))
+                                                        if (talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].Columns.Contains(dt_crkmx.Columns[__ls].ColumnName))
                                                         {
                                                             __row[dt_crkmx.Columns[__ls].ColumnName] = dt_crkmx.Rows[__rs][__ls];
                                                         }
                                                         if (dt_crkmx.Columns[__ls].ColumnName == "iid") __row["mx_iid"] = dt_crkmx.Rows[__rs]["iid"];
                                                     }
-                                                    talvefenDataGridview_New1.nxyds.Tables["dataset_mx"].Rows.Add(__row);
+                                                    talvefenDataGridview_New1.nxyds.Tables[nxytab._dj_mx_tab_name].Rows.Add(__row);
                                                 }
 
                                                 talvefenDataGridview_New1.__Is_Edit = 2;
