@@ -92,11 +92,11 @@ namespace cyrino.Tests
         }
 
         /// <summary>
-        /// Types into a grid cell as a user does (Mono may put the cell elsewhere when it first enters the new row).
+        /// Types into a grid cell as a user does.
         /// </summary>
         private static void Type(DataGridView grid, int row, string col, string text)
         {
-            for (int k = 0; k < 3 && (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row || grid.CurrentCell.OwningColumn.Name != col); k++)
+            if (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row || grid.CurrentCell.OwningColumn.Name != col)
                 grid.CurrentCell = grid.Rows[row].Cells[col];
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
@@ -232,6 +232,9 @@ namespace cyrino.Tests
                 Assert.Equal(new[] { "EP01:10:25", "EP02:4:12" }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + Convert.ToDecimal(r["金额"]).ToString("0.##")).ToArray());
             }
             finally { frm._Close = true; frm.Close(); }
+            // a voucher of one line: the new-line row the cursor enters gives that one line
+            string one = Voucher("CGRK", "EG01", "EP02", "3", "2");
+            Assert.Equal("EP02:3:1", string.Join(",", Sql("select spid, sl, 行号 from jxc_dj_mx where DJBH=@b", "@b", one).Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + r["行号"])));
         }
 
         [Fact]

@@ -237,6 +237,29 @@ namespace cyrino
             if (AllowUserToAddRows) { AllowUserToAddRows = false; AllowUserToAddRows = true; }
         }
         /// <summary>
+        /// Mono adds the line for the new-line row as soon as the cell enters it; its AddNew then moves the cell onto the
+        /// added line, which Mono takes for the new-line row again: it adds a second line and keeps the first one blank.
+        /// The second line is dropped, the new-line row put back after the first and the cell set where it entered.
+        /// </summary>
+        int talvefen_adding;
+        bool talvefen_added_twice;
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (talvefen_adding > 0) talvefen_added_twice = true;
+            int col = CurrentCellAddress.X;
+            talvefen_adding++;
+            try { base.OnUserAddedRow(e); }
+            finally { talvefen_adding--; }
+            if (talvefen_adding > 0 || !talvefen_added_twice) return;
+            talvefen_added_twice = false;
+            CurrencyManager cm = (CurrencyManager)BindingContext[DataSource, DataMember];
+            cm.CancelCurrentEdit();
+            talvefen_new_row?.SetValue(this, false);
+            AllowUserToAddRows = false;
+            AllowUserToAddRows = true;
+            if (col >= 0 && cm.Count > 0) CurrentCell = Rows[cm.Count - 1].Cells[col];
+        }
+        /// <summary>
         /// Mono raises no RowValidated when the current row is left; it is raised here after RowLeave.
         /// </summary>
         protected override void OnRowLeave(DataGridViewCellEventArgs e)
