@@ -238,6 +238,32 @@ namespace cyrino.Tests
         }
 
         [Fact]
+        public void A_parked_voucher_comes_back_into_the_window_leaves_no_parked_rows_and_saves_with_its_lines()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EGB1', '北山五金', '否')");
+            Products("EPB1", "EPB2");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                Enter(frm, "txt_dw", "EGB1");
+                Lines(Grid(frm), "EPB1", "2", "3", "EPB2", "1", "4");
+                Assert.Contains(Do(frm, "暂存"), t => t.Contains("单据编号"));
+                string parked = Sql("select DJBH from jxc_dj_hz where DWBH='EGB1' and DJBS='0'").Rows[0][0].ToString();
+                Assert.Equal(2, Sql("select * from jxc_dj_mx where DJBH=@b and DJBS='0'", "@b", parked).Rows.Count);
+                Do(frm, "清空");
+                Assert.Equal(0, Grid(frm).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Do(frm, "提取暂存单据", f => f is cyrino_单据选择 && Pick(f, f.GetType().Name, Row(Find<DataGridView>(f, "dataGridView_hz"), "DJBH", parked).Index));
+                Application.DoEvents();
+                Assert.Equal("EGB1", Control<talvefenTextBox>(frm, "txt_dw").Text);
+                Assert.Equal(new[] { "EPB1", "EPB2" }, Grid(frm).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["货品编码"].Value.ToString()).ToArray());
+                Assert.Empty(Sql("select DJBH from jxc_dj_hz where DJBH=@b union all select DJBH from jxc_dj_mx where DJBH=@b", "@b", parked).Rows.Cast<DataRow>());
+                Assert.Empty(Save(frm));
+                Assert.Equal(2, Sql("select * from jxc_dj_mx where DJBH=@b and DJBS='1'", "@b", Engine(frm).__Djbh).Rows.Count);
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
         public void An_empty_supplier_or_a_line_without_quantity_is_refused_with_its_message()
         {
             Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG11', '北方五金', '否')");

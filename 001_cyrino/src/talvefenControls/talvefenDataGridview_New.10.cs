@@ -79,6 +79,12 @@ namespace cyrino.talvefenControls
                                         // the header.
                                         command.Parameters.Add(new SqlParameter("DJBH", djbh));
                                     }
+                                    else if (nxycolumn1.Name == "DJBS")
+                                    {
+                                        // The parked flag, as the header gets it: 提取暂存单据 removes
+                                        // the lines by it.
+                                        command.Parameters.Add(new SqlParameter("DJBS", __djbs));
+                                    }
                                     else
                                     {
                                         // The parameter takes its name from the column's Name,
@@ -277,11 +283,14 @@ namespace cyrino.talvefenControls
                             {
                                 if (ds1.Tables[0].Columns.Contains(dc1.ColumnName))
                                 {
-                                    // id, BGSL and Xxsl are not copied, so they keep the defaults
-                                    // that NewRow gives them.
+                                    // id, BGSL, Xxsl and the links to the header (统一编号,
+                                    // 列关联编号) are not copied, so they keep the defaults that
+                                    // NewRow gives them: the lines belong to this window's voucher.
                                     if (dc1.ColumnName != "id"
                                         && dc1.ColumnName != "BGSL"
-                                        && dc1.ColumnName != "Xxsl")
+                                        && dc1.ColumnName != "Xxsl"
+                                        && dc1.ColumnName != "统一编号"
+                                        && dc1.ColumnName != "列关联编号")
                                     {
                                         dr1[dc1.ColumnName] = ds1.Tables[0].Rows[k1][dc1.ColumnName];
                                     }
