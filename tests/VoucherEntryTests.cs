@@ -264,6 +264,33 @@ namespace cyrino.Tests
         }
 
         [Fact]
+        public void Voucher_change_loads_a_posted_voucher_of_two_lines_into_the_window()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EGC1', '南山五金', '否')");
+            Products("EPC1", "EPC2");
+            string djbh = Voucher("CGRK", "EGC1", "EPC1", "6", "2", "EPC2", "3", "5");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                Do(frm, "单据修改", f =>
+                {
+                    if (!(f is cyrino.sys_set.nxy_单据修改)) return false;
+                    var g = Find<DataGridView>(f, "nxyDataGridView_Enter1");
+                    var row = Row(g, "单据编号", djbh);
+                    g.CurrentCell = row.Cells["单据编号"];
+                    row.Selected = true;
+                    Find<Button>(f, "button2").PerformClick();
+                    return true;
+                });
+                Assert.Equal(new[] { "EPC1:6", "EPC2:3" }, Grid(frm).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["货品编码"].Value + ":" + Convert.ToDecimal(r.Cells["sl"].Value).ToString("0.##")).ToArray());
+                Assert.Equal(1, Engine(frm).__Is_Edit);
+                Assert.Equal("EGC1:27", Engine(frm).__DwBh + ":" + Engine(frm).__Hjje.ToString("0.##"));
+                Assert.Single(Sql("select * from cyrino_DJxgjl where djbh=@b", "@b", djbh).Rows.Cast<DataRow>());
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
         public void An_empty_supplier_or_a_line_without_quantity_is_refused_with_its_message()
         {
             Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG11', '北方五金', '否')");

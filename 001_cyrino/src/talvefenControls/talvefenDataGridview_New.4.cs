@@ -76,11 +76,12 @@ namespace cyrino.talvefenControls
 
                     // Every grid column is cast to talvefenDataGridViewTextBoxColumn, so a column
                     // of any other type throws here and the whole load ends in the catch below. A
-                    // column with a non-empty _talvefenSum becomes a computed DataColumn, and its
-                    // name must also exist in the lines table.
+                    // column with a non-empty _talvefenSum becomes a computed DataColumn; one the
+                    // lines table does not have is added first, as the new voucher's binding does.
                     foreach (object dg in talvefenDataGridView_Enter1.Columns)
                     {
                         talvefenDataGridViewTextBoxColumn dgv = ((talvefenDataGridViewTextBoxColumn)dg);
+                        if (dgv._talvefenSum.Length > 0 && !nxyds_edit.Tables["djmx_edit"].Columns.Contains(dgv.Name)) nxyds_edit.Tables["djmx_edit"].Columns.Add(dgv.Name);
                         if (dgv._talvefenSum.Length > 0) { nxyds_edit.Tables["djmx_edit"].Columns[dgv.Name].Expression = dgv._talvefenSum; }
 
                     }

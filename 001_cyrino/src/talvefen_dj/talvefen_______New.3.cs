@@ -161,10 +161,9 @@ namespace cyrino.talvefen_dj
                                     if (talvefenDataGridview_New1.__Is_Edit == 1) nxytab.nxyinsboot("exec cyrino_DJxgjlsetDelete '" + __sql_str(talvefenDataGridview_New1.talvefen_ZS_djbs) + "'");
 
                                     var _dt2 = nxytab.nxytable("select [djbh] as [cyrino_djbh] from [" + __mx_tab_Name + "] where [djbh]=@cyrino_djbh", _para1._SqlParameter());
-                                    // Exactly one detail-table row with this number is required.
-                                    // Zero rows or several rows are both reported as a missing
-                                    // number.
-                                    if (_dt2.Rows.Count == 1)
+                                    // The number must have lines in the detail table (one row a
+                                    // line); none is reported as a missing number.
+                                    if (_dt2.Rows.Count > 0)
                                     {
                                         var cyrino_djbh = _dt2.Rows[0][0].ToString().Trim();
                                         // The grid is rebound first. Edit state, header fields and
@@ -190,13 +189,14 @@ namespace cyrino.talvefen_dj
                                             }
                                         }
 
-                                        talvefenDataGridview_New1.__Bm = _dt1.Rows[0]["单位部门编号"].ToString().Trim();
-                                        talvefenDataGridview_New1.__DwBh = _dt1.Rows[0]["往来单位、客户编号"].ToString().Trim();
-                                        talvefenDataGridview_New1.__Ywy = _dt1.Rows[0]["业务员编号"].ToString().Trim();
+                                        // The header columns the save writes (bmbh, dwbh, ywy, hjje).
+                                        talvefenDataGridview_New1.__Bm = _dt1.Rows[0]["bmbh"].ToString().Trim();
+                                        talvefenDataGridview_New1.__DwBh = _dt1.Rows[0]["dwbh"].ToString().Trim();
+                                        talvefenDataGridview_New1.__Ywy = _dt1.Rows[0]["ywy"].ToString().Trim();
                                         // The total is parsed from trimmed text. An empty or
                                         // non-numeric value throws a FormatException, which the
                                         // outer catch reports.
-                                        talvefenDataGridview_New1.__Hjje = Convert.ToDecimal(_dt1.Rows[0]["价格汇总"].ToString().Trim());
+                                        talvefenDataGridview_New1.__Hjje = Convert.ToDecimal(_dt1.Rows[0]["hjje"].ToString().Trim());
                                         talvefenDataGridview_New1.____talvefen_hj();
 
                                         // The edit lock is recorded after loading. It holds the
