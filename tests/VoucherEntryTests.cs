@@ -719,6 +719,27 @@ namespace cyrino.Tests
         }
 
         [Fact]
+        public void A_field_added_to_a_scheme_s_grid_fields_shows_in_the_voucher_window_after_the_field_before_it()
+        {
+            // a scheme of its own: 金额, then 仓库 (ck), which the window keeps hidden
+            Sql("insert into 内销xx客户自定义字段 (talvefen_id, dj_Type_id, zd_mc, zdmc_zw, zd_lx, zd_xx, zd_is_kd) values (newid(), 'EZD1', '金额', '金额', 'decimal', 1, 100), (newid(), 'EZD1', 'ck', '仓库', 'nvarchar', 2, 90)");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                var shown = Grid(frm).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name).ToList();
+                var ck = Grid(frm).Columns["ck"];
+                Assert.Equal("仓库:90", ck.HeaderText + ":" + ck.Width);
+                Assert.True(shown.IndexOf("ck") > shown.IndexOf("金额") && shown.IndexOf("ck") < shown.IndexOf("phdm"), string.Join(",", shown));
+                Assert.Single(shown, "金额");
+            }
+            finally
+            {
+                frm._Close = true; frm.Close();
+                Sql("delete from 内销xx客户自定义字段 where dj_Type_id='EZD1'");
+            }
+        }
+
+        [Fact]
         public void Query_grid_field_set_up_saves_a_new_field_of_the_query_type()
         {
             var dlg = new nxydjsetup_mx_cx("DJCX") { StartPosition = FormStartPosition.CenterScreen, ShowInTaskbar = false };

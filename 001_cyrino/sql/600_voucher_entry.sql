@@ -521,8 +521,9 @@ INSERT INTO 内销xx客户自定义字段 (talvefen_id, dj_Type_id, zd_mc, zdmc_
 INSERT INTO 内销xx客户自定义字段 (talvefen_id, dj_Type_id, zd_mc, zdmc_zw, zd_lx, zd_xx, zd_is_kd) VALUES (NEWID(), 'XSCK', '单价', '单价', 'decimal', 4, 80)
 INSERT INTO 内销xx客户自定义字段 (talvefen_id, dj_Type_id, zd_mc, zdmc_zw, zd_lx, zd_xx, zd_is_kd) VALUES (NEWID(), 'XSCK', '金额', '金额', 'decimal', 5, 100)
 GO
+-- 设计器的明细表格按 xth 倒序加列，每列放在 sort_xh 处：xth 为 -zd_xx，列按方案的顺序 (zd_xx) 一列接一列排开。
 CREATE VIEW talvefen_djjmk_zd AS
-    SELECT dj_Type_id AS djlx, 0 AS ismx, zd_xx AS xth, zd_mc AS field_Name, zdmc_zw AS field_desc, zd_is_xs AS is_view,
+    SELECT dj_Type_id AS djlx, 0 AS ismx, -zd_xx AS xth, zd_mc AS field_Name, zdmc_zw AS field_desc, zd_is_xs AS is_view,
         zd_is_kd AS view_width, zd_is_px AS sort_type, zd_xx AS sort_xh
     FROM 内销xx客户自定义字段
 GO

@@ -357,6 +357,13 @@ sealed partial class Session
             foreach (var a in args.Skip(2)) if (a.outVar != null) sc.Set(a.outVar, ps.Get(a.name).Value);
             return;
         }
+        if (string.Equals(e.Proc, "sp_rename", StringComparison.OrdinalIgnoreCase))
+        {
+            // a table's new name (sp_rename 'old', 'new'): SQLite keeps its columns, types and rows
+            Statement("alter table \"" + Convert.ToString(args[0].value).Replace("\"", "\"\"") + "\" rename to \"" + Convert.ToString(args[1].value).Replace("\"", "\"\"") + "\"", sc, "ddl", sc.InProc);
+            if (!sc.InProc && !Silent) W.Done(0xFE, TdsWriter.More, 0xE0, 0);
+            return;
+        }
         var def = ProcDef.Load(this, e.Proc) ?? throw new TsqlError(2812, $"找不到存储过程 '{e.Proc}'。");
         var (ret, scope) = Call(def, args.Select(a => (a.name, a.value)).ToList());
         for (int i = 0; i < args.Count; i++)

@@ -65,6 +65,24 @@ namespace cyrino.talvefenControls
         }
         private bool _isbind;
         /// <summary>
+        /// 列的位置。Mono sets the index and sorts the columns again, so the column that had that place may stay in
+        /// front of this one; as .NET does, this column takes the place and the columns from there on follow it.
+        /// </summary>
+        public new int DisplayIndex
+        {
+            get { return base.DisplayIndex; }
+            set
+            {
+                var after = new System.Collections.Generic.List<DataGridViewColumn>();
+                if (DataGridView != null) foreach (DataGridViewColumn c in DataGridView.Columns) if (c != this) after.Add(c);
+                after.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+                base.DisplayIndex = value;
+                if (DataGridView == null || base.DisplayIndex == value || value >= DataGridView.Columns.Count) return;
+                base.DisplayIndex = DataGridView.Columns.Count;
+                foreach (DataGridViewColumn c in after.GetRange(value, after.Count - value)) c.DisplayIndex = DataGridView.Columns.Count;
+            }
+        }
+        /// <summary>
         /// 设置列中的值是否从数据绑定中获取
         /// </summary>
         public bool _isBind
