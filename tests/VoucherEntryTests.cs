@@ -92,11 +92,11 @@ namespace cyrino.Tests
         }
 
         /// <summary>
-        /// Types into a grid cell as a user does (Mono may put the cell elsewhere when it first enters the new row).
+        /// Types into a grid cell as a user does.
         /// </summary>
         private static void Type(DataGridView grid, int row, string col, string text)
         {
-            for (int k = 0; k < 3 && (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row || grid.CurrentCell.OwningColumn.Name != col); k++)
+            if (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row || grid.CurrentCell.OwningColumn.Name != col)
                 grid.CurrentCell = grid.Rows[row].Cells[col];
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
@@ -230,6 +230,62 @@ namespace cyrino.Tests
                 Assert.Matches("^CGR" + DateTime.Now.ToString("yyyyMMdd") + @"\d{4}$", djbh);
                 DataTable mx = Sql("select spid, sl, 金额 from jxc_dj_mx where DJBH=@b order by 行号", "@b", djbh);
                 Assert.Equal(new[] { "EP01:10:25", "EP02:4:12" }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + Convert.ToDecimal(r["金额"]).ToString("0.##")).ToArray());
+            }
+            finally { frm._Close = true; frm.Close(); }
+            // a voucher of one line: the new-line row the cursor enters gives that one line
+            string one = Voucher("CGRK", "EG01", "EP02", "3", "2");
+            Assert.Equal("EP02:3:1", string.Join(",", Sql("select spid, sl, 行号 from jxc_dj_mx where DJBH=@b", "@b", one).Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + r["行号"])));
+        }
+
+        [Fact]
+        public void A_parked_voucher_comes_back_into_the_window_leaves_no_parked_rows_and_saves_with_its_lines()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EGB1', '北山五金', '否')");
+            Products("EPB1", "EPB2");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                Enter(frm, "txt_dw", "EGB1");
+                Lines(Grid(frm), "EPB1", "2", "3", "EPB2", "1", "4");
+                Assert.Contains(Do(frm, "暂存"), t => t.Contains("单据编号"));
+                string parked = Sql("select DJBH from jxc_dj_hz where DWBH='EGB1' and DJBS='0'").Rows[0][0].ToString();
+                Assert.Equal(2, Sql("select * from jxc_dj_mx where DJBH=@b and DJBS='0'", "@b", parked).Rows.Count);
+                Do(frm, "清空");
+                Assert.Equal(0, Grid(frm).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Do(frm, "提取暂存单据", f => f is cyrino_单据选择 && Pick(f, f.GetType().Name, Row(Find<DataGridView>(f, "dataGridView_hz"), "DJBH", parked).Index));
+                Application.DoEvents();
+                Assert.Equal("EGB1", Control<talvefenTextBox>(frm, "txt_dw").Text);
+                Assert.Equal(new[] { "EPB1", "EPB2" }, Grid(frm).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["货品编码"].Value.ToString()).ToArray());
+                Assert.Empty(Sql("select DJBH from jxc_dj_hz where DJBH=@b union all select DJBH from jxc_dj_mx where DJBH=@b", "@b", parked).Rows.Cast<DataRow>());
+                Assert.Empty(Save(frm));
+                Assert.Equal(2, Sql("select * from jxc_dj_mx where DJBH=@b and DJBS='1'", "@b", Engine(frm).__Djbh).Rows.Count);
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        [Fact]
+        public void Voucher_change_loads_a_posted_voucher_of_two_lines_into_the_window()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EGC1', '南山五金', '否')");
+            Products("EPC1", "EPC2");
+            string djbh = Voucher("CGRK", "EGC1", "EPC1", "6", "2", "EPC2", "3", "5");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                Do(frm, "单据修改", f =>
+                {
+                    if (!(f is cyrino.sys_set.nxy_单据修改)) return false;
+                    var g = Find<DataGridView>(f, "nxyDataGridView_Enter1");
+                    var row = Row(g, "单据编号", djbh);
+                    g.CurrentCell = row.Cells["单据编号"];
+                    row.Selected = true;
+                    Find<Button>(f, "button2").PerformClick();
+                    return true;
+                });
+                Assert.Equal(new[] { "EPC1:6", "EPC2:3" }, Grid(frm).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["货品编码"].Value + ":" + Convert.ToDecimal(r.Cells["sl"].Value).ToString("0.##")).ToArray());
+                Assert.Equal(1, Engine(frm).__Is_Edit);
+                Assert.Equal("EGC1:27", Engine(frm).__DwBh + ":" + Engine(frm).__Hjje.ToString("0.##"));
+                Assert.Single(Sql("select * from cyrino_DJxgjl where djbh=@b", "@b", djbh).Rows.Cast<DataRow>());
             }
             finally { frm._Close = true; frm.Close(); }
         }
@@ -660,6 +716,27 @@ namespace cyrino.Tests
             Assert.Single(boxes);
             Assert.Equal("出库数量", Sql("select field_desc from talvefen_djjmk_zd where djlx='XSCK' and field_Name='sl'").Rows[0][0]);
             Assert.Equal("数量", Sql("select field_desc from talvefen_djjmk_zd where djlx='CGRK' and field_Name='sl'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void A_field_added_to_a_scheme_s_grid_fields_shows_in_the_voucher_window_after_the_field_before_it()
+        {
+            // a scheme of its own: 金额, then 仓库 (ck), which the window keeps hidden
+            Sql("insert into 内销xx客户自定义字段 (talvefen_id, dj_Type_id, zd_mc, zdmc_zw, zd_lx, zd_xx, zd_is_kd) values (newid(), 'EZD1', '金额', '金额', 'decimal', 1, 100), (newid(), 'EZD1', 'ck', '仓库', 'nvarchar', 2, 90)");
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                var shown = Grid(frm).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.Name).ToList();
+                var ck = Grid(frm).Columns["ck"];
+                Assert.Equal("仓库:90", ck.HeaderText + ":" + ck.Width);
+                Assert.True(shown.IndexOf("ck") > shown.IndexOf("金额") && shown.IndexOf("ck") < shown.IndexOf("phdm"), string.Join(",", shown));
+                Assert.Single(shown, "金额");
+            }
+            finally
+            {
+                frm._Close = true; frm.Close();
+                Sql("delete from 内销xx客户自定义字段 where dj_Type_id='EZD1'");
+            }
         }
 
         [Fact]
