@@ -10,16 +10,16 @@ namespace cyrino.talvefenControls
     {
 
         /// <summary>
+        /// Set while the handler below runs. Mono's EndEdit raises CellValueChanged again before it
+        /// leaves edit mode, so the events raised from inside the handler are let pass here.
+        /// </summary>
+        private bool talvefen_CellValueChanged_run;
+        /// <summary>
         /// Runs after a grid cell's value changes. It looks up the entered code, fills the row from
         /// the result, validates quantity, price and location, then recomputes the row's amounts
         /// and totals. NoInlining keeps this handler as its own frame in stack traces, which is
         /// what the dialog in the catch block reports.
         /// </summary>
-        /// <summary>
-        /// Set while the handler below runs. Mono's EndEdit raises CellValueChanged again before it
-        /// leaves edit mode, so the events raised from inside the handler are let pass here.
-        /// </summary>
-        private bool talvefen_CellValueChanged_run;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void talvefenDataGridView_Enter1_talvefen_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
