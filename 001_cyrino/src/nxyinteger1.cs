@@ -195,6 +195,10 @@ namespace cyrino
             set { this.ShowCellToolTips = value; }
         }
         /// <summary>
+        /// 运行在 Mono 上：下面表格的 Mono 修补只在 Mono 上生效，.NET 照原代码运行。
+        /// </summary>
+        internal static readonly bool talvefen_Mono = Type.GetType("Mono.Runtime") != null;
+        /// <summary>
         /// Mono adds a grid row for a new line when the cell enters it and again when the line is kept, and keeps
         /// its mark that a new line is being added (new_row_editing) after that: when the grid has more rows than
         /// the bound list (and the new-line row), the mark is dropped and the rows are read again from the list, as
@@ -223,18 +227,18 @@ namespace cyrino
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
         {
             base.OnRowsAdded(e);
-            if (IsHandleCreated) BeginInvoke(new MethodInvoker(talvefen_Rows_Sync));
+            if (talvefen_Mono && IsHandleCreated) BeginInvoke(new MethodInvoker(talvefen_Rows_Sync));
         }
         protected override void OnAllowUserToAddRowsChanged(EventArgs e)
         {
-            talvefen_Rows_Sync();
+            if (talvefen_Mono) talvefen_Rows_Sync();
             base.OnAllowUserToAddRowsChanged(e);
         }
         protected override void OnDataSourceChanged(EventArgs e)
         {
-            talvefen_new_row?.SetValue(this, false);
+            if (talvefen_Mono) talvefen_new_row?.SetValue(this, false);
             base.OnDataSourceChanged(e);
-            if (AllowUserToAddRows) { AllowUserToAddRows = false; AllowUserToAddRows = true; }
+            if (talvefen_Mono && AllowUserToAddRows) { AllowUserToAddRows = false; AllowUserToAddRows = true; }
         }
         /// <summary>
         /// Mono adds the line for the new-line row as soon as the cell enters it; its AddNew then moves the cell onto the
@@ -245,6 +249,7 @@ namespace cyrino
         bool talvefen_added_twice;
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
+            if (!talvefen_Mono) { base.OnUserAddedRow(e); return; }
             if (talvefen_adding > 0) talvefen_added_twice = true;
             int col = CurrentCellAddress.X;
             talvefen_adding++;
@@ -265,6 +270,7 @@ namespace cyrino
         protected override void OnRowLeave(DataGridViewCellEventArgs e)
         {
             base.OnRowLeave(e);
+            if (!talvefen_Mono) return;
             OnRowValidated(e);
             if (IsHandleCreated) BeginInvoke(new MethodInvoker(talvefen_Rows_Sync));
         }

@@ -77,7 +77,7 @@ namespace cyrino.talvefenControls
                 if (DataGridView != null) foreach (DataGridViewColumn c in DataGridView.Columns) if (c != this) after.Add(c);
                 after.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
                 base.DisplayIndex = value;
-                if (DataGridView == null || base.DisplayIndex == value || value >= DataGridView.Columns.Count) return;
+                if (!talvefenDataGridView_Enter.talvefen_Mono || DataGridView == null || base.DisplayIndex == value || value >= DataGridView.Columns.Count) return;
                 base.DisplayIndex = DataGridView.Columns.Count;
                 foreach (DataGridViewColumn c in after.GetRange(value, after.Count - value)) c.DisplayIndex = DataGridView.Columns.Count;
             }

@@ -10,7 +10,7 @@ namespace cyrino.talvefenControls
     {
 
         /// <summary>
-        /// Set while the handler below runs. Mono's EndEdit raises CellValueChanged again before it
+        /// Set while the handler below runs, on Mono only. Mono's EndEdit raises CellValueChanged again before it
         /// leaves edit mode, so the events raised from inside the handler are let pass here.
         /// </summary>
         private bool talvefen_CellValueChanged_run;
@@ -24,7 +24,7 @@ namespace cyrino.talvefenControls
         private void talvefenDataGridView_Enter1_talvefen_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (talvefen_CellValueChanged_run) return;
-            talvefen_CellValueChanged_run = true;
+            talvefen_CellValueChanged_run = talvefenDataGridView_Enter.talvefen_Mono;
             // Any exception in this handler is caught at the bottom and shown in a dialog rather
             // than propagated, so a failed step leaves the row as it was when the exception was
             // thrown.
@@ -32,8 +32,9 @@ namespace cyrino.talvefenControls
                 {
                     // Only edits typed by the user are handled. Each branch calls EndEdit before
                     // writing cells, so the CellValueChanged events raised by those writes see
-                    // IsInEditMode false and do nothing. This guard is what stops the handler from
-                    // recursing.
+                    // IsInEditMode false and do nothing. On .NET this guard stops the handler from
+                    // recursing; under Mono, whose EndEdit raises the event again still in edit mode,
+                    // the flag talvefen_CellValueChanged_run does.
                     if (this.talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[e.ColumnIndex].IsInEditMode == true)
                     {
                         // The cast yields null for columns of any other type. Every later use of
