@@ -194,9 +194,25 @@ namespace cyrino.Tests
             finally { frm._Close = true; frm.Close(); }
         }
 
-        private void Products(string a, string b)
+        /// <summary>
+        /// Adds products through 商品资料维护 › 新增登记: code, and "螺丝" + code as the name.
+        /// </summary>
+        private static void Products(params string[] codes)
         {
-            Sql("insert into spkfk (spid, spbh, spmch, sptm, jwh, beactive) values (@a, @a, @an, @a, 'H1', '是'), (@b, @b, @bn, @b, 'H1', '是')", "@a", a, "@an", "螺丝" + a, "@b", b, "@bn", "螺丝" + b);
+            var frm = SystemScreens.Open(new talvefen_doc.talvefen_商品资料维护(), "1001");
+            try
+            {
+                foreach (string code in codes)
+                    SystemScreens.Answer(() => Field<ToolStripButton>(frm, "toolStripButton2").PerformClick(), f =>
+                    {
+                        if (!(f is talvefen_doc.talvefen_商品资料维护_添加)) return false;
+                        Find<Control>(f, "spbh").Text = code;
+                        Find<Control>(f, "spmch").Text = "螺丝" + code;
+                        Find<Button>(f, "button1").PerformClick();
+                        return true;
+                    });
+            }
+            finally { frm.Close(); }
         }
 
         [Fact]
@@ -228,13 +244,13 @@ namespace cyrino.Tests
                 Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), h["kprq"]);
                 string djbh = h["DJBH"].ToString();
                 Assert.Matches("^CGR" + DateTime.Now.ToString("yyyyMMdd") + @"\d{4}$", djbh);
-                DataTable mx = Sql("select spid, sl, 金额 from jxc_dj_mx where DJBH=@b order by 行号", "@b", djbh);
-                Assert.Equal(new[] { "EP01:10:25", "EP02:4:12" }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + Convert.ToDecimal(r["金额"]).ToString("0.##")).ToArray());
+                DataTable mx = Sql("select 货品编码, sl, 金额 from jxc_dj_mx where DJBH=@b order by 行号", "@b", djbh);
+                Assert.Equal(new[] { "EP01:10:25", "EP02:4:12" }, mx.Rows.Cast<DataRow>().Select(r => r["货品编码"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + Convert.ToDecimal(r["金额"]).ToString("0.##")).ToArray());
             }
             finally { frm._Close = true; frm.Close(); }
             // a voucher of one line: the new-line row the cursor enters gives that one line
             string one = Voucher("CGRK", "EG01", "EP02", "3", "2");
-            Assert.Equal("EP02:3:1", string.Join(",", Sql("select spid, sl, 行号 from jxc_dj_mx where DJBH=@b", "@b", one).Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + r["行号"])));
+            Assert.Equal("EP02:3:1", string.Join(",", Sql("select 货品编码, sl, 行号 from jxc_dj_mx where DJBH=@b", "@b", one).Rows.Cast<DataRow>().Select(r => r["货品编码"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + r["行号"])));
         }
 
         [Fact]
@@ -304,7 +320,7 @@ namespace cyrino.Tests
                 Assert.Equal(new[] { "请选择供应商" }, Save(frm));
                 Enter(frm, "txt_dw", "EG11");
                 Assert.Equal(new[] { "请输入数量" }, Save(frm));
-                Assert.Empty(Sql("select * from jxc_dj_mx where spid='EP11'").Rows.Cast<DataRow>());
+                Assert.Empty(Sql("select * from jxc_dj_mx where 货品编码='EP11'").Rows.Cast<DataRow>());
             }
             finally { frm._Close = true; frm.Close(); }
         }
@@ -330,7 +346,31 @@ namespace cyrino.Tests
                 Assert.Empty(Sql("select * from jxc_dj_hz where DJLX='XSCK' and DWBH='EK01'").Rows.Cast<DataRow>());
                 SystemScreens.Answer(() => Type(grid, 0, "sl", "8"));
                 Save(frm);
-                Assert.Equal(8m, Convert.ToDecimal(Sql("select m.sl from jxc_dj_mx m join jxc_dj_hz h on h.DJBH = m.DJBH where h.DJLX='XSCK' and m.spid='EP21'").Rows[0][0]));
+                Assert.Equal(8m, Convert.ToDecimal(Sql("select m.sl from jxc_dj_mx m join jxc_dj_hz h on h.DJBH = m.DJBH where h.DJLX='XSCK' and m.货品编码='EP21'").Rows[0][0]));
+            }
+            finally { frm._Close = true; frm.Close(); }
+        }
+
+        /// <summary>
+        /// Reverses a posted purchase receipt through 单据反执行 and 存盘; loaded sees the window before the save.
+        /// Returns the numbers the reversal list offered.
+        /// </summary>
+        private List<string> Reverse(string djbh, Action<Form> loaded = null)
+        {
+            var frm = Open("CGRK", "2010", new List<string>());
+            try
+            {
+                var listed = new List<string>();
+                Do(frm, "单据反执行", f =>
+                {
+                    if (f.GetType().Name != "talvefen_进销单据冲红") return false;
+                    var g = Find<DataGridView>(f, "dataGridView_hz");
+                    listed.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Zb_Dj"].Value.ToString()));
+                    return Pick(f, "talvefen_进销单据冲红", listed.IndexOf(djbh));
+                });
+                loaded?.Invoke(frm);
+                Assert.Empty(Save(frm));
+                return listed;
             }
             finally { frm._Close = true; frm.Close(); }
         }
@@ -341,28 +381,17 @@ namespace cyrino.Tests
             Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG31', '西方五金', '否')");
             Products("EP31", "EP32");
             string first = Voucher("CGRK", "EG31", "EP31", "5", "2", "EP32", "1", "3");
-            var frm = Open("CGRK", "2010", new List<string>());
-            try
+            var listed = Reverse(first, frm =>
             {
-                var listed = new List<string>();
-                Do(frm, "单据反执行", f =>
-                {
-                    if (f.GetType().Name != "talvefen_进销单据冲红") return false;
-                    var g = Find<DataGridView>(f, "dataGridView_hz");
-                    listed.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Zb_Dj"].Value.ToString()));
-                    return Pick(f, "talvefen_进销单据冲红", listed.IndexOf(first));
-                });
-                Assert.Contains(first, listed);
                 Assert.Equal("EG31", Control<talvefenTextBox>(frm, "txt_dw").Text);
                 Assert.Equal(2, Grid(frm).Rows.Count);
-                Assert.Empty(Save(frm));
-                DataTable red = Sql("select h.DJBH, h.hjje, m.spid, m.sl from jxc_dj_hz h join jxc_dj_mx m on m.DJBH = h.DJBH where m.xgdjbh=@d order by m.行号", "@d", first);
-                Assert.Equal(new[] { "EP31:-5", "EP32:-1" }, red.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##")).ToArray());
-                Assert.Equal(-13m, Convert.ToDecimal(red.Rows[0]["hjje"]));
-                Assert.NotEqual(first, red.Rows[0]["DJBH"]);
-                Assert.Empty(Sql("select * from CGRK_CH where Zb_Dj=@d", "@d", first).Rows.Cast<DataRow>());
-            }
-            finally { frm._Close = true; frm.Close(); }
+            });
+            Assert.Contains(first, listed);
+            DataTable red = Sql("select h.DJBH, h.hjje, m.货品编码, m.sl from jxc_dj_hz h join jxc_dj_mx m on m.DJBH = h.DJBH where m.xgdjbh=@d order by m.行号", "@d", first);
+            Assert.Equal(new[] { "EP31:-5", "EP32:-1" }, red.Rows.Cast<DataRow>().Select(r => r["货品编码"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##")).ToArray());
+            Assert.Equal(-13m, Convert.ToDecimal(red.Rows[0]["hjje"]));
+            Assert.NotEqual(first, red.Rows[0]["DJBH"]);
+            Assert.Empty(Sql("select * from CGRK_CH where Zb_Dj=@d", "@d", first).Rows.Cast<DataRow>());
         }
 
         [Fact]
@@ -397,7 +426,7 @@ namespace cyrino.Tests
                 Assert.Equal(Engine(frm).__Djbh, head["djbh"]);
                 Assert.Equal("EG41", head["dwbh"]);
                 Assert.Equal(11m, Convert.ToDecimal(head["hjje"]));
-                Assert.Equal(new[] { "EP41", "EP42" }, shown.Tables["View_cyrino_print_jcFW_All_Mx"].Rows.Cast<DataRow>().Select(r => r["spid"]).ToArray());
+                Assert.Equal(new[] { "EP41", "EP42" }, shown.Tables["View_cyrino_print_jcFW_All_Mx"].Rows.Cast<DataRow>().Select(r => r["货品编码"]).ToArray());
             }
             finally { frm._Close = true; frm.Close(); }
         }
@@ -491,8 +520,8 @@ namespace cyrino.Tests
             string sale = Voucher("XSCK", "EK51", "EP51", "2", "4", "EP52", "3", "5");
             string djbh = Fill("生成采购单据", "cyrino_生成采购单据选择", sale, "EG51", out var codes);
             Assert.Equal(new[] { "EP51", "EP52" }, codes);
-            DataTable mx = Sql("select spid, sl from jxc_dj_mx where DJBH=@d order by 行号", "@d", djbh);
-            Assert.Equal(new[] { "EP51:2", "EP52:3" }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##")).ToArray());
+            DataTable mx = Sql("select 货品编码, sl from jxc_dj_mx where DJBH=@d order by 行号", "@d", djbh);
+            Assert.Equal(new[] { "EP51:2", "EP52:3" }, mx.Rows.Cast<DataRow>().Select(r => r["货品编码"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##")).ToArray());
         }
 
         [Fact]
@@ -573,7 +602,7 @@ namespace cyrino.Tests
                     if (f is cyrino.telrozo.nxy商品帐页)
                     {
                         var g = Field<DataGridView>(f, "treeHeadDataGridView1");
-                        rows.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["djbh"].Value + ":" + Convert.ToDecimal(r.Cells["rkshl"].Value).ToString("0.##") + ":" + Convert.ToDecimal(r.Cells["chkshl"].Value).ToString("0.##")));
+                        rows.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["djbh"].Value + ":" + string.Join(":", new[] { "rkshl", "chkshl", "jcshl", "jcje", "ml" }.Select(col => Convert.ToDecimal(r.Cells[col].Value).ToString("0.##"))) + ":" + r.Cells["huowname"].Value));
                         g.CurrentCell = Row(g, "djbh", a).Cells["djbh"];
                         Field<ToolStripMenuItem>(f, "toolStripMenuItem21").PerformClick();
                         f.Close();
@@ -584,7 +613,8 @@ namespace cyrino.Tests
                     f.Close();
                     return true;
                 });
-                Assert.Equal(new[] { a + ":8:0", b + ":2:0", c + ":0:3" }, rows.OrderBy(x => x));
+                // after each row its balance, at the average purchase price so far (8 at 1, then 2 at 1.5: 1.1); the sale's margin 12 - 3.3
+                Assert.Equal(new[] { a + ":8:0:8:8:0:默认货位", b + ":2:0:10:11:0:默认货位", c + ":0:3:7:7.7:8.7:默认货位" }, rows);
                 Assert.Equal(a + ":EG91:2", replayed);
             }
             finally { frm._Close = true; frm.Close(); }
@@ -647,6 +677,8 @@ namespace cyrino.Tests
             Products("EPA1", "EPA2");
             string a = Voucher("CGRK", "EGA1", "EPA1", "4", "1", "EPA2", "1", "1");
             string b = Voucher("CGRK", "EGA1", "EPA1", "5", "1", "EPA2", "1", "1");
+            // a receipt reversed: neither it nor its reversal is a batch
+            Reverse(Voucher("CGRK", "EGA1", "EPA1", "2", "1", "EPA2", "1", "1"));
             var frm = Open("CGRK", "2010", new List<string>());
             try
             {
@@ -806,6 +838,8 @@ namespace cyrino.Tests
             Products("EPZ1", "EPZ2");
             string other = Voucher("CGRK", "EGZ1", "EPZ1", "3", "2", "EPZ2", "1", "4");
             string chosen = Voucher("CGRK", "EGZ1", "EPZ2", "6", "5", "EPZ1", "2", "2");
+            string reversed = Voucher("CGRK", "EGZ1", "EPZ1", "1", "1", "EPZ2", "1", "1");
+            Reverse(reversed);
             var frm = Open("XSCK", "2011", new List<string>());
             try
             {
@@ -819,6 +853,9 @@ namespace cyrino.Tests
                     return Pick(f, "talvefen_单据出库", listed.IndexOf(chosen));
                 });
                 Assert.Contains(other, listed);
+                // neither the reversed receipt nor its reversal is offered
+                Assert.DoesNotContain(reversed, listed);
+                Assert.DoesNotContain(Sql("select DJBH from jxc_dj_mx where xgdjbh=@d", "@d", reversed).Rows[0][0], listed);
                 Assert.Equal(chosen, box.Text);
                 Assert.Equal(new[] { "EPZ2", "EPZ1" }, Grid(frm).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["hwbh"].Value.ToString()).ToArray());
                 Enter(frm, "txt_dw", "EKZ1");
@@ -826,8 +863,8 @@ namespace cyrino.Tests
                 string djbh = Engine(frm).__Djbh;
                 Assert.StartsWith("XSC", djbh);
                 Assert.Equal(34m, Convert.ToDecimal(Sql("select hjje from jxc_dj_hz where DJBH=@d and DWBH='EKZ1'", "@d", djbh).Rows[0][0]));
-                DataTable mx = Sql("select spid, sl, ydjbh from jxc_dj_mx where DJBH=@d order by 行号", "@d", djbh);
-                Assert.Equal(new[] { "EPZ2:6:" + chosen, "EPZ1:2:" + chosen }, mx.Rows.Cast<DataRow>().Select(r => r["spid"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + r["ydjbh"]).ToArray());
+                DataTable mx = Sql("select 货品编码, sl, ydjbh from jxc_dj_mx where DJBH=@d order by 行号", "@d", djbh);
+                Assert.Equal(new[] { "EPZ2:6:" + chosen, "EPZ1:2:" + chosen }, mx.Rows.Cast<DataRow>().Select(r => r["货品编码"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + r["ydjbh"]).ToArray());
                 Assert.Equal(2, Sql("select * from jxc_dj_mx where DJBH=@d", "@d", chosen).Rows.Count);
                 Assert.Equal(new[] { "1", "0" }, new[] { chosen, other }.Select(d => Sql("select djbs from nx_jxc_dhd_zb where djbh=@d", "@d", d).Rows[0][0].ToString()).ToArray());
             }

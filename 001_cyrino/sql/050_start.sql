@@ -100,7 +100,8 @@ END
 GO
 
 INSERT INTO s_Where_Xt (gl, stor_bh) VALUES ('_Title', '进销存管理系统')
-INSERT INTO s_Where_Xt (gl, stor_bh) VALUES ('nxy_Default_Hw', '')
+-- 缺省货位：单据明细表格的商品取这个货位 (货位 01 见 200_masterdata.sql)。
+INSERT INTO s_Where_Xt (gl, stor_bh) VALUES ('nxy_Default_Hw', '01')
 -- 窗体风格：False 为停靠窗口 (标签页)，True 为 MDI 子窗口 (平铺、层叠)；重新启动后生效。
 INSERT INTO s_Where_Xt (gl, stor_bh) VALUES ('_Is_MDI', 'False')
 GO

@@ -13,6 +13,8 @@ CREATE TABLE cyrinoHw (
     quanpin nvarchar(200) NULL
 )
 GO
+INSERT INTO cyrinoHw (hwid, hwname, beactive) VALUES ('01', '默认货位', '是')
+GO
 CREATE VIEW nxysys_hw_info AS SELECT hwname AS _name FROM cyrinoHw WHERE beactive = '是'
 GO
 CREATE VIEW v_zd_hw AS SELECT hwname AS hw_mc, hwid AS hw_id FROM cyrinoHw WHERE beactive = '是'

@@ -149,6 +149,8 @@ ALTER TABLE jxc_dj_hz ADD 统一编号 nvarchar(50) NULL, 凭证日期 nvarchar(
 ALTER TABLE jxc_dj_mx ADD Del nvarchar(10) NULL, 统一编号 nvarchar(50) NULL, 列关联编号 nvarchar(50) NULL, rowid int NULL, 行号 int NULL, ynsl decimal(18,4) NULL, qcsl decimal(18,4) NULL,
     yssl decimal(18,4) NULL, extsetdbm nvarchar(20) NULL, DY_LINENO int NULL DEFAULT 0, ck_shl int NULL DEFAULT 0, wc_shl int NULL DEFAULT 0, rk_shl int NULL DEFAULT 0,
     is_zk nvarchar(10) NULL DEFAULT '1', table_xh int NULL, mxid int NULL, xgdjbh nvarchar(50) NULL
+-- 单身的货位 (表格的隐藏列 hw，商品取来时为缺省货位 nxy_Default_Hw)。
+ALTER TABLE jxc_dj_mx ADD hw nvarchar(50) NULL
 GO
 
 -- 开单的数据集：FU_Get_Bill 表名, ' WHERE 条件' 给出该表合条件的行 (新单据时没有行，只取列)；FU_Get_Colname 不另返回
@@ -195,7 +197,7 @@ BEGIN
 END
 GO
 
--- 库存检查：商品的库存 (过账的采购入库减销售出库，未作废) 够 @sl 时 @return='OK'，否则为提示。
+-- 库存检查：商品的库存 (过账的采购入库减销售出库，未作废) 够 @sl 时 @return='OK'，否则为提示 (商品编号)。
 CREATE PROCEDURE talvefen_jxc_iskcfull
     @shangpin_id varchar(50),
     @sl decimal(18,4),
@@ -211,10 +213,12 @@ BEGIN
     SELECT @kc = ISNULL(SUM(CASE WHEN h.DJLX = 'CGRK' THEN m.sl ELSE -m.sl END), 0)
         FROM jxc_dj_mx m JOIN jxc_dj_hz h ON h.DJBH = m.DJBH
         WHERE h.DJBS = '1' AND h.zfbz = '0' AND m.spid = @shangpin_id
+    DECLARE @spbh nvarchar(50)
+    SELECT @spbh = spbh FROM spkfk WHERE spid = @shangpin_id
     IF @kc >= @sl
         SET @return = 'OK'
     ELSE
-        SET @return = '商品' + @shangpin_id + '库存不足：现有' + CAST(@kc AS varchar(30)) + '，需要' + CAST(@sl AS varchar(30))
+        SET @return = '商品' + ISNULL(@spbh, @shangpin_id) + '库存不足：现有' + CAST(@kc AS varchar(30)) + '，需要' + CAST(@sl AS varchar(30))
 END
 GO
 
@@ -246,8 +250,8 @@ BEGIN
         EXEC proc_gendjbh @proc_xgdjbh, @ch OUTPUT
         INSERT INTO jxc_dj_hz (DJBH, DJLX, DJBS, ZDY, dj_num, DWBH, bmbh, ywy, czybh, kprq, hjje, zfbz, 统一编号)
             SELECT @ch, DJLX, '1', @czybh, @ch, DWBH, bmbh, ywy, @czybh, @kprq, -hjje, '0', @ch FROM jxc_dj_hz WHERE DJBH = @proc_xgdjbh
-        INSERT INTO jxc_dj_mx (DJBH, DJBS, dj_num, spid, 货品编码, 货品, ck, hwbh, pihao, sl, 单价, 金额, 行号, 统一编号, table_xh, mxid, DY_LINENO, xgdjbh)
-            SELECT @ch, '1', @ch, spid, 货品编码, 货品, ck, hwbh, pihao, -sl, 单价, -金额, 行号, @ch, 行号, 行号, 行号, DJBH FROM jxc_dj_mx WHERE DJBH = @proc_xgdjbh
+        INSERT INTO jxc_dj_mx (DJBH, DJBS, dj_num, spid, 货品编码, 货品, ck, hw, hwbh, pihao, sl, 单价, 金额, 行号, 统一编号, table_xh, mxid, DY_LINENO, xgdjbh)
+            SELECT @ch, '1', @ch, spid, 货品编码, 货品, ck, hw, hwbh, pihao, -sl, 单价, -金额, 行号, @ch, 行号, 行号, 行号, DJBH FROM jxc_dj_mx WHERE DJBH = @proc_xgdjbh
         RETURN 0
     END
     IF NOT EXISTS (SELECT 1 FROM jxc_dj_hz WHERE 统一编号 = @proc_xgdjbh OR DJBH = @odjbh)
@@ -261,7 +265,7 @@ BEGIN
 END
 GO
 
--- 单据修改的占用记录：打开一张已过账单据修改时记下 (cyrino_DJxgjlsetailInsert)，清空、关闭窗口时删除；
+-- 单据修改的占用记录：打开一张已过账单据修改时记下 (cyrino_DJxgjlsetailInsert)，关闭窗口或载入另一张单据时删除 (清空不删)；
 -- cyrino_DJxgjsy 有记录即单据正被修改，cyrino_DJxgjlsetRewrite 有记录即被别的操作员占用。
 CREATE TABLE cyrino_DJxgjl (
     djbh nvarchar(50) NOT NULL PRIMARY KEY,
@@ -322,14 +326,15 @@ CREATE VIEW nx_jxc_dw_zd AS
         wlbm AS dwbh, wlbm AS danwbh, wldwmc AS dwmch, lianxr AS jingren, lianxdh AS dzhdh FROM 往来档案
 GO
 -- 单据明细表格的商品 (货品编码列，单据类型)：按商品编号、条码或名称的一部分找商品，结果列按名字填入表格 (hwbh 商品
--- 编号、货品编码、货品、条码 pihao、库存检查的商品 ck 与货位 hw)，多于一行时在 talvefen_获取商品资料 中选。
+-- 编号、货品编码、货品、条码 pihao、库存检查的商品 ck 与货位 hw：基本设置的缺省货位 nxy_Default_Hw)，多于一行时在 talvefen_获取商品资料 中选。
 CREATE PROCEDURE select_nxydj_tyBc
     @spid nvarchar(100)
 AS
 BEGIN
     SET NOCOUNT ON
     SELECT spid, spbh, spmch, shpchd, shpgg, dw, jlzb, jlgg, jwh, sptm, shj, lshj, jj,
-        spbh AS hwbh, spbh AS 货品编码, spmch AS 货品, ISNULL(NULLIF(sptm, ''), spbh) AS pihao, spid AS ck, ISNULL(jwh, '') AS hw
+        spbh AS hwbh, spbh AS 货品编码, spmch AS 货品, ISNULL(NULLIF(sptm, ''), spbh) AS pihao, spid AS ck,
+        (SELECT stor_bh FROM s_Where_Xt WHERE gl = 'nxy_Default_Hw') AS hw
         FROM nx_jxc_sp_zd WHERE sp_zt = 0 AND (spbh = @spid OR sptm = @spid OR spmch LIKE '%' + @spid + '%') ORDER BY spbh
 END
 GO

@@ -81,22 +81,27 @@ INSERT INTO nx_jxc_xzfa (fa_bh, fa_mc, yj_zd, hs_zd, bcz_zd)
     SELECT t.djlx + '_JBR', '经办人选择', 'select user_mc as jbr, user_bh from v_zd_users where user_zt=0 and (user_bh like ''%''+@mkbs+''%'' or user_mc like ''%''+@mkbs+''%'') order by user_bh', 'jbr', '' FROM (SELECT 'CGRK' AS djlx UNION ALL SELECT 'XSCK') t
 GO
 
--- 表格的批次列 (货位批次)：该商品 (@spid = 表格行的商品编号) 已过账的采购入库，一张入库单一个批次 (phdm)，带货位。
+-- 冲红过的单据和冲红单据 (单身 xgdjbh 记着原单号) 的编号：批次和待执行的单据不列出它们。
+CREATE VIEW jxc_dj_chbh AS
+    SELECT xgdjbh AS djbh FROM jxc_dj_mx WHERE ISNULL(xgdjbh, '') <> ''
+    UNION SELECT DJBH FROM jxc_dj_mx WHERE ISNULL(xgdjbh, '') <> ''
+GO
+-- 表格的批次列 (货位批次)：该商品 (@spid = 表格行的商品编号) 已过账的采购入库，一张入库单一个批次 (phdm)，带单身的货位。
 CREATE PROCEDURE select_talvefen_xzphwpc_js
     @spid nvarchar(50)
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT m.hwbh, ISNULL(s.jwh, '') AS hw, m.spid, ISNULL(w.hwname, '') AS huowname, m.sl AS 批号数量, m.pihao, h.DJBH AS phdm
-        FROM jxc_dj_mx m JOIN jxc_dj_hz h ON h.DJBH = m.DJBH JOIN spkfk s ON s.spid = m.spid LEFT JOIN cyrinoHw w ON w.hwid = s.jwh
-        WHERE h.DJLX = 'CGRK' AND h.DJBS = '1' AND m.hwbh = @spid ORDER BY h.DJBH
+    SELECT m.hwbh, ISNULL(m.hw, '') AS hw, m.spid, ISNULL(w.hwname, '') AS huowname, m.sl AS 批号数量, m.pihao, h.DJBH AS phdm
+        FROM jxc_dj_mx m JOIN jxc_dj_hz h ON h.DJBH = m.DJBH LEFT JOIN cyrinoHw w ON w.hwid = m.hw
+        WHERE h.DJLX = 'CGRK' AND h.DJBS = '1' AND m.hwbh = @spid AND h.DJBH NOT IN (SELECT djbh FROM jxc_dj_chbh) ORDER BY h.DJBH
 END
 GO
 
 -- 单据执行 (直接拉取单据)：销售出库单头的 执行单号 框 (函数 单据执行，参数 = nx_jxc_dhd_mx 的方案 CGRK_XSCK) 按单号或 (空时)
 -- 从列表取一张待执行的采购入库单，把它的单身取进当前单据，存盘 (复制后新增) 写一张新的销售出库单。待执行单据 nx_jxc_dhd_zb
--- 为已过账的单据 (代替 300 的空表；djlx_bs = DJBS)，djbs = 1 即已被执行 (有单身的 ydjbh 记着它)；拉取的单头、单身的 统一编号 为原单号，过账
--- 过程按 @proc_xgdjbh (原单号) 找到新单据改为正式编号。单身另给库存检查的货位 hw，iid 另记在新单身的 mx_iid。
+-- 为已过账的单据 (代替 300 的空表；djlx_bs = DJBS；冲红过的和冲红单据不列)，djbs = 1 即已被执行 (有单身的 ydjbh 记着它)；拉取的单头、单身的 统一编号 为原单号，过账
+-- 过程按 @proc_xgdjbh (原单号) 找到新单据改为正式编号。单身的货位 hw 为原单身的货位，iid 另记在新单身的 mx_iid。
 ALTER TABLE jxc_dj_mx ADD mx_iid nvarchar(50) NULL
 GO
 DROP TABLE nx_jxc_dhd_zb
@@ -104,10 +109,11 @@ GO
 CREATE VIEW nx_jxc_dhd_zb AS
     SELECT DJBH AS djbh, CASE WHEN DJBH IN (SELECT ydjbh FROM jxc_dj_mx WHERE ydjbh IS NOT NULL) THEN '1' ELSE '0' END AS djbs, DJLX AS djlx_id, DJBS AS djlx_bs,
         kprq AS djrq, bmbh AS bm_id, DWBH AS dw_id, ywy AS ywy_id, hjje AS djje, DJBH AS 统一编号 FROM jxc_dj_hz
+        WHERE DJBH NOT IN (SELECT djbh FROM jxc_dj_chbh)
 GO
 CREATE VIEW jxc_dj_zx_mx AS
-    SELECT m.DJBH AS djbh, m.DJBH AS 统一编号, m.ydjbh, m.iid, m.行号, m.spid, m.货品编码, m.货品, m.hwbh, m.pihao, m.ck, ISNULL(s.jwh, '') AS hw, m.sl, m.单价, m.金额
-        FROM jxc_dj_mx m LEFT JOIN spkfk s ON s.spid = m.spid
+    SELECT m.DJBH AS djbh, m.DJBH AS 统一编号, m.ydjbh, m.iid, m.行号, m.spid, m.货品编码, m.货品, m.hwbh, m.pihao, m.ck, m.hw, m.sl, m.单价, m.金额
+        FROM jxc_dj_mx m
 GO
 UPDATE nx_jxc_dhd_mx SET mxb = 'jxc_dj_zx_mx' WHERE iid = 'CGRK_XSCK'
 INSERT INTO Sys_Documents_Design_search (djlx, Lx, kj_lx, talvefen_ModleType, talvefen_ModleName, talvefen_x, talvefen_y, talvefen_width, talvefen_height, cyrino_js, talvefen_tabindex)

@@ -81,13 +81,25 @@ GO
 
 -- 商品帐页：一行一笔单据明细，入库取采购入库，出库取销售出库；列名即帐页窗口设计的列 (日期 rq、摘要 zhy、往来单位
 -- danwbh/dwmch、入库 rkshl/rkdj/rkje、出库 chkshl/chkdj/chkje、条码 pihao、部门 bm、业务员 ywy、操作员 username)。
-CREATE VIEW nxy_spzy AS
-    SELECT m.spid, h.DJBH AS djbh, h.DJLX AS djlx, h.kprq AS rq, m.货品 AS zhy, h.DWBH AS danwbh, w.wldwmc AS dwmch,
+-- nxy_spzy_mx 为各行，px 为帐页的次序 (日期、单据编号、行号)。
+CREATE VIEW nxy_spzy_mx AS
+    SELECT m.spid, h.DJBH AS djbh, h.DJLX AS djlx, h.kprq AS rq, m.货品 AS zhy, h.DWBH AS danwbh,
         CASE WHEN h.DJLX = 'CGRK' THEN m.sl ELSE 0 END AS rkshl, CASE WHEN h.DJLX = 'CGRK' THEN m.单价 ELSE 0 END AS rkdj,
         CASE WHEN h.DJLX = 'CGRK' THEN m.金额 ELSE 0 END AS rkje, CASE WHEN h.DJLX = 'XSCK' THEN m.sl ELSE 0 END AS chkshl,
         CASE WHEN h.DJLX = 'XSCK' THEN m.单价 ELSE 0 END AS chkdj, CASE WHEN h.DJLX = 'XSCK' THEN m.金额 ELSE 0 END AS chkje,
-        m.pihao, h.bmbh AS bm, h.ywy, h.czybh AS username
-    FROM jxc_dj_mx m JOIN jxc_dj_hz h ON h.DJBH = m.DJBH LEFT JOIN 往来档案 w ON w.wlbm = h.DWBH WHERE h.DJBS = '1' AND h.zfbz = '0'
+        m.pihao, m.hw, h.bmbh AS bm, h.ywy, h.czybh AS username, h.kprq + h.DJBH + RIGHT('00000' + CAST(ISNULL(m.行号, 0) AS varchar(10)), 5) AS px
+    FROM jxc_dj_mx m JOIN jxc_dj_hz h ON h.DJBH = m.DJBH WHERE h.DJBS = '1' AND h.zfbz = '0'
+GO
+-- 每行另给：该行之后的结存数量 jcshl、结存金额 jcje (按到该行为止各采购入库的平均进价)、销售行的毛利 ml (销售金额减去
+-- 按该平均进价的成本)、单身货位的名称 huowname (仓库)。
+CREATE VIEW nxy_spzy AS
+    SELECT v.spid, v.djbh, v.djlx, v.rq, v.zhy, v.danwbh, w.wldwmc AS dwmch, v.rkshl, v.rkdj, v.rkje, v.chkshl, v.chkdj, v.chkje,
+        v.pihao, v.bm, v.ywy, v.username, ISNULL(k.hwname, '') AS huowname, j.jcshl, ROUND(j.jcshl * j.pjj, 2) AS jcje,
+        CASE WHEN v.djlx = 'XSCK' THEN ROUND(v.chkje - v.chkshl * j.pjj, 2) ELSE 0 END AS ml
+    FROM nxy_spzy_mx v
+        JOIN (SELECT a.spid, a.px, SUM(p.rkshl - p.chkshl) AS jcshl, ISNULL(SUM(p.rkje) * 1.0 / NULLIF(SUM(p.rkshl), 0), 0) AS pjj
+            FROM nxy_spzy_mx a JOIN nxy_spzy_mx p ON p.spid = a.spid AND p.px <= a.px GROUP BY a.spid, a.px) j ON j.spid = v.spid AND j.px = v.px
+        LEFT JOIN 往来档案 w ON w.wlbm = v.danwbh LEFT JOIN cyrinoHw k ON k.hwid = v.hw
 GO
 -- 单据再现：djlx 前 3 位即单据编号前 3 位；sptable 为存放该类单据的表 (含 sptable、djbh、djlx 列)。
 CREATE TABLE talvefen_djzx (
