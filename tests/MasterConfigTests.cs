@@ -269,6 +269,11 @@ namespace cyrino.Tests
             var read = Field<TreeView>(again, "treeView1");
             Assert.Equal("基础资料", read.Nodes[0].Text);
             Assert.Equal("商品资料", read.Nodes[0].Nodes[0].Text);
+            // a deleted node is deleted from the store when saved (through the system menu's view)
+            read.SelectedNode = read.Nodes[0].Nodes[0];
+            Field<ToolStripMenuItem>(again, "删除此项ToolStripMenuItem").PerformClick();
+            Assert.Contains("操作成功！", Messages(() => Field<ToolStripMenuItem>(again, "保存ToolStripMenuItem").PerformClick()));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from T_talvefen_tree where _name='商品资料'")));
             again.Close();
             Scalar("delete from T_talvefen_tree");
         }

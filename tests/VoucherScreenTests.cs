@@ -226,6 +226,15 @@ namespace cyrino.Tests
             Assert.Equal(1, ClosingMessages(() => saved = frm.talvefen_save()));
             Assert.False(saved);
             Assert.Equal(1, Convert.ToInt32(Sql("select count(*) from nxy_del_fa where bh='DS01'")));
+
+            // the refused row (the last) dropped, the saved scheme (its other SQL cells empty) is deleted in the same window
+            ToolStripItem del = frm.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "删除");
+            bind.Position = bind.Count - 1;
+            Answer(() => del.PerformClick());
+            bind.Position = bind.Find("bh", "DS01");
+            Answer(() => del.PerformClick());
+            Assert.True(frm.talvefen_save());
+            Assert.Equal(0, Convert.ToInt32(Sql("select count(*) from nxy_del_fa where bh='DS01'")));
             frm.Close();
         }
 
