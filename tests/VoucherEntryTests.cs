@@ -627,10 +627,12 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Location_lookup_fills_the_box_from_the_locations_of_that_name()
+        public void Location_lookup_fills_the_box_from_the_locations_of_that_name_or_code()
         {
-            Sql("insert into cyrinoHw (hwid, hwname, beactive) values ('EH01', '二号库', '是'), ('EH02', '二号库', '是')");
-            Assert.Equal("二号库:", Lookup("txt_hw", "二号库", "talvefen_获取货位资料", e => ""));
+            // what is typed is one location's name and the other's code: the second one picked gives its own name (the
+            // window keeps no location code)
+            Sql("insert into cyrinoHw (hwid, hwname, beactive) values ('EH01', '二号库', '是'), ('二号库', '东区仓库', '是')");
+            Assert.Equal("东区仓库:", Lookup("txt_hw", "二号库", "talvefen_获取货位资料", e => ""));
         }
 
         [Fact]

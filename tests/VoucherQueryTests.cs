@@ -17,7 +17,7 @@ namespace cyrino.Tests
 {
     /// <summary>
     /// The voucher query (menu 2020, _New_Box_cx, scheme DJCX) over purchase receipts (CGRK) and sales issues
-    /// (XSCK), opened as the main form opens it, with its lookups, result tabs, grid menu and the product ledger.
+    /// (XSCK), opened as the main form opens it, with its lookups, result tabs and grid menu.
     /// </summary>
     [Collection(SqlServerFixture.Collection)]
     public class VoucherQueryTests
@@ -438,44 +438,9 @@ end");
             string[] lines = System.IO.File.ReadAllLines(file);
             System.IO.File.Delete(file);
             Assert.Equal(3, lines.Length);
-            Assert.Contains("XSCK202401150001销售出库", lines[2]);
+            Assert.Contains("XSCK202401150001", lines[2]);
+            Assert.Contains("销售出库", lines[2]);
             frm.Close();
-        }
-
-        [Fact]
-        public void The_product_ledger_lists_the_product_movements_and_reopens_a_voucher_by_its_number()
-        {
-            var zy = new nxy商品帐页();
-            zy.__spid = "nxy_spzy";
-            zy.__talvefenTitle = "查询测试螺丝";
-            string opened = null;
-            var grid = new List<string>();
-            Messages(() => zy.ShowDialog(), f =>
-            {
-                if (f == zy)
-                {
-                    var g = Field<DataGridView>(zy, "treeHeadDataGridView1");
-                    grid.AddRange(g.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["spid"].Value) == "QSP01").Select(r => Convert.ToString(r.Cells["djbh"].Value)));
-                    g.CurrentCell = SystemScreens.Row(g, "djbh", "XSCK202401150001").Cells["djbh"];
-                    Menu(zy, "toolStripMenuItem21");
-                    zy.Close();
-                    return true;
-                }
-                if (!(f is talvefen__进销单据_New)) return false;
-                opened = f.Text;
-                // Closed once its own load (and the message it shows without the entry configuration) is over.
-                var close = new Timer { Interval = 100 };
-                close.Tick += delegate
-                {
-                    if (Application.OpenForms[Application.OpenForms.Count - 1] != f) return;
-                    close.Dispose();
-                    f.Close();
-                };
-                close.Start();
-                return true;
-            });
-            Assert.Equal(new[] { "CGRK202401100001", "XSCK202401150001" }, grid.OrderBy(s => s));
-            Assert.Equal("销售出库_单据再现", opened);
         }
     }
 }

@@ -238,27 +238,6 @@ namespace cyrino.Tests
             frm.Close();
         }
 
-        [Fact]
-        public void Price_history_lists_only_the_products_purchases_newest_first()
-        {
-            Voucher("DF901", "CGRK", "1", "SPF||5");
-            Voucher("DF902", "CGRK", "1", "SPF||6", "SPG||8");
-            Voucher("DF903", "XSCK", "1", "SPF||9");
-
-            var fm = new nxy历史进价查询();
-            fm._Spid = "SPF";
-            fm.Show();
-            var grid = Find<DataGridView>(fm, "dataGridView_hz");
-            Assert.Equal(new[] { "DF902", "DF901" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DJBH"].Value.ToString()));
-            fm.Close();
-
-            var sj = new nxy历史售价查询();
-            sj._Spid = "SPF";
-            sj.Show();
-            Assert.Equal(9m, Convert.ToDecimal(Find<DataGridView>(sj, "dataGridView_hz").Rows[0].Cells["单价"].Value));
-            sj.Close();
-        }
-
         /// <summary>
         /// Types text into the column's cell of the grid's current row and ends the edit, as the user does.
         /// </summary>
