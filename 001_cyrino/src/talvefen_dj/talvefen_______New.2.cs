@@ -145,8 +145,8 @@ namespace cyrino.talvefen_dj
                     {
 
                         var xszdbm = tab2.Rows[0]["销售单据编码"].ToString().Trim();
-                        // The head-office document number is the type code plus "-Z"; for example,
-                        // code "XS01" gives "XS01-Z".
+                        // Until 存盘 numbers it, a new voucher's number is the type code plus "-Z"; for
+                        // example, code "XS01" gives "XS01-Z".
                         this.__cyrino_cglx = xszdbm + "-Z";
 
                         talvefenDataGridview_New1.nxydjlx_Cg = this.__cyrino_cglx;
@@ -193,14 +193,14 @@ namespace cyrino.talvefen_dj
                         }
 
                         talvefenDataGridview_New1.talvefenDataBind(tab2.Rows[0]["存储过程类型"].ToString().Trim());
-                        // The unsaved-work prompt is attached only on the head-office path, so
-                        // branch windows close without this handler.
+                        // The unsaved-work prompt is attached only to a new voucher's window, so a
+                        // replayed voucher's window closes without this handler.
                         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.talvefen__进销单据_New_FormClosing);
 
                     }
                     else
                     {
-                        //分店
+                        //单据再现
 
 
                         talvefenKJadd();
