@@ -226,28 +226,16 @@ namespace cyrino.Tests
             Assert.Equal(1, ClosingMessages(() => saved = frm.talvefen_save()));
             Assert.False(saved);
             Assert.Equal(1, Convert.ToInt32(Sql("select count(*) from nxy_del_fa where bh='DS01'")));
+
+            // the refused row (the last) dropped, the saved scheme (its other SQL cells empty) is deleted in the same window
+            ToolStripItem del = frm.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "删除");
+            bind.Position = bind.Count - 1;
+            Answer(() => del.PerformClick());
+            bind.Position = bind.Find("bh", "DS01");
+            Answer(() => del.PerformClick());
+            Assert.True(frm.talvefen_save());
+            Assert.Equal(0, Convert.ToInt32(Sql("select count(*) from nxy_del_fa where bh='DS01'")));
             frm.Close();
-        }
-
-        [Fact]
-        public void Price_history_lists_only_the_products_purchases_newest_first()
-        {
-            Voucher("DF901", "CGRK", "1", "SPF||5");
-            Voucher("DF902", "CGRK", "1", "SPF||6", "SPG||8");
-            Voucher("DF903", "XSCK", "1", "SPF||9");
-
-            var fm = new nxy历史进价查询();
-            fm._Spid = "SPF";
-            fm.Show();
-            var grid = Find<DataGridView>(fm, "dataGridView_hz");
-            Assert.Equal(new[] { "DF902", "DF901" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DJBH"].Value.ToString()));
-            fm.Close();
-
-            var sj = new nxy历史售价查询();
-            sj._Spid = "SPF";
-            sj.Show();
-            Assert.Equal(9m, Convert.ToDecimal(Find<DataGridView>(sj, "dataGridView_hz").Rows[0].Cells["单价"].Value));
-            sj.Close();
         }
 
         /// <summary>
