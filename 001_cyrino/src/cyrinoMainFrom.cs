@@ -104,7 +104,7 @@ namespace cyrino
                     m_toolbox._cyrino_ToolBoxClick += new cyrino_Tool_Box_Click(m_toolbox__cyrino_ToolBoxClick);
                     m_toolbox.Show(dockPanel1, DockState.DockLeft);
                     // Mono ignores Control.Region: in SystemMdi mode the MDI children stay hidden behind the docking panel.
-                    if (talvefen_System_Publice._Is_MDI) { foreach (Control c in Controls) if (c is MdiClient) c.BringToFront(); }
+                    if (talvefenDataGridView_Enter.talvefen_Mono && talvefen_System_Publice._Is_MDI) { foreach (Control c in Controls) if (c is MdiClient) c.BringToFront(); }
                 }
                 else { Close(); return; }
             }

@@ -262,8 +262,10 @@ namespace cyrino
 
         private void 添加行ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // Adds the row to the table and puts the cursor on its 字段名: Mono's grid adds a
-            // second, empty row when its new-row line is edited.
+            // Only shows the new-row placeholder. Save turns it off again before committing.
+            if (!talvefenDataGridView_Enter.talvefen_Mono) { talvefenDataGridView_Enter1.AllowUserToAddRows = true; return; }
+            // Under Mono the row is added to the table and the cursor put on its 字段名: Mono's grid
+            // adds a second, empty row when its new-row line is edited.
             DataRow row = tab_zd.NewRow();
             row["talvefen_id"] = Guid.NewGuid();
             tab_zd.Rows.Add(row);

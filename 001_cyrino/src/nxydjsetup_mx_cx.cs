@@ -255,9 +255,10 @@ namespace cyrino
         private void 添加行ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             // The new row is always the last grid row. Focusing its name cell lets the user start
-            // typing the field name at once. It is added to the table: Mono's grid adds a second,
-            // empty row when its new-row line is edited.
-            tab_zd.Rows.Add(tab_zd.NewRow());
+            // typing the field name at once. Under Mono it is added to the table: Mono's grid adds
+            // a second, empty row when its new-row line is edited.
+            if (talvefenDataGridView_Enter.talvefen_Mono) tab_zd.Rows.Add(tab_zd.NewRow());
+            else nxyDataGridView_Enter1.AllowUserToAddRows = true;
             nxyDataGridView_Enter1.CurrentCell = nxyDataGridView_Enter1.Rows[nxyDataGridView_Enter1.Rows.Count - 1].Cells["zd_mc_ds"];
         }
 

@@ -118,11 +118,13 @@ namespace cyrino
         {
             try
             {
-                // The row is added to the table behind the grid (Mono's grid adds a second, empty
-                // row when its new-row line is edited). The next line moves the cursor into that
-                // row's field-name cell.
+                // Turning on AllowUserToAddRows makes the grid show its new-row placeholder as the
+                // last row; under Mono the row is added to the table behind the grid instead (Mono's
+                // grid adds a second, empty row when its new-row line is edited). The next line moves
+                // the cursor into that row's field-name cell.
                 DataTable tab = ((DataView)((BindingSource)talvefenDataGridView_Enter1.DataSource).List).Table;
-                tab.Rows.Add(tab.NewRow());
+                if (talvefenDataGridView_Enter.talvefen_Mono) tab.Rows.Add(tab.NewRow());
+                else talvefenDataGridView_Enter1.AllowUserToAddRows = true;
                 talvefenDataGridView_Enter1.CurrentCell = talvefenDataGridView_Enter1.Rows[talvefenDataGridView_Enter1.Rows.Count - 1].Cells["zd_mc_ds"];
             }
             catch (Exception ex)

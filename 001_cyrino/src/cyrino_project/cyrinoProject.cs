@@ -82,7 +82,7 @@ namespace cyrino.cyrino_project
 			if (tabControl1.SelectedTab != null)
 			{
 				// Under Mono a tab removed while a control on it has the focus leaves its index behind.
-				tabControl1.Focus();
+				if (talvefenDataGridView_Enter.talvefen_Mono) tabControl1.Focus();
 				tabControl1.TabPages.Remove(tabControl1.SelectedTab);
 				// Both buttons go back to disabled once the last tab is closed.
 				if (tabControl1.TabPages.Count == 0)
