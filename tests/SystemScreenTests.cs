@@ -97,15 +97,23 @@ namespace cyrino.Tests
         }
 
         /// <summary>
-        /// A new row in the table behind a bound grid (Mono's grid fails on BindingSource.AddNew while the table is empty).
+        /// Types rows into a grid as a user does: the cursor on the first shown cell of the last line (the new-line row,
+        /// under Mono the grid screens' empty last line), each value typed into the next shown cell (null: none), Tab
+        /// after each cell, so that the last Tab of a row goes on to the next line.
         /// </summary>
-        public static DataRow NewRow(DataGridView dgv, params object[] columnValues)
+        public static void TypeRows(DataGridView dgv, params string[][] rows)
         {
-            DataTable dt = (DataTable)((BindingSource)dgv.DataSource).DataSource;
-            DataRow r = dt.NewRow();
-            for (int i = 0; i < columnValues.Length; i += 2) r[(string)columnValues[i]] = columnValues[i + 1];
-            dt.Rows.Add(r);
-            return r;
+            var cols = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex >= 0 ? dgv.NewRowIndex : dgv.Rows.Count - 1].Cells[cols[0].Index];
+            var key = typeof(Control).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            foreach (string[] row in rows)
+            {
+                for (int i = 0; i < cols.Count; i++)
+                {
+                    if (i < row.Length && row[i] != null) { dgv.BeginEdit(true); dgv.EditingControl.Text = row[i]; }
+                    key.Invoke(dgv.EditingControl ?? dgv, new object[] { Keys.Tab });
+                }
+            }
         }
 
         public static ToolStripItem Tool(Form f, string text)
@@ -206,7 +214,7 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Basic_settings_change_the_caption_row_skip_the_empty_last_row_and_refuse_a_second_row_of_a_key()
+        public void Basic_settings_change_the_caption_row_save_typed_rows_skip_the_empty_last_row_and_refuse_a_second_row_of_a_key()
         {
             string title = (string)Scalar("select stor_bh from s_Where_Xt where gl='_Title'");
             var frm = SystemScreens.Open(new sys_set.sys_set(), "5002");
@@ -214,14 +222,18 @@ namespace cyrino.Tests
             Assert.Equal(new[] { "基本资料设置" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
             Assert.Equal("测试标题", Scalar("select stor_bh from s_Where_Xt where gl='_Title'"));
 
-            frm.dataGridView1.CurrentCell = frm.dataGridView1.Rows[frm.dataGridView1.Rows.Count - 1].Cells["gl"];
-            Assert.Equal(new[] { "基本资料设置" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
+            SystemScreens.TypeRows(frm.dataGridView1, new[] { "t_set1", "值一" }, new[] { "t_set2", "值二" });
+            Assert.Equal(new[] { "基本资料设置" }, SystemScreens.Answer(() => SystemScreens.Tool(frm, "保存").PerformClick()));
+            SystemScreens.Tool(frm, "刷新").PerformClick();
+            Assert.Equal("值二", SystemScreens.Row(frm.dataGridView1, "gl", "t_set2").Cells["stor_bh"].Value);
+            Assert.Equal("值一", Scalar("select stor_bh from s_Where_Xt where gl='t_set1'"));
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from s_Where_Xt where gl=''")));
 
-            SystemScreens.NewRow(frm.dataGridView1, "gl", "_Title", "stor_bh", "二");
+            SystemScreens.TypeRows(frm.dataGridView1, new[] { "_Title", "二" });
             Assert.Equal(new[] { "基本资料设置" }, SystemScreens.Answer(() => Assert.False(frm._Save())));
             frm.Close();
             Scalar("update s_Where_Xt set stor_bh=@t where gl='_Title'", "@t", title);
+            Scalar("delete from s_Where_Xt where gl like 't_set%'");
         }
 
         [Fact]
@@ -321,12 +333,15 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void Function_registry_adds_a_code()
+        public void Function_registry_adds_typed_codes()
         {
             var frm = SystemScreens.Open(new sys_set.nxy_系统功能添加(), "5007");
-            SystemScreens.NewRow(frm.dataGridView1, "NXY_GL", "_New_Box", "NXY_NAME", "采购入库", "NXY_CS", "JHD");
-            Assert.Equal(new[] { "系统功能管理" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
+            SystemScreens.TypeRows(frm.dataGridView1, new[] { "_New_Box", "采购入库", "JHD" }, new[] { "_New_Box", "销售出库", "XSD" });
+            Assert.Equal(new[] { "系统功能管理" }, SystemScreens.Answer(() => SystemScreens.Tool(frm, "保存").PerformClick()));
+            SystemScreens.Tool(frm, "刷新").PerformClick();
+            Assert.Equal("销售出库", SystemScreens.Row(frm.dataGridView1, "NXY_CS", "XSD").Cells["NXY_NAME"].Value);
             Assert.Equal(36, Convert.ToString(Scalar("select NXY_UID from nxy_sys_gn where NXY_GL='_New_Box' and NXY_CS='JHD'")).Length);
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from nxy_sys_gn where NXY_GL=''")));
             frm.Close();
         }
 
@@ -357,7 +372,7 @@ namespace cyrino.Tests
         public void Users_are_added_with_a_password_and_their_menu_role_name()
         {
             var frm = SystemScreens.Open(new cyrino_qx.cyrino_user(), "5009");
-            SystemScreens.NewRow(frm.dataGridView1, "_userbh", "u901", "_username", "测试员");
+            SystemScreens.TypeRows(frm.dataGridView1, new[] { "u901", "测试员" });
             Assert.Equal(new[] { "用户管理" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
             frm.dataGridView1.CurrentCell = SystemScreens.Row(frm.dataGridView1, "_userbh", "u901").Cells["_username"];
             frm.toolStripTextBox1.Text = "pw9";
@@ -434,11 +449,16 @@ namespace cyrino.Tests
         public void Lookup_schemes_of_both_kinds_are_saved()
         {
             var frm = SystemScreens.Open(new sys_set.nxy_资料检索方案(), "5010");
-            SystemScreens.NewRow(frm.dataGridView1, "fa_bh", "FA01", "fa_mc", "商品选择", "yj_zd", "select spbh from spkfk where spbh like @dqry");
-            SystemScreens.NewRow(frm.dataGridView2, "FaName", "CX01", "FaOver_Name", "商品查询", "Sql", "select spbh from spkfk");
-            Assert.Equal(new[] { "资料检索方案" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
+            SystemScreens.TypeRows(frm.dataGridView1, new[] { "FA01", "商品选择", "select spbh from spkfk where spbh like @dqry" }, new[] { "FA02", "供应商选择", "select dw_bh from nx_jxc_dw_zd" });
+            SystemScreens.Field<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+            SystemScreens.TypeRows(frm.dataGridView2, new[] { "CX01", "商品查询", "select spbh from spkfk" }, new[] { "CX02", "部门查询", "select bmid from nxyjxcbmdasz" });
+            Assert.Equal(new[] { "资料检索方案" }, SystemScreens.Answer(() => SystemScreens.Tool(frm, "保存").PerformClick()));
+            SystemScreens.Tool(frm, "刷新").PerformClick();
+            Assert.Equal("供应商选择", SystemScreens.Row(frm.dataGridView1, "fa_bh", "FA02").Cells["fa_mc"].Value);
+            Assert.Equal("部门查询", SystemScreens.Row(frm.dataGridView2, "FaName", "CX02").Cells["FaOver_Name"].Value);
             Assert.Equal(600, Convert.ToInt32(Scalar("select bd_w from nx_jxc_xzfa where fa_bh='FA01'")));
             Assert.Equal("商品查询", Scalar("select FaOver_Name from TalvefenFaKz where FaName='CX01'"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from nx_jxc_xzfa where fa_bh=''")) + Convert.ToInt32(Scalar("select count(*) from TalvefenFaKz where FaName=''")));
             frm.Close();
         }
 
@@ -446,9 +466,12 @@ namespace cyrino.Tests
         public void Field_dictionary_gives_the_column_captions()
         {
             var frm = SystemScreens.Open(new sys_set.cyrino_dict(), "5011");
-            SystemScreens.NewRow(frm.dataGridView1, "zd_mc", "spbh", "zdmc_zw", "商品编号");
-            Assert.Equal(new[] { "字段字典" }, SystemScreens.Answer(() => Assert.True(frm._Save())));
+            SystemScreens.TypeRows(frm.dataGridView1, new[] { "spbh", "商品编号" }, new[] { "t_zd2", "测试字段" });
+            Assert.Equal(new[] { "字段字典" }, SystemScreens.Answer(() => SystemScreens.Tool(frm, "保存").PerformClick()));
+            SystemScreens.Tool(frm, "刷新").PerformClick();
+            Assert.Equal("测试字段", SystemScreens.Row(frm.dataGridView1, "zd_mc", "t_zd2").Cells["zdmc_zw"].Value);
             Assert.Equal("商品编号", Scalar("select 列名注释 from vw_Columns_zd_bm where 列名='spbh'"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from TalveFen_com_sys_ds where zd_mc=''")));
             frm.Close();
         }
     }

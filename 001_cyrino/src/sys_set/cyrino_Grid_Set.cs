@@ -38,6 +38,7 @@ namespace cyrino.sys_set
         private void cyrino_Grid_Set_Load(object sender, EventArgs e)
         {
             _Load_Data();
+            _Mono_New_Row(dataGridView1);
         }
 
         /// <summary>
@@ -91,7 +92,7 @@ namespace cyrino.sys_set
         }
 
         /// <summary>
-        /// 结束表格的编辑并提交新行 (检查关键列之前)；光标停过的末尾空行 (显示的列都是默认值) 去掉，不保存。
+        /// 结束表格的编辑并提交新行 (检查关键列之前)；光标停过的末尾空行去掉，不保存。
         /// </summary>
         protected static void _End_Edit(DataGridView _dgv)
         {
@@ -101,13 +102,46 @@ namespace cyrino.sys_set
             DataTable _dt = (DataTable)_bs.DataSource;
             foreach (DataRow _row in _dt.Select(null, null, DataViewRowState.Added))
             {
-                bool _blank = true;
-                foreach (DataGridViewColumn _c in _dgv.Columns)
-                {
-                    if (_c.Visible && _dt.Columns.Contains(_c.DataPropertyName) && !Equals(_row[_c.DataPropertyName], _dt.Columns[_c.DataPropertyName].DefaultValue)) _blank = false;
-                }
-                if (_blank) _dt.Rows.Remove(_row);
+                if (_Is_Blank(_dgv, _row)) _dt.Rows.Remove(_row);
             }
+        }
+
+        /// <summary>
+        /// 空行：显示的列都是默认值。
+        /// </summary>
+        private static bool _Is_Blank(DataGridView _dgv, DataRow _row)
+        {
+            foreach (DataGridViewColumn _c in _dgv.Columns)
+            {
+                if (_c.Visible && _row.Table.Columns.Contains(_c.DataPropertyName) && !Equals(_row[_c.DataPropertyName], _row.Table.Columns[_c.DataPropertyName].DefaultValue)) return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Mono 的表格在光标进入绑定表的新行时就向表加入一行 (AddNew)，并仍把它当作新行：第一格编辑结束时光标被移到又一个新行，
+        /// 加入那一行时撤销了录入的行并删去光标所在的行 (ArgumentOutOfRangeException)，录入丢失。
+        /// 所以在 Mono 上表格不用新行：表末尾留一行空行 (保存时去掉)，在它上面录入后再加一行空行。
+        /// Mono 的 Tab 从最后一个显示的列移到其后隐藏的列时光标丢失：隐藏的列排到最前。
+        /// </summary>
+        protected static void _Mono_New_Row(DataGridView _dgv)
+        {
+            if (!talvefenDataGridView_Enter.talvefen_Mono) return;
+            _dgv.AllowUserToAddRows = false;
+            foreach (DataGridViewColumn _c in _dgv.Columns)
+            {
+                if (!_c.Visible) _c.DisplayIndex = 0;
+            }
+            _dgv.CellEndEdit -= _Mono_CellEndEdit;
+            _dgv.CellEndEdit += _Mono_CellEndEdit;
+            BindingSource _bs = (BindingSource)_dgv.DataSource;
+            DataTable _dt = (DataTable)_bs.DataSource;
+            if (_bs.Count == 0 || !_Is_Blank(_dgv, ((DataRowView)_bs[_bs.Count - 1]).Row)) _dt.Rows.Add(_dt.NewRow());
+        }
+
+        private static void _Mono_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            _Mono_New_Row((DataGridView)sender);
         }
 
         /// <summary>
@@ -123,6 +157,7 @@ namespace cyrino.sys_set
                 __talvefenPublice.talvefenMessageBoxShow_Error(_r, Text);
                 return false;
             }
+            _Mono_New_Row(dataGridView1);
             __talvefenPublice.talvefenMessageBoxShow("保存成功", Text);
             return true;
         }
@@ -130,6 +165,7 @@ namespace cyrino.sys_set
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             _Load_Data();
+            _Mono_New_Row(dataGridView1);
         }
 
         private void toolStripButton2_Click(object sender, EventArgs e)

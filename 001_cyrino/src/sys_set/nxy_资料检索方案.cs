@@ -48,6 +48,7 @@ namespace cyrino.sys_set
             dataGridView2.Columns["showName"].HeaderText = "显示名";
             dataGridView2.Columns["g"].HeaderText = "窗口高";
             dataGridView2.Columns["k"].HeaderText = "窗口宽";
+            _Mono_New_Row(dataGridView2);
         }
 
         /// <summary>
@@ -64,6 +65,7 @@ namespace cyrino.sys_set
                 __talvefenPublice.talvefenMessageBoxShow_Error(_r, Text);
                 return false;
             }
+            _Mono_New_Row(dataGridView2);
             return base._Save();
         }
         #endregion
