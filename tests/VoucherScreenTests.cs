@@ -360,7 +360,7 @@ namespace cyrino.Tests
             Assert.Single(boxes);
             Assert.Equal("160", Sql("select zd_kd from __sys_djzdsz where dj_type_ds='CX19' and zd_mc_ds='货品'"));
 
-            // 查询页设置: a new tab, and through its field set-up a field of the print dictionary
+            // 查询页设置: two new tabs, each typed after 新增, and through the second's field set-up a field of the print dictionary
             ToolStripItem tabs = Field<ToolStripMenuItem>(frm, "数据ToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "查询页设置");
             Answer(() => tabs.PerformClick(), f =>
             {
@@ -378,14 +378,16 @@ namespace cyrino.Tests
                 }
                 if (!(f is nxydjsetup_cx_Tabs)) return false;
                 Tool(f, "新增").PerformClick();
-                var row = ((BindingSource)Find<DataGridView>(f, "dataGridView1").DataSource).List.Cast<DataRowView>().Single(v => v.IsNew);
-                row["tzmc"] = "单据";
+                Type(Find<DataGridView>(f, "dataGridView1"), "tzmc", "单据");
+                Tool(f, "新增").PerformClick();
+                Type(Find<DataGridView>(f, "dataGridView1"), "tzmc", "商品汇总");
                 Tool(f, "字段设置").PerformClick();
                 f.Close();
                 return true;
             });
             Assert.Equal(new[] { "DJBH", "kprq", "DWBH", "hjje" }, listed);
-            string cid = Sql("select cid from talvefen_djmk_tz_dg where djlx='CX19' and tzmc='单据'").ToString();
+            Assert.Equal("单据", Sql("select tzmc from talvefen_djmk_tz_dg where djlx='CX19' and jlxth='1'"));
+            string cid = Sql("select cid from talvefen_djmk_tz_dg where djlx='CX19' and tzmc='商品汇总' and jlxth='2'").ToString();
             Assert.Equal(36, cid.Length);
             Assert.Equal("开票日期", Sql("select zdmc_zw_ds from talvefen_djmk_tz_zd where dj_page_id='" + cid + "' and zd_mc_ds='kprq'"));
             frm.Close();

@@ -67,6 +67,14 @@ namespace cyrino
 
         private void toolStripButton_add_Click(object sender, EventArgs e)
         {
+            if (talvefenDataGridView_Enter.talvefen_Mono)
+            {
+                // Mono 的 BindingSource.AddNew 不把光标移到新行，新行提交时又报一次新增 (表格多出一行)：新行直接加入数据表，光标移到新行
+                DataTable _tab = (DataTable)nxybindsour.DataSource;
+                _tab.Rows.Add(_tab.NewRow());
+                dataGridView1.CurrentCell = dataGridView1.Rows[nxybindsour.Count - 1].Cells[Math.Max(dataGridView1.CurrentCellAddress.X, 0)];
+                return;
+            }
             nxybindsour.AddNew();
         }
 
