@@ -250,7 +250,7 @@ namespace cyrino.Tests
 
         #region 系统菜单定义
         [Fact]
-        public void The_system_menu_tree_is_saved_node_by_node_and_read_back()
+        public void The_system_menu_tree_is_saved_node_by_node_read_back_and_a_deleted_child_leaves_it()
         {
             var frm = new cyrino_qx.cyrino_menu_sys();
             frm.Show();
@@ -269,6 +269,13 @@ namespace cyrino.Tests
             var read = Field<TreeView>(again, "treeView1");
             Assert.Equal("基础资料", read.Nodes[0].Text);
             Assert.Equal("商品资料", read.Nodes[0].Nodes[0].Text);
+
+            // a deleted child node leaves the tree at once, and the store on saving
+            read.SelectedNode = read.Nodes[0].Nodes[0];
+            Field<ToolStripMenuItem>(again, "删除此项ToolStripMenuItem").PerformClick();
+            Assert.Empty(read.Nodes[0].Nodes);
+            Assert.Contains("操作成功！", Messages(() => Field<ToolStripMenuItem>(again, "保存ToolStripMenuItem").PerformClick()));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from NXY_JXCVIEW_MENU_ALL where NXY_NAME='商品资料'")));
             again.Close();
             Scalar("delete from T_talvefen_tree");
         }

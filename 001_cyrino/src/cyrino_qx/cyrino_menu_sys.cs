@@ -827,7 +827,7 @@ namespace cyrino.cyrino_qx
                             _delTree_list.Add(treeView1.SelectedNode);
 
                         nxyTreeDel_for(treeView1.SelectedNode);
-                        treeView1.Nodes.Remove(treeView1.SelectedNode);
+                        treeView1.SelectedNode.Remove();
                     }
                 }
                 else
@@ -835,7 +835,7 @@ namespace cyrino.cyrino_qx
                     if (treeView1.SelectedNode.Name != "*")
                         _delTree_list.Add(treeView1.SelectedNode);
 
-                    treeView1.Nodes.Remove(treeView1.SelectedNode);
+                    treeView1.SelectedNode.Remove();
                 }
                 is_edit = true;
             }
