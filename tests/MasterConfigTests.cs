@@ -227,14 +227,26 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void The_approval_list_marks_the_chosen_partner_approved()
+        public void The_approval_list_shows_the_partners_fields_and_marks_the_chosen_partner_approved()
         {
-            Scalar("insert into 往来档案(wlbm,wldwmc,disable) values ('KH23','东北商贸','否')");
             var frm = SystemScreens.Open(new talvefen_doc.talvefen_客户档案维护(), "1002");
+            Messages(() => Field<ToolStripButton>(frm, "toolStripButton2").PerformClick(), f =>
+            {
+                if (!(f is talvefen_doc.talvefen_客户档案维护_添加_ADD)) return false;
+                SystemScreens.Find<TextBox>(f, "wlbm").Text = "KH23";
+                SystemScreens.Find<TextBox>(f, "wldwmc").Text = "东北商贸";
+                SystemScreens.Find<TextBox>(f, "dizhi").Text = "哈尔滨中山路1号";
+                SystemScreens.Find<TextBox>(f, "khzh").Text = "6222001";
+                SystemScreens.Find<Button>(f, "button1").PerformClick();
+                return true;
+            });
+            string[] shown = null;
             var texts = Messages(() => Field<ToolStripButton>(frm, "toolStripButton13").PerformClick(), f =>
             {
                 if (!(f is talvefen_doc.talvefen_客户档案维护_DEL)) return false;
                 var list = Field<DataGridView>(f, "talvefenDataGridView_Enter1");
+                var row = SystemScreens.Row(list, "dwmch", "东北商贸");
+                shown = new[] { "客户账户名", "地址和电话", "银行账户" }.Select(h => Convert.ToString(row.Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == h).Value)).ToArray();
                 list.ClearSelection();
                 SystemScreens.Row(list, "dwbh", "KH23").Selected = true;
                 Field<ToolStripButton>(f, "toolStripButton13").PerformClick();
@@ -242,6 +254,7 @@ namespace cyrino.Tests
                 f.Close();
                 return true;
             });
+            Assert.Equal(new[] { "KH23", "哈尔滨中山路1号", "6222001" }, shown);
             Assert.Contains("数据保存成功!", texts);
             Assert.Equal("1", Scalar("select beactive from 往来档案 where wlbm='KH23'"));
             frm.Close();

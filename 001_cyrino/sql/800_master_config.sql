@@ -64,13 +64,14 @@ CREATE VIEW nxy最小包装商品 AS
 SELECT id AS spid, bm AS spbh, tm AS sptm, mc AS spmch, cd AS shpchd, gg AS shpgg, dw FROM bcce_d_spk
 GO
 
--- 往来单位审核 (talvefen_客户档案维护_DEL)：审核把 beactive 置为 '1'。
+-- 往来单位审核 (talvefen_客户档案维护_DEL)：审核把 beactive 置为 '1'。往来档案的字段以列表的列名给出。
 ALTER TABLE 往来档案 ADD beactive nvarchar(10) NULL
 GO
 CREATE PROCEDURE talvefen_view_客户档案维护_查询
 AS
 BEGIN
-    SELECT wlbm AS dwbh, wldwmc AS dwmch, lianxr AS lxr, lianxdh AS lxrdh, shh, disable, beactive FROM 往来档案 ORDER BY wlbm
+    SELECT wlbm AS dwbh, wldwmc AS dwmch, lianxr AS lxr, lianxdh AS lxrdh, shh, dizhi AS dzhdh, khzh AS yhzhh, youbian AS zipno,
+        khlb AS kehulb, beiz AS beizhu, disable, beactive FROM 往来档案 ORDER BY wlbm
 END
 GO
 
