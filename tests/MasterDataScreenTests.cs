@@ -263,9 +263,10 @@ namespace cyrino.Tests
         }
 
         [Fact]
-        public void A_new_project_gets_two_typed_lines_saves_them_and_shows_them_again_after_its_tab_is_closed()
+        public void A_new_project_gets_two_typed_lines_of_two_customers_saves_them_and_shows_them_again_after_its_tab_is_closed()
         {
             Scalar("insert into 往来档案(wlbm,wldwmc,disable) values ('KH31','华中商贸','否')");
+            Scalar("insert into 往来档案(wlbm,wldwmc,disable) values ('KH32','西北商贸','否')");
             Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('PJ-1','PJ01','藿香正气水','是')");
             Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('PJ-2','PJ02','六味地黄丸','是')");
             Scalar("insert into spkfk(spid,spbh,spmch,beactive) values ('PJ-3','PJ02','六味地黄丸(浓缩)','是')");
@@ -303,7 +304,7 @@ namespace cyrino.Tests
             Assert.Empty(Closing(() => Type(grid, 0, "xq_shl", "5")));
             int line2 = grid.CurrentCell.RowIndex;
             Assert.Equal(1, line2);
-            Type(grid, line2, "xm_bh", "KH31");
+            Type(grid, line2, "xm_bh", "KH32");
             // Two products share the code: the picker offers both and the chosen one fills the line.
             Closing(() => Type(grid, line2, "spbh", "PJ02"), pick =>
             {
@@ -312,9 +313,13 @@ namespace cyrino.Tests
                 Click(pick, "button1");
             });
             Type(grid, line2, "xq_shl", "3");
+            // each line shows its customer's name on entry, after saving and after opening the project again
+            Func<string[]> names = () => grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["xm_bh"].Value) != "").Select(r => r.Cells["xm_bh"].Value + " " + r.Cells["xm_name"].Value).ToArray();
+            Assert.Equal(new[] { "KH31 华中商贸", "KH32 西北商贸" }, names());
             Assert.Contains(djbh + "保存成功！", Closing(() => item("保存当前项ToolStripMenuItem").PerformClick()));
+            Assert.Equal(new[] { "KH31 华中商贸", "KH32 西北商贸" }, names());
             Assert.Equal(5, Convert.ToInt32(Scalar("select xq_shl from cyrino_crkd_xq where djbh='" + djbh + "' and xm_bh='KH31' and spid='PJ-1'")));
-            Assert.Equal(3, Convert.ToInt32(Scalar("select xq_shl from cyrino_crkd_xq where djbh='" + djbh + "' and xm_bh='KH31' and spid='PJ-3'")));
+            Assert.Equal(3, Convert.ToInt32(Scalar("select xq_shl from cyrino_crkd_xq where djbh='" + djbh + "' and xm_bh='KH32' and spid='PJ-3'")));
             Assert.Equal("B-01", Scalar("select pc from cyrino_crkd_xq where djbh='" + djbh + "' and spid='PJ-3'"));
 
             grid.Focus();
@@ -326,6 +331,7 @@ namespace cyrino.Tests
             var lines = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["spmch"].Value)).ToArray();
             Assert.Contains("藿香正气水", lines);
             Assert.Contains("六味地黄丸(浓缩)", lines);
+            Assert.Equal(new[] { "KH31 华中商贸", "KH32 西北商贸" }, names().OrderBy(n => n));
             pro.Close();
         }
 

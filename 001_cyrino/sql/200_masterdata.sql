@@ -194,7 +194,7 @@ GO
 INSERT INTO cyrino_fi_sys (id, dwmc, nian, qjks, kmjg) VALUES (1, '', 2026, 1, '4-2-2')
 GO
 
--- 工程项目 (cyrinoProject)：cyrino_kc_pro_jl 为工程，cyrino_crkd_xq 为其商品明细 (表头字段 pc、rq、d_2、jbr、y_1 在每行)，
+-- 工程项目 (cyrinoProject)：cyrino_kc_pro_jl 为工程，cyrino_crkd_xq 为其商品明细 (表头字段 pc、rq、d_2、jbr、y_1 在每行，客户名称、商品名称随行保存)，
 -- cyrino_crkd_cd 为明细的储位。客户 (cyrino_xm) 取往来单位，商品 (cyrino_sp、cyrino_edt_sp) 取 spkfk。
 CREATE TABLE cyrino_kc_pro_jl (
     djbh nvarchar(50) NOT NULL PRIMARY KEY,
@@ -208,6 +208,7 @@ GO
 CREATE TABLE cyrino_crkd_xq (
     djbh nvarchar(50) NOT NULL,
     xm_bh nvarchar(50) NOT NULL,
+    xm_name nvarchar(100) NULL,
     spid nvarchar(50) NOT NULL,
     pc nvarchar(100) NULL,
     d_2 nvarchar(100) NULL,
