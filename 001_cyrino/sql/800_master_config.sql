@@ -70,7 +70,7 @@ GO
 CREATE PROCEDURE talvefen_view_客户档案维护_查询
 AS
 BEGIN
-    SELECT wlbm AS dwbh, wldwmc AS dwmch, lianxr AS lxr, lianxdh AS lxrdh, shh, dizhi AS dzhdh, khzh AS yhzhh, youbian AS zipno,
+    SELECT wlbm AS dwbh, wlbm AS danwbh, wldwmc AS dwmch, lianxr AS lxr, lianxdh AS lxrdh, shh, dizhi AS dzhdh, khzh AS yhzhh, youbian AS zipno,
         khlb AS kehulb, beiz AS beizhu, disable, beactive FROM 往来档案 ORDER BY wlbm
 END
 GO

@@ -128,7 +128,7 @@ namespace cyrino.cyrino_project
                     bindss_mxzd_cd.Filter = @"cyrino_id='" + talvefenDataGridView_Enter_Save1.Rows[0].Cells[@"cyrino_id1"].Value.ToString() + @"'";
                     talvefenDataGridView_Enter2.AllowUserToAddRows = true;
                     // Only a saved storage row takes the cursor; under Mono the cursor on the empty new row adds a row.
-                    if (!talvefenDataGridView_Enter2.Rows[0].IsNewRow) talvefenDataGridView_Enter2.CurrentCell = talvefenDataGridView_Enter2.Rows[0].Cells[@"_index2"];
+                    if (!talvefenDataGridView_Enter.talvefen_Mono || !talvefenDataGridView_Enter2.Rows[0].IsNewRow) talvefenDataGridView_Enter2.CurrentCell = talvefenDataGridView_Enter2.Rows[0].Cells[@"_index2"];
                 }
             }
             _isyz = true;
@@ -390,7 +390,7 @@ namespace cyrino.cyrino_project
                             {
                                 // Under Mono the cursor put on the grid's new row adds that row twice and commits the first
                                 // one empty; the next line goes into the table first.
-                                if (talvefenDataGridView_Enter_Save1.Rows[e.RowIndex + 1].IsNewRow) { bindss_mxzd.EndEdit(); _dataTab_mx.Rows.Add(_dataTab_mx.NewRow()); }
+                                if (talvefenDataGridView_Enter.talvefen_Mono && talvefenDataGridView_Enter_Save1.Rows[e.RowIndex + 1].IsNewRow) { bindss_mxzd.EndEdit(); _dataTab_mx.Rows.Add(_dataTab_mx.NewRow()); }
                                 talvefenDataGridView_Enter_Save1.CurrentCell = talvefenDataGridView_Enter_Save1.Rows[e.RowIndex + 1].Cells["xm_bh"];
                             }
 

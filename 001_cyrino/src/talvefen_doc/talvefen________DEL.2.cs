@@ -384,7 +384,7 @@ namespace cyrino.talvefen_doc
 			this.dwbh.Visible = false;
 
 			// danwbh
-			this.danwbh.DataPropertyName = "dwbh";
+			this.danwbh.DataPropertyName = "danwbh";
 			this.danwbh.HeaderText = "客户账户名";
 			this.danwbh.MaxInputLength = 11;
 			this.danwbh.Name = "danwbh";
