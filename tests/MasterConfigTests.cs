@@ -272,6 +272,14 @@ namespace cyrino.Tests
             tree.SelectedNode.Text = "基础资料";
             Field<ToolStripMenuItem>(frm, "添加项目ToolStripMenuItem").PerformClick();
             tree.SelectedNode.Text = "商品资料";
+            // a second child moved up before the first, and down again
+            tree.SelectedNode = tree.Nodes[0];
+            Field<ToolStripMenuItem>(frm, "添加项目ToolStripMenuItem").PerformClick();
+            tree.SelectedNode.Text = "客户档案";
+            Field<ToolStripMenuItem>(frm, "上移ToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "客户档案", "商品资料" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Field<ToolStripMenuItem>(frm, "下移ToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "商品资料", "客户档案" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Contains("操作成功！", Messages(() => Field<ToolStripMenuItem>(frm, "保存ToolStripMenuItem").PerformClick()));
             Assert.NotEqual("*", tree.Nodes[0].Name);
             frm.Close();
@@ -285,7 +293,7 @@ namespace cyrino.Tests
             // a deleted child node leaves the tree at once, and the store (through the system menu's view) on saving
             read.SelectedNode = read.Nodes[0].Nodes[0];
             Field<ToolStripMenuItem>(again, "删除此项ToolStripMenuItem").PerformClick();
-            Assert.Empty(read.Nodes[0].Nodes);
+            Assert.Equal(new[] { "客户档案" }, read.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Contains("操作成功！", Messages(() => Field<ToolStripMenuItem>(again, "保存ToolStripMenuItem").PerformClick()));
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from T_talvefen_tree where _name='商品资料'")));
             again.Close();

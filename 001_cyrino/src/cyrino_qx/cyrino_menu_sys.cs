@@ -1028,7 +1028,7 @@ namespace cyrino.cyrino_qx
                 ttnx = treeView1.SelectedNode;
                 ttnx2 = treeView1.SelectedNode.PrevNode;
 
-                treeView1.Nodes.Remove(treeView1.SelectedNode.PrevNode);
+                treeView1.SelectedNode.PrevNode.Remove();
                 if (treeView1.SelectedNode.Parent != null)
                 {
                     treeView1.SelectedNode.Parent.Nodes.Insert(treeView1.SelectedNode.Index + 1, ttnx2);
@@ -1060,7 +1060,7 @@ namespace cyrino.cyrino_qx
                 ttnx = treeView1.SelectedNode;
                 ttnx2 = treeView1.SelectedNode.NextNode;
 
-                treeView1.Nodes.Remove(treeView1.SelectedNode.NextNode);
+                treeView1.SelectedNode.NextNode.Remove();
                 if (treeView1.SelectedNode.Parent != null)
                 {
                     treeView1.SelectedNode.Parent.Nodes.Insert(treeView1.SelectedNode.Index, ttnx2);
