@@ -74,7 +74,7 @@ namespace cyrino
             }
             int next = 0;
             using (PrintDocument doc = new PrintDocument())
-            using (Font font = new Font(FontFamily.GenericMonospace, 9F))
+            using (Font font = new Font("Monospace", 9F))
             {
                 doc.PrintPage += (sender, e) =>
                 {
