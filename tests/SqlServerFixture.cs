@@ -29,9 +29,9 @@ namespace cyrino.Tests
             string given = Environment.GetEnvironmentVariable("CYRINO_SQL_CONNECTION");
             if (!string.IsNullOrEmpty(given)) { ConnectionString = given; return; }
 
-            string root = AppDomain.CurrentDomain.BaseDirectory;
+            string root = Path.GetDirectoryName(typeof(SqlServerFixture).Assembly.Location);
             while (root != null && !Directory.Exists(Path.Combine(root, "stubs", "SqlServer"))) root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            if (root == null) throw new InvalidOperationException("stubs/SqlServer not found above " + AppDomain.CurrentDomain.BaseDirectory);
+            if (root == null) throw new InvalidOperationException("stubs/SqlServer not found above " + typeof(SqlServerFixture).Assembly.Location);
             string dll = Path.Combine(root, "stubs", "SqlServer", "bin", "Release", "net10.0", "SqlServer.dll");
             if (!File.Exists(dll)) throw new InvalidOperationException(dll + " is not built: dotnet build stubs/SqlServer -c Release");
 

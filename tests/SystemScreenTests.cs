@@ -151,6 +151,7 @@ namespace cyrino.Tests
             var again = SystemScreens.Open(new norvador.norvador_sys_set(), "5006");
             Assert.Equal("收银一号", SystemScreens.Row(again.dataGridView1, "项目", "_Title").Cells["设置值"].Value);
             again.Close();
+            File.Delete(nxy_System_File._pos_XML);
         }
     }
 
