@@ -493,48 +493,58 @@ namespace cyrino.Tests
         }
 
         /// <summary>
-        /// Runs an item that fills a new receipt's lines from a voucher chosen by number in its list, then enters the
-        /// supplier and saves; returns the product codes the grid showed and the new voucher's number.
+        /// Runs an item that fills a new voucher's lines from a voucher chosen by number in its list, then enters the
+        /// partner and saves; returns the texts of the message boxes and the new voucher's number.
         /// </summary>
-        private string Fill(string item, string picker, string chosen, string dw, out string[] codes)
+        private List<string> Fill(string djlx, string item, string picker, string chosen, string dw, out string djbh)
         {
-            var frm = Open("CGRK", "2010", new List<string>());
+            var frm = Open(djlx, djlx == "CGRK" ? "2010" : "2011", new List<string>());
             try
             {
                 Do(frm, item, f => f.GetType().Name == picker && Pick(f, picker, Row(Find<DataGridView>(f, "dataGridView_hz"), "DJBH", chosen).Index));
                 Application.DoEvents();
-                codes = Grid(frm).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["货品编码"].Value.ToString()).ToArray();
                 Enter(frm, "txt_dw", dw);
-                Assert.Empty(Save(frm));
-                return Engine(frm).__Djbh;
+                var boxes = Save(frm);
+                djbh = Engine(frm).__Djbh;
+                return boxes;
             }
             finally { frm._Close = true; frm.Close(); }
         }
 
-        [Fact]
-        public void Generate_purchase_voucher_takes_the_lines_of_a_sale_into_a_new_receipt()
+        /// <summary>
+        /// A voucher's lines as product:quantity:location, in line order.
+        /// </summary>
+        private static string[] Stored(string djbh)
         {
-            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG51', '中原五金', '否'), ('EK51', '城西商店', '否')");
-            Products("EP51", "EP52");
-            Voucher("CGRK", "EG51", "EP51", "9", "1", "EP52", "9", "1");
-            string sale = Voucher("XSCK", "EK51", "EP51", "2", "4", "EP52", "3", "5");
-            string djbh = Fill("生成采购单据", "cyrino_生成采购单据选择", sale, "EG51", out var codes);
-            Assert.Equal(new[] { "EP51", "EP52" }, codes);
-            DataTable mx = Sql("select 货品编码, sl from jxc_dj_mx where DJBH=@d order by 行号", "@d", djbh);
-            Assert.Equal(new[] { "EP51:2", "EP52:3" }, mx.Rows.Cast<DataRow>().Select(r => r["货品编码"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##")).ToArray());
+            return Sql("select 货品编码, sl, hw from jxc_dj_mx where DJBH=@d order by 行号", "@d", djbh).Rows.Cast<DataRow>()
+                .Select(r => r["货品编码"] + ":" + Convert.ToDecimal(r["sl"]).ToString("0.##") + ":" + r["hw"]).ToArray();
         }
 
         [Fact]
-        public void Pull_fills_the_lines_of_the_chosen_voucher_and_saves_them_as_a_new_one()
+        public void Generate_purchase_voucher_takes_the_lines_of_a_receipt_into_a_sale_with_their_locations()
         {
-            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG61', '华北五金', '否')");
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG51', '中原五金', '否'), ('EK51', '城西商店', '否')");
+            Products("EP51", "EP52");
+            string receipt = Voucher("CGRK", "EG51", "EP51", "2", "1", "EP52", "3", "1");
+            Assert.Empty(Fill("XSCK", "生成采购单据", "cyrino_生成采购单据选择", receipt, "EK51", out string djbh));
+            Assert.NotEqual(receipt, djbh);
+            Assert.Equal(new[] { "EP51:2:01", "EP52:3:01" }, Stored(djbh));
+            // the receipt's stock is sold: its lines taken a second time are above the stock
+            Assert.Contains(Fill("XSCK", "生成采购单据", "cyrino_生成采购单据选择", receipt, "EK51", out _), t => t.StartsWith("商品EP51库存不足"));
+        }
+
+        [Fact]
+        public void Pull_fills_the_lines_of_the_chosen_voucher_and_saves_them_as_a_new_one_with_their_locations()
+        {
+            Sql("insert into 往来档案 (wlbm, wldwmc, disable) values ('EG61', '华北五金', '否'), ('EK61', '城东商店', '否')");
             Products("EP61", "EP62");
             string chosen = Voucher("CGRK", "EG61", "EP61", "6", "2", "EP62", "7", "3");
-            string djbh = Fill("提取单据数据", "cyrino_单据选择", chosen, "EG61", out var codes);
-            Assert.Equal(new[] { "EP61", "EP62" }, codes);
+            Assert.Empty(Fill("CGRK", "提取单据数据", "cyrino_单据选择", chosen, "EG61", out string djbh));
             Assert.NotEqual(chosen, djbh);
             Assert.Equal(33m, Convert.ToDecimal(Sql("select hjje from jxc_dj_hz where DJBH=@d", "@d", djbh).Rows[0][0]));
-            Assert.Equal(2, Sql("select * from jxc_dj_mx where DJBH=@d", "@d", djbh).Rows.Count);
+            Assert.Equal(new[] { "EP61:6:01", "EP62:7:01" }, Stored(djbh));
+            Assert.Empty(Fill("XSCK", "提取单据数据", "cyrino_单据选择", chosen, "EK61", out string sale));
+            Assert.Equal(new[] { "EP61:6:01", "EP62:7:01" }, Stored(sale));
         }
 
         /// <summary>

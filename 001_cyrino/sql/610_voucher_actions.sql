@@ -32,10 +32,10 @@ CREATE VIEW jxc_dj_ch_mx AS
     SELECT '0' + DJBH AS Zb_Dj, 行号 AS ID, 行号, hwbh, 货品编码, 货品, pihao, spid, ck, sl, 单价, 金额 FROM jxc_dj_mx
 GO
 
--- 提取单据数据 (菜单参数 CS2 = 选单据的 TALVEFEN_JXC_DJLX_MX 编号,明细编号,,单身表)：取来的单身只带货品、数量和价格，
+-- 提取单据数据 (菜单参数 CS2 = 选单据的 TALVEFEN_JXC_DJLX_MX 编号,明细编号,,单身表)：取来的单身只带货品、货位、数量和价格，
 -- 新单据的统一编号、行的标识由新单据给出。
 CREATE VIEW jxc_dj_tq_mx AS
-    SELECT DJBH, 行号, spid, 货品编码, 货品, hwbh, pihao, ck, sl, 单价, 金额 FROM jxc_dj_mx WHERE DJBS = '1'
+    SELECT DJBH, 行号, spid, 货品编码, 货品, hwbh, pihao, ck, hw, sl, 单价, 金额 FROM jxc_dj_mx WHERE DJBS = '1'
 GO
 
 -- 生成采购单据 (菜单参数 CS = 汇总键，即来源单据的类型)：talvefen_cgtj 按键给出来源单据的汇总表和明细表，选中的单据由
@@ -61,7 +61,7 @@ CREATE PROCEDURE nxyproc_VFN5eHLw9r7P69zH9FV6YZnG1NM8B5MaYZLajMfeolHTxVzF8Dq5Kq5
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT DJBH, 行号, spid, 货品编码, 货品, hwbh, pihao, ck, sl, 单价, 金额 FROM jxc_dj_tq_mx WHERE DJBH = @Dj_Bh ORDER BY 行号
+    SELECT DJBH, 行号, spid, 货品编码, 货品, hwbh, pihao, ck, hw, sl, 单价, 金额 FROM jxc_dj_tq_mx WHERE DJBH = @Dj_Bh ORDER BY 行号
 END
 GO
 
