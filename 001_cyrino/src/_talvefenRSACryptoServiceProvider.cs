@@ -49,7 +49,7 @@ namespace cyrino
                         resultBytes = new byte[doTimes * maxDecryBlockSize];
                         for (int i = 0; i < doTimes; i++)
                         {
-                            byte[] everyEncryBytes = new byte[maxEncryBlockSize];
+                            byte[] everyEncryBytes = new byte[Math.Min(maxEncryBlockSize, DataToEncrypt.Length - i * maxEncryBlockSize)];
                             if (i == doTimes - 1)
                             {
                                 Array.Copy(DataToEncrypt, i * maxEncryBlockSize, everyEncryBytes, 0, DataToEncrypt.Length - i * maxEncryBlockSize);
@@ -114,9 +114,11 @@ namespace cyrino
                             resultByte.Add(resultBytes);
                         }
                         byte[] totalResult = new byte[totalLength];
+                        int offset = 0;
                         for (int i = 0; i < resultByte.Count; i++)
                         {
-                            Array.Copy(resultByte[i], 0, totalResult, i * maxEncryBlockSize, maxEncryBlockSize);
+                            Array.Copy(resultByte[i], 0, totalResult, offset, resultByte[i].Length);
+                            offset += resultByte[i].Length;
                         }
                         return UTF8Encoding.UTF8.GetString(totalResult);
                     }
