@@ -1400,6 +1400,7 @@ namespace cyrino
                 {
                     Close();
                     Application.Exit();
+                    return;
                 }
                 // The connection is replaced with the one picked in nxy_Data_Select before the
                 // login form runs against it.
