@@ -594,6 +594,7 @@ namespace cyrino.cyrino_Controls
                         }
                         this.toolStrip1.Enabled = true;
                         nxyMenuVisal();
+                        this.menuCommandService = (MenuCommandService)TabPage_main.menuCommandService;
                         panel1.Enabled = true;
                     }
                 }
