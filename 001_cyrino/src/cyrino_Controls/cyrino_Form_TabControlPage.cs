@@ -238,6 +238,7 @@ namespace cyrino.cyrino_Controls {
                 cyrino_Form_main From1 = talvefenSelect as cyrino_Form_main;
                 DataTable tab_form = new DataTable();
                 tab_form = nxytab.nxytable("select * from jxc_xt_tcdz_qx_head where 单据类型=@单据类型 and 大类=@大类 order by ID", talvefen._SqlParameter());
+                if (tab_form.Rows.Count > 0) {
                 // The form caption combines the document type and the category name. For example,
                 // document type "A1" with category name "Sales" gives "A1---Sales".
                 From1.Text = _djlx + "---" + tab_form.Rows[0]["大类名称"].ToString().Trim();
@@ -254,6 +255,7 @@ namespace cyrino.cyrino_Controls {
                 From1.BackColor = talvefenConvert_.talvefenColor(tab_form.Rows[0]["app_BackColor"].ToString());
                 
                 this.Text = tab_form.Rows[0]["大类名称"].ToString().Trim() + " 修改功能 = " + _djlx;
+                }
             }
             else {
                 cyrino_SqlParameter talvefen = new cyrino_SqlParameter();
