@@ -648,7 +648,7 @@ namespace cyrino.cyrino_Controls
                         }
                         else
                         {
-                            string _bh_new= nxyjxctab.Get_Djbh_New("@_key_code_", "select * from ");
+                            string _bh_new= nxyjxctab.Get_Djbh_New(_setup_djlx);
                             // An empty number from the generator stops the insert before any SQL
                             // runs.
                             if (_bh_new.Trim().Length==0)
