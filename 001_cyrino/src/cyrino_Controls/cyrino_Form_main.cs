@@ -573,6 +573,8 @@ namespace cyrino.cyrino_Controls
         /// <param name="e"></param>
         private void _tool_Click_edit(object sender, EventArgs e)
         {
+            try
+            {
             // The grid is found through the menu's SourceControl, the control that was
             // right-clicked, so one menu handler works for every grid on the form.
             System.Windows.Forms.ToolStripMenuItem _tool = sender as System.Windows.Forms.ToolStripMenuItem;
@@ -618,7 +620,7 @@ namespace cyrino.cyrino_Controls
             _from.Size = new System.Drawing.Size(System.Convert.ToInt32(_tb.Rows[0]["FormWidth"]), System.Convert.ToInt32(_tb.Rows[0]["FormHeight"]));
             _from.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;//窗体居中显示
             // The detail form gets the key value of the current row as text. A null cell value
-            // here throws, and this handler has no try/catch.
+            // here throws, and the error is caught below and shown in a message box.
             _from._Key_Value = dgv.CurrentRow.Cells[dgv._Key_Name].Value.ToString();
 
 
@@ -629,7 +631,11 @@ namespace cyrino.cyrino_Controls
             _from.ShowDialog(this);
 
 
-
+            }
+            catch (Exception _lx)
+            {
+                __talvefenPublice.talvefenMessageBoxShow_Error(_lx);
+            }
         }
         /// <summary>
         /// 删除按钮
@@ -638,6 +644,8 @@ namespace cyrino.cyrino_Controls
         /// <param name="e"></param>
         private void _tool_Click_del(object sender, EventArgs e)
         {
+            try
+            {
             // Mirrors the edit handler, but opens the form configured as the delete form.
             System.Windows.Forms.ToolStripMenuItem _tool = sender as System.Windows.Forms.ToolStripMenuItem;
             talvefenDataGridView_Enter dgv = ((_tool.Owner as System.Windows.Forms.ContextMenuStrip).SourceControl as talvefenDataGridView_Enter);
@@ -691,7 +699,11 @@ namespace cyrino.cyrino_Controls
             {
                 dgv.Rows.Remove(dgv.CurrentRow);
             }
-
+            }
+            catch (Exception _lx)
+            {
+                __talvefenPublice.talvefenMessageBoxShow_Error(_lx);
+            }
         }
         /// <summary>
         /// DataGridView 的双击事件
