@@ -156,10 +156,11 @@ namespace cyrino.cyrino_Controls
         /// <summary>
         /// Returns the row of the first selected cell. MultiSelect is off and the grid has a single
         /// column, so that cell's row is the one the user picked. With nothing selected,
-        /// SelectedCells is empty and indexing it throws.
+        /// SelectedCells is empty and the click leaves the dialog open.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
+            if (talvefenDataGridView_Enter1.SelectedCells.Count == 0) return;
             _talvefen_bh = (talvefenDataGridView_Enter1.SelectedCells[0].RowIndex).ToString();
             // Setting DialogResult on a modal form closes it, so there is no explicit Close here.
             DialogResult = DialogResult.OK;
