@@ -321,6 +321,14 @@ namespace cyrino.Tests
             Assert.Equal(5, Convert.ToInt32(Scalar("select xq_shl from cyrino_crkd_xq where djbh='" + djbh + "' and xm_bh='KH31' and spid='PJ-1'")));
             Assert.Equal(3, Convert.ToInt32(Scalar("select xq_shl from cyrino_crkd_xq where djbh='" + djbh + "' and xm_bh='KH32' and spid='PJ-3'")));
             Assert.Equal("B-01", Scalar("select pc from cyrino_crkd_xq where djbh='" + djbh + "' and spid='PJ-3'"));
+            // a storage place typed under the first line is saved with that line and listed under it again
+            var places = Find<DataGridView>(page, "talvefenDataGridView_Enter2");
+            grid.CurrentCell = grid.Rows[0].Cells["spbh"];
+            Type(places, places.Rows.Count - 1, "qs", "1");
+            Type(places, places.CurrentCell.RowIndex, "cdbh", "C-01");
+            Type(places, places.CurrentCell.RowIndex, "shl", "5");
+            Assert.Contains(djbh + "保存成功！", Closing(() => item("保存当前项ToolStripMenuItem").PerformClick()));
+            Assert.Equal("C-01", Scalar("select cdbh from cyrino_crkd_cd where djbh='" + djbh + "' and cyrino_id_id=(select cyrino_id from cyrino_crkd_xq where djbh='" + djbh + "' and spid='PJ-1')"));
 
             grid.Focus();
             item("关闭当前项ToolStripMenuItem").PerformClick();
@@ -332,6 +340,10 @@ namespace cyrino.Tests
             Assert.Contains("藿香正气水", lines);
             Assert.Contains("六味地黄丸(浓缩)", lines);
             Assert.Equal(new[] { "KH31 华中商贸", "KH32 西北商贸" }, names().OrderBy(n => n));
+            places = Find<DataGridView>(page, "talvefenDataGridView_Enter2");
+            grid.CurrentCell = SystemScreens.Row(grid, "spmch", "藿香正气水").Cells["spbh"];
+            Application.DoEvents();
+            Assert.Equal(new[] { "C-01" }, places.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["cdbh"].Value)).ToArray());
             pro.Close();
         }
 

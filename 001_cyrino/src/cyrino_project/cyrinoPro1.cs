@@ -66,9 +66,13 @@ namespace cyrino.cyrino_project
 
             //商品储位
              string ss4 = @" select a.*,b.spmch ,b.shpgg,b.dw from cyrino_crkd_cd a left join cyrino_sp b on a.spid=b.spid where a.djbh=@djbh";
-            _SqlDataAdapter_mx_cd = new System.Data.SqlClient.SqlDataAdapter(ss4, talvefen_System_Publice.talvefen_strconn);
+            _SqlDataAdapter_mx_cd = new System.Data.SqlClient.SqlDataAdapter(@" select * from cyrino_crkd_cd where djbh=@djbh", talvefen_System_Publice.talvefen_strconn);
             _SqlDataAdapter_mx_cd.SelectCommand.Parameters.AddWithValue(@"@djbh", _djxl);
             System.Data.SqlClient.SqlCommandBuilder mcmdBuilder2 = new System.Data.SqlClient.SqlCommandBuilder(_SqlDataAdapter_mx_cd);
+            _SqlDataAdapter_mx_cd.InsertCommand = mcmdBuilder2.GetInsertCommand();
+            _SqlDataAdapter_mx_cd.UpdateCommand = mcmdBuilder2.GetUpdateCommand();
+            _SqlDataAdapter_mx_cd.DeleteCommand = mcmdBuilder2.GetDeleteCommand();
+            _SqlDataAdapter_mx_cd.SelectCommand.CommandText = ss4;
             _SqlDataAdapter_mx_cd.Fill(_dataTab_mx_cd);
 
 
@@ -100,6 +104,8 @@ namespace cyrino.cyrino_project
             talvefenDataGridView_Enter2.RowValidating += new DataGridViewCellCancelEventHandler(talvefenDataGridView_Enter2_RowValidating);
             talvefenDataGridView_Enter2.RowsAdded += new DataGridViewRowsAddedEventHandler(talvefenDataGridView_Enter2_RowsAdded);
             talvefenDataGridView_Enter2.RowsRemoved += new DataGridViewRowsRemovedEventHandler(talvefenDataGridView_Enter2_RowsRemoved);
+            // Mono raises no RowsAdded for the rows of a bound grid: a new storage row gets its own id when the line is made.
+            if (talvefenDataGridView_Enter.talvefen_Mono) _dataTab_mx_cd.TableNewRow += (s, ev) => ev.Row[@"cyrino_id"] = System.Guid.NewGuid();
             //--商品储位 END
 
             //--商品详情
@@ -125,7 +131,7 @@ namespace cyrino.cyrino_project
                 {
                     _dataTab_mx_cd.Columns[@"cyrino_id_id"].DefaultValue = talvefenDataGridView_Enter_Save1.CurrentRow.Cells[@"cyrino_id1"].Value;
 
-                    bindss_mxzd_cd.Filter = @"cyrino_id='" + talvefenDataGridView_Enter_Save1.Rows[0].Cells[@"cyrino_id1"].Value.ToString() + @"'";
+                    bindss_mxzd_cd.Filter = @"cyrino_id_id='" + talvefenDataGridView_Enter_Save1.Rows[0].Cells[@"cyrino_id1"].Value.ToString() + @"'";
                     talvefenDataGridView_Enter2.AllowUserToAddRows = true;
                     // Only a saved storage row takes the cursor; under Mono the cursor on the empty new row adds a row.
                     if (!talvefenDataGridView_Enter.talvefen_Mono || !talvefenDataGridView_Enter2.Rows[0].IsNewRow) talvefenDataGridView_Enter2.CurrentCell = talvefenDataGridView_Enter2.Rows[0].Cells[@"_index2"];
@@ -158,7 +164,7 @@ namespace cyrino.cyrino_project
                     _isyz = false;
                     if (talvefenDataGridView_Enter_Save1.CurrentCell == null) return;
                     string cyrino_id = talvefenDataGridView_Enter_Save1.Rows[e.RowIndex].Cells[@"cyrino_id1"].Value.ToString();
-                    bindss_mxzd_cd.Filter = @"cyrino_id='" + cyrino_id + @"'";
+                    bindss_mxzd_cd.Filter = @"cyrino_id_id='" + cyrino_id + @"'";
                     talvefenDataGridView_Enter2.CurrentCell = null;
                     _isyz = true;
                 }
