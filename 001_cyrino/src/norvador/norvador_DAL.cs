@@ -50,6 +50,7 @@ namespace cyrino.norvador
 					sqlCommand.Parameters.Add(new SqlParameter(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(12378), SqlDbType.Int));
 					sqlCommand.Parameters[fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(12378)].Direction = ParameterDirection.ReturnValue;
 					sqlCommand.ExecuteNonQuery();
+					sqlTransaction.Commit();
 				}
 				catch (Exception ex)
 				{
