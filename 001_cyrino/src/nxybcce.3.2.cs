@@ -1,5 +1,6 @@
 using System.Collections;
 using System.IO;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 
@@ -42,6 +43,7 @@ namespace cyrino
                 }
                 sr.WriteLine("</base>");
                 sr.WriteLine("</layerObjecter>");
+                sr.WriteLine("</Layer>");
                 sr.Close();
             }
             private void parseNode(TreeNode tn)
@@ -54,6 +56,7 @@ namespace cyrino
                     {
                         xmlLine = GetRSSText(tnc);
                         sr.WriteLine(xmlLine);
+                        sr.WriteLine("</layer>");
                     }
                     else
                     {
@@ -73,13 +76,13 @@ namespace cyrino
             private string GetRSSText(TreeNode node)
             {
                 string strTreeNode;
-                strTreeNode = "<layer text=\"" + node.Text + "\" isFile=\"true\">";
+                strTreeNode = "<layer text=\"" + SecurityElement.Escape(node.Text) + "\" isFile=\"true\">";
                 return strTreeNode;
             }
             private string GetDirectoryText(TreeNode node)
             {
                 string strTreeNode;
-                strTreeNode = "<layer text=\"" + node.Text + "\" isFile=\"false\" >";
+                strTreeNode = "<layer text=\"" + SecurityElement.Escape(node.Text) + "\" isFile=\"false\" >";
                 return strTreeNode;
             }
         }
