@@ -129,8 +129,8 @@ namespace cyrino
                                 (is_main ? nxymm__.nxymm____34 : nxymm__.nxymm____35) +
                                 nxymm__.nxymm____36;
                             string _cmd_ = string.Format(_cmd,
-                                _size.Height, _size.Width, ban_depr, _name, _edit_ID, _insert_ID, _delete_ID,
-                                _key_Name, _key_Create_type,
+                                _size.Height, _size.Width, ban_depr, _name.Replace("'", "''"), _edit_ID.Replace("'", "''"), _insert_ID.Replace("'", "''"), _delete_ID.Replace("'", "''"),
+                                _key_Name.Replace("'", "''"), _key_Create_type,
                             _djlx);
 
                             cmd.CommandText = _cmd_;
@@ -140,7 +140,7 @@ namespace cyrino
 
                             for (int _i = 0; _i < nxySelectAll_list.Count; _i++)
                             {
-                                cmd.CommandText = string.Format(nxymm__.nxymm____37, nxySelectAll_list[_i].ToString().Trim());
+                                cmd.CommandText = string.Format(nxymm__.nxymm____37, nxySelectAll_list[_i].ToString().Trim().Replace("'", "''"));
                                 cmd.ExecuteNonQuery();
                             }
                             _SqlTransaction.Commit();
