@@ -146,7 +146,7 @@ namespace cyrino
                 }
                 str_sql_where = str_sql_where + " ) order by id";
 
-                _dtzhw = nxytable("use ns_system;select['name'],zw from [sys_comn_zd]  where 1=0 " + str_sql_where + ";use nxy_mrn_xs;");
+                _dtzhw = nxytable("use ns_system;select [name],zw from [sys_comn_zd]  where (1=0 " + str_sql_where + ";use nxy_mrn_xs;");
 
                 System.Collections.ArrayList column_names = new System.Collections.ArrayList();         //数组列
                 System.Collections.ArrayList column_headertext = new System.Collections.ArrayList();    // 数组列标题
@@ -563,6 +563,7 @@ namespace cyrino
             public DataTable nxytable_Db2(string nxysql, string Table_Name)
             {
                 nxySqlDataAdapter = new SqlDataAdapter(nxysql, new nxydll().nxyconn);
+                if (nxyDataSet.Tables.Contains(Table_Name)) nxyDataSet.Tables[Table_Name].Clear();
                 SqlCommandBuilder mcb = new SqlCommandBuilder(nxySqlDataAdapter);
 
                 //派生Dataset,Fill加载
@@ -580,6 +581,7 @@ namespace cyrino
             public DataTable nxytable_Db2(string nxysql, string Table_Name, string conn)
             {
                 nxySqlDataAdapter = new SqlDataAdapter(nxysql, conn);
+                if (nxyDataSet.Tables.Contains(Table_Name)) nxyDataSet.Tables[Table_Name].Clear();
                 SqlCommandBuilder mcb = new SqlCommandBuilder(nxySqlDataAdapter);
 
                 //派生Dataset,Fill加载
@@ -770,10 +772,11 @@ namespace cyrino
                     width = new int[printedTable.Columns.Count];
 
                     //获取纸张设置
-                    pheight = docToPrint.PrinterSettings.DefaultPageSettings.Bounds.Bottom + 400;
+                    pheight = docToPrint.PrinterSettings.DefaultPageSettings.Bounds.Bottom;
                     pWidth = docToPrint.PrinterSettings.DefaultPageSettings.Bounds.Right;
 
                     docToPrint.PrintPage += new PrintPageEventHandler(docToPrint_PrintPage);
+                    docToPrint.BeginPrint += new PrintEventHandler(docToPrint_BeginPrint);
 
                     //调出打印预览窗口
                     System.Windows.Forms.PrintPreviewDialog ppd = new System.Windows.Forms.PrintPreviewDialog();
@@ -792,6 +795,14 @@ namespace cyrino
 
                 docToPrint.Dispose();
                 return true;
+            }
+
+            private void docToPrint_BeginPrint(object sender, PrintEventArgs e)
+            {
+                pindex = 0;
+                curdgi = 0;
+                startColumnControls = 0;
+                endColumnControls = 0;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -897,7 +908,7 @@ namespace cyrino
                 if (pHeight > pWidth - prtTextFont.Height - 400)    //上一张打印完毕
                 {
                     pindex++;
-                    if (0 == this.startColumnControls)  //若表格只横向打印一次，未出现列继续横向打印
+                    if (false == ev.HasMorePages)  //横向各列都已打印完毕
                     {
                         this.curdgi = i4 + 1;   //换页后的打印数据行的开始位置
                     }
