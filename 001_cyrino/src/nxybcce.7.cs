@@ -20,9 +20,10 @@ namespace cyrino
                 { 
                     if (strconn != "" && xgdjbh != "" && djbh != "" && dwbh != "" & dwmc != "" && bm != "" && ywy != "" && user != "" && dj_add_type != "" && nxytype != "")
                     {
-                        var jl = new SqlConnection(strconn);
+                        using (var jl = new SqlConnection(strconn))
+                        using (var jlc = new SqlCommand())
+                        {
                         jl.Open();
-                        var jlc = new SqlCommand();
                         jlc.CommandText = dj_add_type;
                         jlc.CommandType = System.Data.CommandType.StoredProcedure;
                         jlc.Connection = jl;
@@ -73,6 +74,7 @@ namespace cyrino
                         jl.Close();
 
                         return jlcd[11].Value.ToString();
+                        }
 
                     }
                     else
