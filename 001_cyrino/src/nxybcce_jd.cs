@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -12,6 +13,7 @@ namespace cyrino
 	internal class nxybcce_jd
 	{
 		private Thread nxyxc;
+		private readonly AutoResetEvent nxyready = new AutoResetEvent(false);
 		public Form nxyjdt1;
 		private Label label1;
 		private ProgressBar progressBar1;
@@ -20,20 +22,34 @@ namespace cyrino
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return this.progressBar1.Value;
+				ProgressBar bar = this.progressBar1;
+				if (bar.InvokeRequired)
+				{
+					return (int)bar.Invoke(new Func<int>(() => bar.Value));
+				}
+				return bar.Value;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				// Valid only after nxyform has run; the value must stay within 0 to 100, or
 				// ProgressBar throws.
-				this.progressBar1.Value = value;
+				ProgressBar bar = this.progressBar1;
+				if (bar.InvokeRequired)
+				{
+					bar.Invoke(new MethodInvoker(() => bar.Value = value));
+				}
+				else
+				{
+					bar.Value = value;
+				}
 			}
 		}//属性中的属性intjdt
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void nxyjd()
 		{
 			this.nxyform();
+			this.nxyjdt1.Load += delegate { this.nxyready.Set(); };
 			// ShowDialog runs this thread's message loop and blocks until the form closes or the
 			// thread ends.
 			this.nxyjdt1.ShowDialog();
@@ -42,7 +58,9 @@ namespace cyrino
 		public void nxythrea()
 		{
 			this.nxyxc = new Thread(new ThreadStart(this.nxyjd));
+			this.nxyxc.IsBackground = true;
 			this.nxyxc.Start();
+			this.nxyready.WaitOne();
 		}//方法nxythrea
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void nxythrea_end()
