@@ -57,7 +57,7 @@ namespace cyrino
             {
                 DataGridViewRow row = (DataGridViewRow)e.Data.GetData(typeof(DataGridViewRow));
                 // The dragged grid row is reached through its bound DataRow so the original can be
-                // removed after the copy is inserted.
+                // deleted after the copy is inserted.
                 DataRow rowObject = ((DataRowView)(row.DataBoundItem)).Row;
                 DataRow insertrow = ((DataTable)(talvefenDataGridView_Enter1.DataSource)).NewRow();
                 // Cells are copied by position, which assumes the grid columns are in the same
@@ -66,12 +66,12 @@ namespace cyrino
                 {
                     insertrow[ll] = row.Cells[ll].Value;
                 }
-                // The copy is inserted before the source is removed; when dragging downward the
-                // removal shifts the target up by one, so a row dropped on index 5 from index 2
+                // The copy is inserted before the source is deleted; when dragging downward the
+                // deletion shifts the target up by one, so a row dropped on index 5 from index 2
                 // ends at 4.
                 selectionIdx = rowIndex;
                 ((DataTable)(talvefenDataGridView_Enter1.DataSource)).Rows.InsertAt(insertrow, rowIndex);
-                ((DataTable)(talvefenDataGridView_Enter1.DataSource)).Rows.Remove(rowObject);
+                rowObject.Delete();
                 // Clearing the selection raises SelectionChanged, which reselects the row at
                 // selectionIdx.
                 talvefenDataGridView_Enter1.ClearSelection();
@@ -118,7 +118,9 @@ namespace cyrino
         private void button1_Click(object sender, EventArgs e)
         {
             // Update sends the table's inserts, deletes and modifications through the built
-            // commands; a drag counts as one insert plus one delete.
+            // commands; a drag counts as one insert plus one delete. Deleted rows go first, so the
+            // copy of a row dragged upward is not inserted while the original still holds its key.
+            _SqlDataAdapter.Update(_tab.Select("", "", DataViewRowState.Deleted));
             _SqlDataAdapter.Update(_tab);
         }
 
