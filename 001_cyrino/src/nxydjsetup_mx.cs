@@ -150,6 +150,7 @@ namespace cyrino
                             break;
                         case DialogResult.Yes:
                             this.button1_Click(null, null);
+                            if (this.tab_zd.GetChanges() != null) e.Cancel = true;
                             break;
                     }
                 }
@@ -399,13 +400,13 @@ namespace cyrino
                         }
                     }
                     // This reset must be reached even when no lookup ran, otherwise every later
-                    // edit is ignored. An exception here skips the reset, and later edits are then
-                    // ignored as well.
+                    // edit is ignored.
                     nxyis = "";
                 }
             }
             catch (Exception ex)
             {
+                nxyis = "";
                 MessageBox.Show(ex.ToString());
             }
         }
