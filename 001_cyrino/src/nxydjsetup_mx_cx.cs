@@ -364,6 +364,7 @@ namespace cyrino
             }
             catch (Exception ee)
             {
+                nxyis = "";
                 System.Windows.Forms.MessageBox.Show(ee.ToString());
             }
         }
@@ -438,19 +439,22 @@ namespace cyrino
 
         private void 上移ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The menu enables this only when a data row above exists, so OrignIndex - 1 is valid.
+            // The menu enables this only when a data row above exists, so grid row inti - 1 is a data row.
             int inti = nxyDataGridView_Enter1.SelectedRows[0].Index;
 
             int OrignIndex = tab_zd.Rows.IndexOf(((DataRowView)
             this.nxyDataGridView_Enter1.SelectedRows[0].DataBoundItem).Row);
 
-            // Swaps the field values of the two DataRows instead of moving the rows, so each
-            // DataRow keeps its place in the table and its row state, and the swap is saved as an
-            // update to both rows.
+            // Swaps the field values other than nxy_id of the two DataRows instead of moving the
+            // rows, so each DataRow keeps its place in the table, its key and its row state, and
+            // the swap is saved as an update to both rows.
+            DataRow upRow = ((DataRowView)this.nxyDataGridView_Enter1.Rows[inti - 1].DataBoundItem).Row;
+            int keyIndex = tab_zd.Columns.IndexOf("nxy_id");
             object[] upItemArray = tab_zd.Rows[OrignIndex].ItemArray;
-            tab_zd.Rows[OrignIndex].ItemArray = tab_zd.Rows[OrignIndex - 1]
-            .ItemArray;
-            tab_zd.Rows[OrignIndex - 1].ItemArray = upItemArray;
+            object[] otherItemArray = upRow.ItemArray;
+            upItemArray[keyIndex] = otherItemArray[keyIndex] = null;
+            tab_zd.Rows[OrignIndex].ItemArray = otherItemArray;
+            upRow.ItemArray = upItemArray;
 
 
 
@@ -465,17 +469,20 @@ namespace cyrino
         private void 行下移ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The menu enables this only when a data row below exists, and never for the new row,
-            // so OrignIndex + 1 is valid.
+            // so grid row inti + 1 is a data row.
             int inti = nxyDataGridView_Enter1.SelectedRows[0].Index;
 
             int OrignIndex = tab_zd.Rows.IndexOf(((DataRowView)
             this.nxyDataGridView_Enter1.SelectedRows[0].DataBoundItem).Row);
 
 
+            DataRow downRow = ((DataRowView)this.nxyDataGridView_Enter1.Rows[inti + 1].DataBoundItem).Row;
+            int keyIndex = tab_zd.Columns.IndexOf("nxy_id");
             object[] upItemArray = tab_zd.Rows[OrignIndex].ItemArray;
-            tab_zd.Rows[OrignIndex].ItemArray = tab_zd.Rows[OrignIndex + 1]
-            .ItemArray;
-            tab_zd.Rows[OrignIndex + 1].ItemArray = upItemArray;
+            object[] otherItemArray = downRow.ItemArray;
+            upItemArray[keyIndex] = otherItemArray[keyIndex] = null;
+            tab_zd.Rows[OrignIndex].ItemArray = otherItemArray;
+            downRow.ItemArray = upItemArray;
 
             // Example: moving grid row 2 down gives row 3 sequence 4 and row 2 sequence 3.
             nxyDataGridView_Enter1.Rows[inti + 1].Selected = true;
