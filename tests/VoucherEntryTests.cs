@@ -43,8 +43,8 @@ namespace cyrino.Tests
         }
 
         /// <summary>
-        /// Adds one variable row in a designer's variable dialog (F55 / F57) and saves it; returns the captions of the
-        /// message boxes.
+        /// Adds one variable row in a designer's variable dialog (F55 / F57) and saves it; a refused row is left unsaved by
+        /// answering No when the dialog asks to save on closing. Returns the captions of the message boxes.
         /// </summary>
         private static List<string> AddVariable(Form dlg, string mc, string value)
         {
@@ -61,7 +61,7 @@ namespace cyrino.Tests
                 Field<Button>(dlg, "button1").PerformClick();
                 dlg.Close();
                 return true;
-            });
+            }, no: true);
         }
 
         /// <summary>
@@ -714,6 +714,26 @@ namespace cyrino.Tests
         {
             AddVariable(new nxydjsetup_run_bl("CGRK"), "运费", "0.1");
             Assert.Empty(Sql("select * from jxc_dj_bl where dj_Type_ds='CGRK'").Rows.Cast<DataRow>());
+            // closing with a refused row and answering Yes (save) keeps the window open with the row; mended, it saves
+            var dlg = new nxydjsetup_run_bl("XSCK") { StartPosition = FormStartPosition.CenterScreen, ShowInTaskbar = false };
+            bool kept = false;
+            SystemScreens.Answer(() => dlg.ShowDialog(), f =>
+            {
+                if (f != dlg) return false;
+                var grid = Field<DataGridView>(dlg, "talvefenDataGridView_Enter1");
+                Field<Button>(dlg, "button2").PerformClick();
+                var row = grid.Rows[grid.Rows.Count - 1];
+                row.Cells["bl_mc"].Value = "装卸费";
+                row.Cells["bl_value"].Value = "5";
+                dlg.Close();
+                kept = dlg.Visible && grid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["bl_mc"].Value) == "装卸费");
+                row.Cells["bl_mc"].Value = "%装卸费";
+                Field<Button>(dlg, "button1").PerformClick();
+                dlg.Close();
+                return true;
+            });
+            Assert.True(kept);
+            Assert.Equal("5", Sql("select bl_value from jxc_dj_bl where dj_Type_ds='XSCK' and bl_mc='%装卸费'").Rows[0][0]);
 
             AddVariable(new nxydjsetup_run_bl("CGRK"), "%运费", "0.1");
             DataTable bl = Sql("select * from jxc_dj_bl where dj_Type_ds='CGRK'");

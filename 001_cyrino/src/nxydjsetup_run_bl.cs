@@ -55,9 +55,11 @@ namespace cyrino
                         case DialogResult.No:
                             break;
                         case DialogResult.Yes:
-                            // A failed validation inside ___save only shows a message and returns,
-                            // so the form still closes after Yes with the invalid rows unsaved.
+                            // A failed validation or update inside ___save only shows a message and
+                            // leaves the rows changed, so closing is cancelled to keep the edits.
                             ___save();
+                            if (((System.Data.DataTable)nxybindsour.DataSource).GetChanges() != null)
+                                e.Cancel = true;
                             break;
                     }
                 }
@@ -145,7 +147,14 @@ namespace cyrino
         private void button2_Click(object sender, EventArgs e)
         {
             //插入某行
-            nxybindsour.AddNew();
+            if (talvefenDataGridView_Enter.talvefen_Mono)
+            {
+                // Mono 下 AddNew 的行在提交时又报一次新增，表格多出一行空行：新行直接加入数据表
+                System.Data.DataTable _tab = (System.Data.DataTable)nxybindsour.DataSource;
+                _tab.Rows.Add(_tab.NewRow());
+            }
+            else
+                nxybindsour.AddNew();
             // AddNew appends at the end, so the new row is the last grid row; the hidden type
             // column ties it to this dialog's document type.
             int ll = talvefenDataGridView_Enter1.Rows.Count;
