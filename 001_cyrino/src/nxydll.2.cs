@@ -223,7 +223,8 @@ namespace cyrino
                     _SqlConnection.Open();
                     using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select " + table_name + " " + where_, _SqlConnection))
                     {
-                        result = (int)cmd.ExecuteScalar();
+                        object _v = cmd.ExecuteScalar();
+                        result = (_v == null || _v == DBNull.Value) ? 0 : Convert.ToInt32(_v);
                     }
                     _SqlConnection.Close();
                     return result;
@@ -243,7 +244,8 @@ namespace cyrino
                     _SqlConnection.Open();
                     using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select " + table_name + " " + where_, _SqlConnection))
                     {
-                        result = (int)cmd.ExecuteScalar();
+                        object _v = cmd.ExecuteScalar();
+                        result = (_v == null || _v == DBNull.Value) ? 0 : Convert.ToInt32(_v);
                     }
                     _SqlConnection.Close();
                     return result;
