@@ -361,9 +361,10 @@ namespace cyrino
                     _sqlcmd.Parameters.Add(new SqlParameter("param", _talvefenBoxx.bdslr));
                     sqlcon.Open();
                     // ExecuteScalar returns the stored query text for this param. If no row
-                    // matches, it returns null and ToString throws before the catch below is
-                    // reached.
-                    string _sql = _sqlcmd.ExecuteScalar().ToString();
+                    // matches, it returns null and the binding is skipped.
+                    object _query = _sqlcmd.ExecuteScalar();
+                    if (_query == null) { sqlcon.Close(); return; }
+                    string _sql = _query.ToString();
                     _sqlcmd.Parameters.Clear();
 
                     //将方案语句中的占位符替换成当前用户操作员的bh
