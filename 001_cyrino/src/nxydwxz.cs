@@ -164,11 +164,12 @@ namespace cyrino
         {
             this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
 			// nxyttab must be set before the form loads. An empty table shows a message and
-			// disables the whole form instead of binding the grid.
+			// disables the grid and the OK button instead of binding the grid.
 			if (talvefenTTab.Rows.Count < 1)
 			{
 				MessageBox.Show(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(48234), fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(37512));
-				base.Enabled = false;
+				this.dataGridView1.Enabled = false;
+				this.button1.Enabled = false;
 			}
 			else
 			{
