@@ -26,7 +26,7 @@ namespace cyrino
                 // and from ProcessDataGridViewKey (while it is not).
                 return ProcessRightKey(keyData);
             }
-            else if ((key == Keys.Escape) && CurrentCell.RowIndex == 0 && CurrentCell.ReadOnly != true)
+            else if ((key == Keys.Escape) && CurrentCell != null && CurrentCell.RowIndex == 0 && CurrentCell.ReadOnly != true)
             {
                 // Escape is swallowed on the first row of an editable cell, so the edit there is
                 // not cancelled.
@@ -288,9 +288,9 @@ namespace cyrino
             }
             else
             {
-                // With nxyis_ZX false, every dialog key (Tab, Escape, Enter, arrows in edit) is
-                // swallowed.
-                return true;
+                // With nxyis_ZX false, Enter is swallowed; other dialog keys, including Tab and
+                // Escape, go to the base grid.
+                return (keyData & Keys.KeyCode) == Keys.Return || base.ProcessDialogKey(keyData);
             }
         }
         public bool ProcessRightKey(Keys keyData)
@@ -497,7 +497,7 @@ namespace cyrino
         public bool ProcessRightKey(Keys keyData)
         {
             Keys key = keyData & Keys.KeyCode;
-            if (key == Keys.Return)
+            if (key == Keys.Return && this.CurrentCell != null)
             {
                 if (this.CurrentCell.ColumnIndex == (this.ColumnCount - 1) && this.RowCount == 1)
                 {
