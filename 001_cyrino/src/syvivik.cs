@@ -95,7 +95,7 @@ namespace cyrino
                     {
                         // Hidden columns are skipped, so a keyword found only in a hidden cell
                         // counts as not found.
-                        if (_Gr.Columns[CCells].Visible == true)
+                        if (_Gr.Columns[CCells].Visible == true && _Gr.Rows[CRows].Cells[CCells].Value != null)
                         {
                             // Both sides are trimmed, so leading and trailing spaces never affect
                             // a whole-cell match.
@@ -123,7 +123,7 @@ namespace cyrino
                                     {
                                         // Comparing the first character first skips building the
                                         // longer substring at most offsets.
-                                        if (_FindName.Trim().Substring(0, 1) == _Gr.Rows[CRows].Cells[CCells].Value.ToString().Trim().Substring(SD, 1))
+                                        if (FindLength > 0 && _FindName.Trim().Substring(0, 1) == _Gr.Rows[CRows].Cells[CCells].Value.ToString().Trim().Substring(SD, 1))
                                         {
                                             // A full match here at SD = 2 in the example gives
                                             // Substring(2, 2) = "CD".
@@ -230,7 +230,7 @@ namespace cyrino
                 // Only the first row returned is read, and any further rows are ignored.
                 objReader.Read();
                 // When the query returns no rows, the target file is neither created nor changed.
-                if (!objReader.HasRows)
+                if (!objReader.HasRows || objReader.IsDBNull(0))
                 {
                     objReader.Close();
                     objConnection.Close();
@@ -265,7 +265,7 @@ namespace cyrino
                 System.Data.SqlClient.SqlDataReader objReader;
                 objReader = objCommand.ExecuteReader();
                 objReader.Read();
-                if (!objReader.HasRows)
+                if (!objReader.HasRows || objReader.IsDBNull(0))
                 {
                     objReader.Close();
                     objConnection.Close();
@@ -366,13 +366,15 @@ namespace cyrino
                         // Each pair moves down to the named child of the root element, sets its
                         // text, and returns to the root. This keeps the navigator at the same
                         // level for the next pair.
-                        xNav.MoveToChild(bulidparameter[i, the_ik], "");
-                        // The index expression the_ik = the_ik + 1 evaluates to 1, so this reads
-                        // column 1 (the new value) while column 0 holds the element name. The next
-                        // line puts the_ik back to 0 for the following pair.
-                        xNav.SetValue(bulidparameter[i, the_ik = the_ik + 1]);
-                        the_ik = the_ik - 1;
-                        xNav.MoveToParent();
+                        if (xNav.MoveToChild(bulidparameter[i, the_ik], ""))
+                        {
+                            // The index expression the_ik = the_ik + 1 evaluates to 1, so this reads
+                            // column 1 (the new value) while column 0 holds the element name. The next
+                            // line puts the_ik back to 0 for the following pair.
+                            xNav.SetValue(bulidparameter[i, the_ik = the_ik + 1]);
+                            the_ik = the_ik - 1;
+                            xNav.MoveToParent();
+                        }
                     }
                     else
                     {
@@ -399,9 +401,11 @@ namespace cyrino
                     // saved and true is returned.
                     if ((xNav.HasChildren))
                     {
-                        xNav.MoveToChild(the_jiedianname, "");
-                        xNav.SetValue(the_value);
-                        xNav.MoveToParent();
+                        if (xNav.MoveToChild(the_jiedianname, ""))
+                        {
+                            xNav.SetValue(the_value);
+                            xNav.MoveToParent();
+                        }
                     }
                     else
                     {
@@ -664,9 +668,10 @@ namespace cyrino
 
                     ) //判断必须满足的条件
                     {
-                        System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(strconn);
+                        using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(strconn))
+                        using (System.Data.SqlClient.SqlCommand comm = new System.Data.SqlClient.SqlCommand())
+                        {
                         conn.Open();
-                        System.Data.SqlClient.SqlCommand comm = new System.Data.SqlClient.SqlCommand();
                         // The procedure to run is chosen at run time from Dj_Add_Type, so that
                         // value must name an existing stored procedure.
                         comm.CommandText = dj_add_type; comm.CommandType = System.Data.CommandType.StoredProcedure;
@@ -699,6 +704,7 @@ namespace cyrino
                         // required field is empty, or an exception message. The outcome can only
                         // be told apart by this string.
                         return parameter[11].Value.ToString();
+                        }
                     }
                     else
                     {
