@@ -982,19 +982,19 @@ namespace cyrino.talvefenControls
                                 talvefenDataGridview_New.Location = new Point(talvefenDataGridview_Point.X + 1, talvefenDataGridview_Point.Y);
                                 break;
                             //Shift+向上键，控件变矮
-                            case "Shift,Up":
+                            case "Up, Shift":
                                 talvefenDataGridview_New.Size = new Size(talvefenDataGridview_Size.Width, talvefenDataGridview_Size.Height - 1);
                                 break;
                             //Shift+向下键，控件变高
-                            case "Shift,Down":
+                            case "Down, Shift":
                                 talvefenDataGridview_New.Size = new Size(talvefenDataGridview_Size.Width, talvefenDataGridview_Size.Height + 1);
                                 break;
                             //Shift+向左键，控件变窄
-                            case "Shift,Left":
+                            case "Left, Shift":
                                 talvefenDataGridview_New.Size = new Size(talvefenDataGridview_Size.Width - 1, talvefenDataGridview_Size.Height);
                                 break;
                             //Shift+向右键，控件变宽
-                            case "Shift,Right":
+                            case "Right, Shift":
                                 talvefenDataGridview_New.Size = new Size(talvefenDataGridview_Size.Width + 1, talvefenDataGridview_Size.Height);
                                 break;
                         }
