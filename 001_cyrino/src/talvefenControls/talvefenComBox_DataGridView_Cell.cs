@@ -27,10 +27,10 @@ namespace cyrino.talvefenControls
             ctl.RowFilterVisible = false;
             talvefenComBox_DataGridView_Column column = (talvefenComBox_DataGridView_Column)this.OwningColumn;
             ctl.DataSource = column.DataSource;
-            // ValueType is string, so a null Value gives null Text, and a Value of any other type
-            // throws InvalidCastException. Setting Text raises TextChanged, which marks the cell
+            // ValueType is string, so a null or DBNull Value gives null Text, and a Value of any other
+            // type throws InvalidCastException. Setting Text raises TextChanged, which marks the cell
             // dirty.
-            ctl.Text = (string)this.Value;
+            ctl.Text = this.Value is DBNull ? null : (string)this.Value;
         }
 
         [global::System.ComponentModel.Browsable(false)]
