@@ -63,9 +63,8 @@ namespace cyrino.talvefenControls {
         
         public string talvefen_Value {
             get { return base.Text; }
-            // Writes the same string to both Text and ValueMember, while the getter reads back
-            // only Text.
-            set { base.Text = value;this.ValueMember = value; }
+            // Writes the string to Text, which the getter reads back.
+            set { base.Text = value; }
         }
         
         public void _talvefenDatabaind() {
