@@ -234,12 +234,11 @@ namespace cyrino.talvefenControls
             }
             set
             {
-                // Setting null throws at value.Size below, because only a changed non-null image
-                // is handled.
+                // A null image clears the size, so the left padding goes back to zero.
                 if (this.Image != value)
                 {
                     this.imageValue = value;
-                    imageSize = value.Size;
+                    imageSize = value != null ? value.Size : Size.Empty;
                     if (this.InheritedStyle != null)
                     {
                         Padding inheritedPadding = this.InheritedStyle.Padding;
@@ -314,8 +313,8 @@ namespace cyrino.talvefenControls
                 if (this.imageValue != value)
                 {
                     this.imageValue = value;
-                    this.imageSize = value.Size;
-                    // Setting null throws at value.Size. Like the column setter, this pads the
+                    this.imageSize = value != null ? value.Size : Size.Empty;
+                    // A null image clears the size. Like the column setter, this pads the
                     // left side by the image width so the text does not draw under the image.
                     Padding inheritedPadding = this.InheritedStyle.Padding;
                     this.Style.Padding = new Padding(imageSize.Width,inheritedPadding.Top,inheritedPadding.Right,inheritedPadding.Bottom);
