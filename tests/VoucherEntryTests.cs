@@ -268,7 +268,11 @@ namespace cyrino.Tests
                 Assert.Equal(2, Sql("select * from jxc_dj_mx where DJBH=@b and DJBS='0'", "@b", parked).Rows.Count);
                 Do(frm, "清空");
                 Assert.Equal(0, Grid(frm).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                // a voucher begun in the window is parked when the parked one is taken back (是否保存？ Yes)
+                Enter(frm, "txt_dw", "EGB1");
+                Lines(Grid(frm), "EPB2", "5", "4");
                 Do(frm, "提取暂存单据", f => f is cyrino_单据选择 && Pick(f, f.GetType().Name, Row(Find<DataGridView>(f, "dataGridView_hz"), "DJBH", parked).Index));
+                Assert.Equal("5", Convert.ToDecimal(Sql("select sl from jxc_dj_mx where 货品编码='EPB2' and DJBS='0'").Rows.Cast<DataRow>().Single()["sl"]).ToString("0"));
                 Application.DoEvents();
                 Assert.Equal("EGB1", Control<talvefenTextBox>(frm, "txt_dw").Text);
                 Assert.Equal(new[] { "EPB1", "EPB2" }, Grid(frm).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["货品编码"].Value.ToString()).ToArray());

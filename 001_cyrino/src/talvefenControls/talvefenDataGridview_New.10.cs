@@ -54,10 +54,11 @@ namespace cyrino.talvefenControls
                 try
                 {
                     connection.Open();
+                    SqlTransaction transaction = connection.BeginTransaction();
                     try
                     {
                         //先保存明细数据
-                        SqlCommand command = new SqlCommand(sql1, connection);
+                        SqlCommand command = new SqlCommand(sql1, connection, transaction);
                         try
                         {
 
@@ -143,13 +144,13 @@ namespace cyrino.talvefenControls
                         ziduan12 = ziduan12.Substring(0, ziduan12.Length - 1);
 
                         // The detail lines and the header are inserted by separate commands on one
-                        // connection without a transaction. If the header insert fails, the detail
-                        // rows already written stay in the table.
+                        // connection within one transaction. If the header insert fails, the detail
+                        // rows already written are rolled back.
                         sql1 = "insert into " + talvefen_table_hz + "("
                                       + ziduan11 + ") select "
                                       + ziduan12 + " ";
 
-                        command = new SqlCommand(sql1, connection);
+                        command = new SqlCommand(sql1, connection, transaction);
                         try
                         {
                             for (int k1 = 0; k1 < nxyds.Tables[nxytab._dj_hz_tab_name].Columns.Count; k1++)
@@ -195,13 +196,15 @@ namespace cyrino.talvefenControls
                         {
                             command.Dispose();
                         }
+                        transaction.Commit();
 
 
                     }
                     catch
                     {
-                        // The error is rethrown so the outer catch reports it, after the finally
-                        // blocks have closed the connection.
+                        // The transaction is rolled back and the error is rethrown so the outer
+                        // catch reports it, after the finally blocks have closed the connection.
+                        try { transaction.Rollback(); } catch { }
                         throw;
                     }
                     finally
@@ -232,8 +235,8 @@ namespace cyrino.talvefenControls
             try
             {
                 // A first row that is not the new-row placeholder means lines have been entered.
-                // Choosing No cancels the retrieval, while Yes goes on to load the stashed
-                // document without saving the current one here.
+                // Choosing No cancels the retrieval, while Yes stashes the current one before
+                // going on to load the stashed document.
                 if (!talvefenDataGridView_Enter1.Rows[0].IsNewRow)
                 {
                     if (MessageBox.Show("单据已经解锁。\n存在未保存的单据\n是否保存？", "提示",
@@ -241,6 +244,7 @@ namespace cyrino.talvefenControls
                     {
                         return;
                     }
+                    _talvefen_zc_save();
                 }
                 // Only stashed documents (DJBS = 0) of the current user and the current document
                 // type are listed.
