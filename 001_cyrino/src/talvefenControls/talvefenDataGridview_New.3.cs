@@ -63,7 +63,7 @@ namespace cyrino.talvefenControls
                         case "大于0":
                             // Non-numeric text is reported with the same "cannot be empty" wording
                             // as a blank cell, unless the column has a custom message.
-                            if (!__talvefenPublice._IsNumeric(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[nxydgtbc_mx_grid.Index].Value.ToString()))
+                            if (!__talvefenPublice._IsNumeric(Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[nxydgtbc_mx_grid.Index].Value)))
                             {
                                 e.Cancel = true;
                                 if (nxydgtbc_mx_grid._Yz_mess.Length > 0)
@@ -101,7 +101,7 @@ namespace cyrino.talvefenControls
                         // Less-than-zero rule: the value must be numeric and strictly negative.
                         // Zero fails, so -1 passes and 0 is rejected.
                         case "小于0":
-                            if (!__talvefenPublice._IsNumeric(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[nxydgtbc_mx_grid.Index].Value.ToString()))
+                            if (!__talvefenPublice._IsNumeric(Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[nxydgtbc_mx_grid.Index].Value)))
                             {
                                 e.Cancel = true;
                                 if (nxydgtbc_mx_grid._Yz_mess.Length > 0)
@@ -138,7 +138,7 @@ namespace cyrino.talvefenControls
                             continue;
                         // Equal-to-zero rule: any numeric value other than 0 fails.
                         case "等于0":
-                            if (!__talvefenPublice._IsNumeric(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[nxydgtbc_mx_grid.Index].Value.ToString()))
+                            if (!__talvefenPublice._IsNumeric(Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[nxydgtbc_mx_grid.Index].Value)))
                             {
                                 e.Cancel = true;
                                 if (nxydgtbc_mx_grid._Yz_mess.Length > 0)
@@ -176,7 +176,7 @@ namespace cyrino.talvefenControls
                         // Not-equal-to-zero rule: any numeric value equal to 0 fails. A value that
                         // is not numeric fails earlier with the blank message.
                         case "不等于0":
-                            if (!__talvefenPublice._IsNumeric(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[nxydgtbc_mx_grid.Index].Value.ToString()))
+                            if (!__talvefenPublice._IsNumeric(Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[nxydgtbc_mx_grid.Index].Value)))
                             {
                                 e.Cancel = true;
                                 if (nxydgtbc_mx_grid._Yz_mess.Length > 0)
@@ -225,8 +225,8 @@ namespace cyrino.talvefenControls
                                         // Rows are matched by trimmed goods name first. Comparison
                                         // is ordinal string equality, so case and inner spacing
                                         // count.
-                                        if (talvefenDataGridView_Enter1.Rows[i1].Cells["明细_商品资料名称"].Value.ToString().Trim()
-                                            == talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_商品资料名称"].Value.ToString().Trim())
+                                        if (Convert.ToString(talvefenDataGridView_Enter1.Rows[i1].Cells["明细_商品资料名称"].Value).Trim()
+                                            == Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_商品资料名称"].Value).Trim())
                                         {
                                             // When batch, production date and serial number
                                             // columns all exist, a row counts as a duplicate only
@@ -236,9 +236,9 @@ namespace cyrino.talvefenControls
                                             talvefenDataGridView_Enter1.Columns.Contains("明细_生产日期") &&
                                             talvefenDataGridView_Enter1.Columns.Contains("明细_商品序列号"))
                                             {
-                                                if (talvefenDataGridView_Enter1.Rows[i1].Cells["明细_批次"].Value.ToString().Trim() == talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_批次"].Value.ToString().Trim() &&
-                                                talvefenDataGridView_Enter1.Rows[i1].Cells["明细_生产日期"].Value.ToString().Trim() == talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_生产日期"].Value.ToString().Trim() &&
-                                                talvefenDataGridView_Enter1.Rows[i1].Cells["明细_商品序列号"].Value.ToString().Trim() == talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_商品序列号"].Value.ToString().Trim())
+                                                if (Convert.ToString(talvefenDataGridView_Enter1.Rows[i1].Cells["明细_批次"].Value).Trim() == Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_批次"].Value).Trim() &&
+                                                Convert.ToString(talvefenDataGridView_Enter1.Rows[i1].Cells["明细_生产日期"].Value).Trim() == Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_生产日期"].Value).Trim() &&
+                                                Convert.ToString(talvefenDataGridView_Enter1.Rows[i1].Cells["明细_商品序列号"].Value).Trim() == Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_商品序列号"].Value).Trim())
                                                 {
                                                     e.Cancel = true;
                                                     // The message shows the other row's 1-based
@@ -300,16 +300,16 @@ namespace cyrino.talvefenControls
                 {
                     if (talvefenDataGridView_Enter1.NewRowIndex != i1 && i1 != e.RowIndex)
                     {
-                        if (talvefenDataGridView_Enter1.Rows[i1].Cells["明细_商品资料名称"].Value.ToString().Trim()
-                            == talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_商品资料名称"].Value.ToString().Trim())
+                        if (Convert.ToString(talvefenDataGridView_Enter1.Rows[i1].Cells["明细_商品资料名称"].Value).Trim()
+                            == Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_商品资料名称"].Value).Trim())
                         {
                             if (talvefenDataGridView_Enter1.Columns.Contains("明细_批次") &&
                                 talvefenDataGridView_Enter1.Columns.Contains("明细_生产日期") &&
                                 talvefenDataGridView_Enter1.Columns.Contains("明细_商品序列号"))
                             {
-                                if (talvefenDataGridView_Enter1.Rows[i1].Cells["明细_批次"].Value.ToString().Trim() == talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_批次"].Value.ToString().Trim() &&
-                                    talvefenDataGridView_Enter1.Rows[i1].Cells["明细_生产日期"].Value.ToString().Trim() == talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_生产日期"].Value.ToString().Trim() &&
-                                    talvefenDataGridView_Enter1.Rows[i1].Cells["明细_商品序列号"].Value.ToString().Trim() == talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_商品序列号"].Value.ToString().Trim())
+                                if (Convert.ToString(talvefenDataGridView_Enter1.Rows[i1].Cells["明细_批次"].Value).Trim() == Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_批次"].Value).Trim() &&
+                                    Convert.ToString(talvefenDataGridView_Enter1.Rows[i1].Cells["明细_生产日期"].Value).Trim() == Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_生产日期"].Value).Trim() &&
+                                    Convert.ToString(talvefenDataGridView_Enter1.Rows[i1].Cells["明细_商品序列号"].Value).Trim() == Convert.ToString(talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells["明细_商品序列号"].Value).Trim())
                                 {
                                     e.Cancel = true;
                                     MessageBox.Show("第" + (i1 + 1).ToString() + "行商品信息已存在,请核实！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
