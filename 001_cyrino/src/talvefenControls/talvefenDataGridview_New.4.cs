@@ -36,11 +36,10 @@ namespace cyrino.talvefenControls
                 nxyds_edit.Tables[0].TableName = "djhz_edit";
                 if (_is_mx == true)
                 {
-                    // The count of existing lines seeds table_xh, so a document with 5 saved lines
-                    // gives new rows 6, 7, ... in this session. A count that differs from the
-                    // highest stored table_xh can repeat a value, and the Unique constraint below
-                    // then rejects the row.
-                    ___maxid = System.Convert.ToInt64(this.nxytab.nxytable("SELECT  count(*) FROM   " + talvefen_table_mx + "  WHERE     (djbh =@djbh) ", new SqlParameter[] { new SqlParameter("@djbh", ___djbh ?? "") }).Rows[0][0]);
+                    // The highest stored table_xh seeds table_xh, so a document whose highest saved
+                    // table_xh is 5 gives new rows 6, 7, ... in this session, and new values do not
+                    // repeat stored ones under the Unique constraint below.
+                    ___maxid = System.Convert.ToInt64(this.nxytab.nxytable("SELECT  ISNULL(MAX(table_xh), 0) FROM   " + talvefen_table_mx + "  WHERE     (djbh =@djbh) ", new SqlParameter[] { new SqlParameter("@djbh", ___djbh ?? "") }).Rows[0][0]);
 
                     nxyds_edit.Tables[1].TableName = "djmx_edit";
                     // The key is djbh + table_xh + mxid, so two lines may share mxid as long as
