@@ -306,6 +306,8 @@ namespace cyrino.talvefenControls
                                                 if (talvefenConvert_.talvefenStringToDecimal(this.talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[talvefen_System_Publice.talvefen_sl_数量].Value) > talvefenConvert_.talvefenStringToDecimal(this.talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[talvefen_System_Publice.talvefen_ycksl_远程库存数量].Value))
                                                 {
                                                     __talvefenPublice.talvefenMessageBoxShow("抱歉,库存不足\r\n库存不足,可能系统存在库存为负的数，请核查这些零件的出入库记录。");
+                                                    this.talvefenDataGridView_Enter1.EndEdit();
+                                                    this.talvefenDataGridView_Enter1.Rows[e.RowIndex].Cells[talvefen_System_Publice.talvefen_sl_数量].Value = 0;
                                                     SendKeys.Send("{UP}");
                                                     return;
                                                 }
