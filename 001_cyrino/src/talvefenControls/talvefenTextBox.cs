@@ -252,7 +252,7 @@ namespace cyrino.talvefenControls
 					base.Invoke(eventHandler, new object[] { this, e });
 				}
 			}
-			else
+			else if (!Char.IsControl(e.KeyChar))
 				e.Handled = this.MaskNumber(e.KeyChar,Text);
 		}
 		/// <summary>
