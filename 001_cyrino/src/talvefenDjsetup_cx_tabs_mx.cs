@@ -205,6 +205,7 @@ namespace cyrino
             }
             catch (Exception ea)
             {
+                nxyis = "";
                 MessageBox.Show(ea.ToString());
             }
         }
