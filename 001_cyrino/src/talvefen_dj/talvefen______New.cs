@@ -181,10 +181,11 @@ namespace cyrino.talvefen_dj
                                                 _no_compare = true;
                                             }
                                         }
-                                        // Convert.ToDecimal gives 0 for a null cell, so an empty
-                                        // price also counts as zero. Text that is not a number
-                                        // throws, and the outer catch shows the exception.
-                                        if (!_no_compare && Convert.ToDecimal(dr.Cells["单价"].Value) == 0 && !dr.IsNewRow)
+                                        // Convert.ToDecimal gives 0 for a null cell, and a database
+                                        // null is also taken as zero, so an empty price counts as
+                                        // zero. Text that is not a number throws, and the outer
+                                        // catch shows the exception.
+                                        if (!_no_compare && talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.Columns.Contains("单价") && (dr.Cells["单价"].Value == DBNull.Value || Convert.ToDecimal(dr.Cells["单价"].Value) == 0) && !dr.IsNewRow)
                                         {
                                             if (talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.Columns.Contains("金额"))
                                             {
@@ -315,8 +316,7 @@ namespace cyrino.talvefen_dj
 
                                             }
                                             // This block also runs when there is no limit column.
-                                            // dr.Cells["数量上限"] below then throws, which goes to
-                                            // the outer catch.
+                                            // The limit comparison below is then skipped.
                                             if (talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.Columns.Contains("数量"))
                                             {
                                                 // A null cell value throws on ToString and the outer
@@ -342,12 +342,11 @@ namespace cyrino.talvefen_dj
                                                 }
                                                 else
                                                 {
-                                                    // The quantity is compared to the limit as trimmed
-                                                    // text, not as numbers. The save is rejected only
-                                                    // when the two strings match exactly, for example
-                                                    // "5" and "5". Values such as "5" and "5.00" do not
-                                                    // match.
-                                                    if (dr.Cells["数量"].Value.ToString().Trim() == dr.Cells["数量上限"].Value.ToString().Trim() && !dr.IsNewRow)
+                                                    // The quantity is compared to the limit as numbers.
+                                                    // The save is rejected when the quantity is larger
+                                                    // than the limit.
+                                                    decimal _qty, _limit;
+                                                    if (talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.Columns.Contains("数量上限") && decimal.TryParse(dr.Cells["数量"].Value.ToString().Trim(), out _qty) && decimal.TryParse(dr.Cells["数量上限"].Value.ToString().Trim(), out _limit) && _qty > _limit && !dr.IsNewRow)
                                                     {
                                                         if (talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.Columns.Contains("金额"))
                                                         {
