@@ -275,7 +275,7 @@ namespace cyrino.talvefen_dj
             // otherwise the dialog opens without one.
             if (talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.Columns.Contains("spid") && talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.CurrentCell != null)
             {
-                fm._Spid = talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.CurrentRow.Cells["spid"].Value.ToString().Trim();
+                fm._Spid = Convert.ToString(talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.CurrentRow.Cells["spid"].Value).Trim();
             }
             fm.ShowDialog();
         }
@@ -287,7 +287,7 @@ namespace cyrino.talvefen_dj
             telrozo.nxy历史售价查询 fm = new telrozo.nxy历史售价查询();
             if (talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.Columns.Contains("spid") && talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.CurrentCell != null)
             {
-                fm._Spid = talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.CurrentRow.Cells["spid"].Value.ToString().Trim();
+                fm._Spid = Convert.ToString(talvefenDataGridview_New1.talvefenDataGridView_Enter1_1.CurrentRow.Cells["spid"].Value).Trim();
             }
             fm.ShowDialog();
         }
