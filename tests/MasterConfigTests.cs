@@ -168,6 +168,8 @@ namespace cyrino.Tests
             Assert.Contains("数据取消未保存修改成功。", Messages(() => Field<ToolStripButton>(edit, "toolStripButton4").PerformClick()));
             Assert.Equal(System.Windows.Forms.DialogResult.Yes, edit.DialogResult);
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from v_jxcspkj_spk_recyclebin where id='LIB-4'")));
+            Assert.Equal("甘草片", Scalar("select mc from v_jxcspkj_spk_recyclebin where id='LIB-4'"));
+            Assert.Equal(talvefen_System_Publice.user_Bh, Scalar("select del_user from v_jxcspkj_spk_recyclebin where id='LIB-4'"));
             Assert.Equal("甘草片", Scalar("select mc from bcce_d_spk where id='LIB-4'"));
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from bcce_d_spk_lock where id='LIB-4'")));
         }

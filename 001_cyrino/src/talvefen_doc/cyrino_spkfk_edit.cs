@@ -332,7 +332,7 @@ namespace cyrino.talvefen_doc
                     {
                         // In cancel mode nothing in the product row is changed. The current view
                         // row is copied into the recycle bin together with the user and time.
-                        nxyjxctab.nxyinstr("insert into v_jxcspkj_spk_recyclebin(id,del_user,del_dateTime,bm,mc,mc2,tm,lbbm,gg,xh,cd,pica,pich,pice,dw,cbj,xbj,fbj,dbj,dbj2,zjlrh,zjlrz,sl,sl2,txclzq,tzzq,bz,ph,sqts,tjts,zzts,rkts,curcbj,curxsj,curpfj,mj_sj,cost,profit,profitper,buytax,retailtax,pfj_tax,minprice,jgrq,gysbm,is_mt,fyrq,is_jg,is_pd,flgycs,gjhj,remcode,sl3,sl4,spxh,sy,yflh,Add_user,Add_DateTime,Bill_BmId,Bill_TableName)select *,getdate() as del_dateTime,@lock_user as del_user from  v_jxcspkj_spk where    id=@id", sq._SqlParameter());
+                        nxyjxctab.nxyinstr("insert into v_jxcspkj_spk_recyclebin(id,bm,mc,mc2,tm,lbbm,gg,xh,cd,pica,pich,pice,dw,cbj,xbj,fbj,dbj,dbj2,zjlrh,zjlrz,sl,sl2,txclzq,tzzq,bz,ph,sqts,tjts,zzts,rkts,curcbj,curxsj,curpfj,mj_sj,cost,profit,profitper,buytax,retailtax,pfj_tax,minprice,jgrq,gysbm,is_mt,fyrq,is_jg,is_pd,flgycs,gjhj,remcode,sl3,sl4,spxh,sy,yflh,Add_user,Add_DateTime,Bill_BmId,Bill_TableName,del_dateTime,del_user)select *,getdate() as del_dateTime,@lock_user as del_user from  v_jxcspkj_spk where    id=@id", sq._SqlParameter());
                     }
                     // The lock row is already gone, so closing must not touch it again.
                     _is_lock = false;
