@@ -203,6 +203,8 @@ namespace cyrino.talvefen_doc
                             // Saves through the same path as the Save button, which also reloads
                             // the grid before the form closes.
                             toolStripButton1_Click(null, null);
+                            if (((DataTable)this.nxybindsour.DataSource).GetChanges() != null)
+                            { e.Cancel = true; break; }
                             if (nx__jjxxqq != null)
                                 this.nx__jjxxqq.Dispose();
                             break;
