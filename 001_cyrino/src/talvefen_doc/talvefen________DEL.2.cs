@@ -775,9 +775,10 @@ namespace cyrino.talvefen_doc
 							break;
 
 						case DialogResult.Yes:
-							// The save reports its own errors and does not set e.Cancel, so the
-							// window still closes even when the save fails.
+							// The save reports its own errors. If changes remain afterwards the
+							// save failed, so the window stays open.
 							toolStripButton1_Click(null, null);
+							e.Cancel = ((DataTable)nxybindsour.DataSource).GetChanges() != null;
 							break;
 
 					}
