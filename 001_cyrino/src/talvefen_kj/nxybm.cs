@@ -145,7 +145,7 @@ namespace cyrino.talvefen_kj
                     else if (myTable.Rows.Count == 1)
                     {
 
-                        textBox3.Text = myTable.Rows[0]["bm"].ToString().Trim();
+                        textBox3.Text = myTable.Rows[0]["编码"].ToString().Trim();
                     }
                     else if (myTable.Rows.Count == 0)
                     {
@@ -198,7 +198,7 @@ namespace cyrino.talvefen_kj
                     else if (myTable.Rows.Count == 1)
                     {
 
-                        textBox3.Text = myTable.Rows[0]["bm"].ToString().Trim();
+                        textBox3.Text = myTable.Rows[0]["编码"].ToString().Trim();
                     }
                     else if (myTable.Rows.Count == 0)
                     {
@@ -241,7 +241,7 @@ namespace cyrino.talvefen_kj
                 else if (myTable.Rows.Count == 1)
                 {
 
-                    textBox3.Text = myTable.Rows[0]["bm"].ToString().Trim();
+                    textBox3.Text = myTable.Rows[0]["编码"].ToString().Trim();
                 }
                 else if (myTable.Rows.Count == 0)
                 {
