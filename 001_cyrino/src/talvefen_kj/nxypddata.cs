@@ -62,7 +62,7 @@ namespace cyrino.talvefen_kj {
         private void talvefenDataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
             try {
                 if (this.nxyis == "") {
-                    this.nxyis = "";
+                    this.nxyis = "1";
                     if (e.ColumnIndex == this.talvefenDataGridView1.Rows[e.RowIndex].Cells["spbh"].ColumnIndex && (e.RowIndex >= 0)) {
                         DataTable table = new DataTable();
                         table = this.talvefenDLL.nxytable("select * from nxypd where spbh='" + this.talvefenDataGridView1.Rows[e.RowIndex].Cells["spbh"].Value.ToString().Replace("'", "''") + "' and (qybz=1 or isnull(qybz,1)=1) and isnull(stabz,'0')=0 and isnull(flzt,1)=1 and djlx='普通单据'");
@@ -170,7 +170,7 @@ namespace cyrino.talvefen_kj {
                             this.talvefenDataGridView1.Rows[e.RowIndex].Cells["je"].Value = Convert.ToDecimal(this.talvefenDataGridView1.Rows[e.RowIndex].Cells["crsl"].Value.ToString()) * Convert.ToDecimal(this.talvefenDataGridView1.Rows[e.RowIndex].Cells["dj"].Value.ToString());
                             decimal num = 0M;
                             for (int i = 0; i < this.talvefenDataGridView1.Rows.Count; i++) {
-                                num = Convert.ToDecimal(this.talvefenDataGridView1.Rows[i].Cells["je"].Value) + num;
+                                num = (Convert.IsDBNull(this.talvefenDataGridView1.Rows[i].Cells["je"].Value) ? 0M : Convert.ToDecimal(this.talvefenDataGridView1.Rows[i].Cells["je"].Value)) + num;
                             }
                             this.label4.Text = num.ToString();
                             SendKeys.Send("{DOWN}");
@@ -181,6 +181,7 @@ namespace cyrino.talvefen_kj {
                 }
             }
             catch (Exception exception) {
+                this.nxyis = "";
                 MessageBox.Show(exception.Message);
             }
         }
@@ -192,7 +193,7 @@ namespace cyrino.talvefen_kj {
                         this.talvefenDataGridView1.Rows.Remove(this.talvefenDataGridView1.SelectedRows[0]);
                         decimal num = 0M;
                         for (int i = 0; i < this.talvefenDataGridView1.Rows.Count; i++) {
-                            num = Convert.ToDecimal(this.talvefenDataGridView1.Rows[i].Cells["je"].Value) + num;
+                            num = (Convert.IsDBNull(this.talvefenDataGridView1.Rows[i].Cells["je"].Value) ? 0M : Convert.ToDecimal(this.talvefenDataGridView1.Rows[i].Cells["je"].Value)) + num;
                         }
                         this.label4.Text = num.ToString();
                         this.label5.Text = this.talvefenDataGridView1.Rows.Count.ToString();
