@@ -103,6 +103,8 @@ namespace cyrino.talvefen_kj
                     tab = nxytab.nxytable(m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
 177348) + textBox1.Text.Trim().Replace("'", "''") + m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
 177626));
+                    spid.Text = m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
+850);
                     if (tab.Rows.Count > 1)
                     {
                         talvefen_xz.nxyspxz_new spxz = new talvefen_xz.nxyspxz_new { talvefen_Get_JszdName = "spid" };
@@ -166,6 +168,8 @@ namespace cyrino.talvefen_kj
                     tab = nxytab.nxytable(m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
 177766) + textBox2.Text.Trim().Replace("'", "''") + m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
 177626));
+                    spid.Text = m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
+850);
                     if (tab.Rows.Count > 1)
                     {
                         talvefen_xz.nxyspxz_new spxz = new talvefen_xz.nxyspxz_new { talvefen_Get_JszdName = "spid" };
@@ -236,6 +240,8 @@ namespace cyrino.talvefen_kj
                     tab = nxytab.nxytable(m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
 177348) + textBox1.Text.Trim().Replace("'", "''") + m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
 177626));
+                    spid.Text = m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
+850);
                     if (tab.Rows.Count > 1)
                     {
                         talvefen_xz.nxyspxz_new spxz = new talvefen_xz.nxyspxz_new { talvefen_Get_JszdName = "spid" };
@@ -294,6 +300,8 @@ namespace cyrino.talvefen_kj
                     tab = nxytab.nxytable(m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
 177766) + textBox2.Text.Trim().Replace("'", "''") + m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
 177626));
+                    spid.Text = m4bpguG5abU260W8Ln.iAGT7PZUW(//编码解密
+850);
                     if (tab.Rows.Count > 1)
                     {
                         talvefen_xz.nxyspxz_new spxz = new talvefen_xz.nxyspxz_new { talvefen_Get_JszdName = "spid" };
