@@ -559,6 +559,7 @@ namespace cyrino.talvefen_dj
 
 
                     _SavaForm.ShowDialog();
+                    _SavaForm.Dispose();
 
 
 
@@ -579,6 +580,7 @@ namespace cyrino.talvefen_dj
 
 
                     _SavaForm.ShowDialog();
+                    _SavaForm.Dispose();
                 }
 
 

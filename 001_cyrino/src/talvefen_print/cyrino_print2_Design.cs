@@ -44,6 +44,8 @@ namespace cyrino.talvefen_print
             {
                 this.components.Dispose();
             }
+            Stimulsoft.Report.StiOptions.Engine.GlobalEvents.SavingReportInDesigner -= new Stimulsoft.Report.Design.StiSavingObjectEventHandler(this.GlobalEvents_SavingReportInDesigner);
+            Stimulsoft.Report.StiOptions.Engine.GlobalEvents.ClosingDesigner -= new CancelEventHandler(this.GlobalEvents_ClosingDesigner);
             base.Dispose(disposing);
         }
 
