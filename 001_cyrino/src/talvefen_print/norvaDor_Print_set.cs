@@ -22,11 +22,9 @@ namespace cyrino.talvefen_print {
         string ___dj_name = "";
         string ___djlx = "";
         /// <summary>
-        /// Starts as null, not empty; the Load handler compares it with "" and calls ToString on
-        /// it, so callers are expected to set _Print_Id, using "" for a new template, before
-        /// showing the form.
+        /// Empty means a new template.
         /// </summary>
-        string ___print_id;
+        string ___print_id = "";
         string ___print_name = "";
         DataTable ___mchk;
         /// <summary>
@@ -156,8 +154,9 @@ namespace cyrino.talvefen_print {
 
                     sqlconn.Close();
                 }
-            } catch (Exception ex) {
-                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
+            } catch (Exception) {
+                // The save handler's catch shows the error and skips the success message.
+                throw;
             }
         }
 
