@@ -67,7 +67,7 @@ namespace cyrino.talvefen_print
         /// <summary>
         /// 打印编号，不为空是更新打印格式
         /// </summary>
-        private string ___print_id;
+        private string ___print_id = "";
         /// <summary>
         /// 打印名称
         /// </summary>
@@ -196,9 +196,10 @@ namespace cyrino.talvefen_print
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
+                // The save handler's catch shows the error and skips the success message.
+                throw;
             }
         }
         /// <summary>
