@@ -292,13 +292,13 @@ namespace cyrino.telrozo
                     //写入列标题
                     for (int i = 0; i < talvefenDataGridView_Enter1.ColumnCount; i++)
                     {
-                        // Fields are separated by commas. Values are written as they are, with no
-                        // quoting. Every column is written, hidden ones included.
+                        // Fields are separated by commas. Values holding a comma, quote or line break
+                        // are quoted. Every column is written, hidden ones included.
                         if (i > 0)
                         {
                             str += ",";
                         }
-                        str += talvefenDataGridView_Enter1.Columns[i].HeaderText;
+                        str += _csv_field(talvefenDataGridView_Enter1.Columns[i].HeaderText);
                     }
                     sw.WriteLine(str);
                     //写入各行数据
@@ -315,7 +315,7 @@ namespace cyrino.telrozo
                             if (talvefenDataGridView_Enter1.Rows[j].Cells[k].Value == null)
                                 tempStr = tempStr + "";
                             else
-                                tempStr += talvefenDataGridView_Enter1.Rows[j].Cells[k].Value.ToString().Trim();
+                                tempStr += _csv_field(talvefenDataGridView_Enter1.Rows[j].Cells[k].Value.ToString().Trim());
                         }
                         sw.WriteLine(tempStr);
                     }
@@ -336,6 +336,17 @@ namespace cyrino.telrozo
                     myStream.Close();
                 }
             }
+        }
+        /// <summary>
+        /// CSV 字段引用
+        /// </summary>
+        private static string _csv_field(string value)
+        {
+            if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+            {
+                return "\"" + value.Replace("\"", "\"\"") + "\"";
+            }
+            return value;
         }
         /// <summary>
         /// 隐藏当前列
