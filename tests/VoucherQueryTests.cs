@@ -385,6 +385,19 @@ end");
             Assert.Equal(new[] { "XSCK202401150001" }, Column(hz, "DJBH"));
             Menu(d, "默认状态ToolStripMenuItem");
             Assert.Equal(2, Column(hz, "DJBH").Count);
+            // a condition chosen in the dialog's grid: the number begins with XSCK
+            Assert.Empty(Messages(() => Menu(d, "记录过滤ToolStripMenuItem"), f =>
+            {
+                if (!(f is nxy记录过滤)) return false;
+                var row = SystemScreens.Field<DataGridView>(f, "talvefenDataGridView_Enter1").Rows.Cast<DataGridViewRow>().First(r => (string)r.Tag == "DJBH");
+                row.Cells[2].Value = " like ";
+                row.Cells[3].Value = "XSCK%";
+                ((Button)f.Controls.Find("button1", true)[0]).PerformClick();
+                if (f.Visible) f.Close();
+                return true;
+            }));
+            Assert.Equal(new[] { "XSCK202401150001" }, Column(hz, "DJBH"));
+            Menu(d, "默认状态ToolStripMenuItem");
 
             var sums = new Dictionary<string, decimal>();
             Messages(() => Menu(d, "记录汇总HToolStripMenuItem"), f =>

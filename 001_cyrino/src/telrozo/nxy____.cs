@@ -325,7 +325,7 @@ namespace cyrino.telrozo
                                       // the quoted value. " like " carries its own spaces; the
                                       // others rely on the parser accepting no spaces, e.g. Tag
                                       // "qty", ">" and "5" give "qty>'5'".
-                                      textBox1.Text = textBox1.Text + " and " + talvefenDataGridView_Enter1.Rows[i].Tag.ToString() + talvefenDataGridView_Enter1.Rows[i].Cells[2].Value.ToString().Trim() + "'" + talvefenDataGridView_Enter1.Rows[i].Cells[3].Value.ToString().Replace("'", "''") + "'";
+                                      textBox1.Text = textBox1.Text + " and " + talvefenDataGridView_Enter1.Rows[i].Tag.ToString() + talvefenDataGridView_Enter1.Rows[i].Cells[2].Value.ToString() + "'" + talvefenDataGridView_Enter1.Rows[i].Cells[3].Value.ToString().Replace("'", "''") + "'";
                                   }
                                 }
                                 else
@@ -336,7 +336,7 @@ namespace cyrino.telrozo
                                     }
                                     else
                                     {
-                                        textBox1.Text = textBox1.Text + talvefenDataGridView_Enter1.Rows[i].Tag.ToString() + talvefenDataGridView_Enter1.Rows[i].Cells[2].Value.ToString().Trim() + "'" + talvefenDataGridView_Enter1.Rows[i].Cells[3].Value.ToString().Replace("'", "''") + "'";
+                                        textBox1.Text = textBox1.Text + talvefenDataGridView_Enter1.Rows[i].Tag.ToString() + talvefenDataGridView_Enter1.Rows[i].Cells[2].Value.ToString() + "'" + talvefenDataGridView_Enter1.Rows[i].Cells[3].Value.ToString().Replace("'", "''") + "'";
                                     }
  
                                 }
