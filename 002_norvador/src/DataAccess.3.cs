@@ -65,7 +65,7 @@ namespace norvador
 
                         for (int i = 0; i < nCount; i++)
                         {
-                            byte[] TmpBytes = new Byte[bufferSize];
+                            byte[] TmpBytes = new Byte[i == nCount - 1 ? PlainTextBArray.Length - i * bufferSize : bufferSize];
                             if (i == nCount - 1)
                             {
                                 Array.Copy(PlainTextBArray, i * bufferSize, TmpBytes, 0, PlainTextBArray.Length - i * bufferSize);
@@ -148,7 +148,7 @@ namespace norvador
                         for (int i = 0; i < BufferList.Count; i++)
                         {
 
-                            Array.Copy(BufferList[i], 0, TmpOut, i * bufferSize, bufferSize);
+                            Array.Copy(BufferList[i], 0, TmpOut, i * bufferSize, BufferList[i].Length);
 
                         }
 
