@@ -121,7 +121,7 @@ namespace norvador
                     // Holds one width per column, filled from measured text on the first page.
                     this.width = new int[this.printedTable.Columns.Count];
                     //取得打印区域的高度与宽度，为换页做判断
-                    this.pheight = docToPrint.PrinterSettings.DefaultPageSettings.Bounds.Bottom + 400;
+                    this.pheight = docToPrint.PrinterSettings.DefaultPageSettings.Bounds.Bottom;
                     this.pWidth = docToPrint.PrinterSettings.DefaultPageSettings.Bounds.Right;
                     // The handler is attached to a new document on each call, so it runs only once
                     // per page.
@@ -245,9 +245,9 @@ namespace norvador
 
                     this.pindex++;
 
-                    if (0 == this.startColumnControls)
+                    if (!ev.HasMorePages)
                     {
-                        // The row position only moves forward when this page started at column 0,
+                        // The row position only moves forward after the last column strip,
                         // so later column strips reprint the same rows.
                         this.curdgi = dgi + 1;
                     }
