@@ -68,8 +68,8 @@ namespace norvador
 
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
-			// When EnterMovesRight is false, every dialog key, including Tab and Escape, is
-			// swallowed by returning true.
+			// When EnterMovesRight is false, Enter is swallowed by returning true; other dialog
+			// keys, including Tab and Escape, go to the base grid.
 			if (nxyis_zx)
 			{
 				Keys keys = keyData & Keys.KeyCode;
@@ -82,7 +82,7 @@ namespace norvador
 				}
 				return base.ProcessDialogKey(keyData);
 			}
-			return true;
+			return (keyData & Keys.KeyCode) == Keys.Return || base.ProcessDialogKey(keyData);
 		}
 
 		public bool talvefenIsEdit
