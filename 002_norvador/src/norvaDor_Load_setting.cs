@@ -165,6 +165,7 @@ namespace norvador
             {
 
                 Console.WriteLine(ex.ToString());
+                throw;
 
             }
 
