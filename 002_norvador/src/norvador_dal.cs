@@ -493,7 +493,8 @@ namespace norvador
                         catch (Exception ex)
                         {
                             __talvefenPublice.talvefenMessageBoxShow_Error(ex);
-                            trans.Rollback();
+                            if (trans.Connection != null)
+                                trans.Rollback();
                             throw ex;
                         }
                         finally
@@ -579,13 +580,15 @@ namespace norvador
                                         cmd_Update_Stock_Floor.CommandText = Strings.Get(5840) + norvador_publice_setting._usernid + Strings.Get(1526);
                                         cmd_Update_Stock_Floor.ExecuteNonQuery();
                                     }
-                                    trans_Update_Stock_Floor.Commit();
                                     trans.Commit();
+                                    trans_Update_Stock_Floor.Commit();
                                 }
                                 catch (Exception ex)
                                 {
-                                    trans.Rollback();
-                                    trans_Update_Stock_Floor.Rollback(Strings.Get(5688));
+                                    if (trans.Connection != null)
+                                        trans.Rollback();
+                                    if (trans_Update_Stock_Floor.Connection != null)
+                                        trans_Update_Stock_Floor.Rollback(Strings.Get(5688));
                                     _str = ex.Message;
                                 }
                                 finally
@@ -596,7 +599,8 @@ namespace norvador
                             }
                             catch (Exception ex)
                             {
-                                trans.Rollback();
+                                if (trans.Connection != null)
+                                    trans.Rollback();
                                 _str = ex.Message;
                             }
                             finally
