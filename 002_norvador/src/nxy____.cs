@@ -54,7 +54,7 @@ namespace norvador
                                 // example, "AB" is found in "XABY" at k = 1.
                                 for (int k = 0; k < _Gr.Rows[i].Cells[j].Value.ToString().Trim().Length; k++)
                                 {
-                                    if (nLens <= _Gr.Rows[i].Cells[j].Value.ToString().Trim().Length - k)
+                                    if (nLens > 0 && nLens <= _Gr.Rows[i].Cells[j].Value.ToString().Trim().Length - k)
                                     {
                                         if (_FindName.Trim().Substring(0, 1) == _Gr.Rows[i].Cells[j].Value.ToString().Trim().Substring(k, 1))
                                         {
