@@ -68,9 +68,11 @@ namespace cyrino
                             break;
 
                         case DialogResult.Yes:
-                            // If validation in ___save fails, it returns after a message and the
-                            // form still closes, dropping those edits.
+                            // A failed validation or update inside ___save only shows a message and
+                            // leaves the rows changed, so closing is cancelled to keep the edits.
                             this.___save();
+                            if (((System.Data.DataTable)this.nxybindsour.DataSource).GetChanges() != null)
+                                e.Cancel = true;
                             break;
                     }
                 }
@@ -160,7 +162,14 @@ namespace cyrino
 
         private void button2_Click(object sender, EventArgs e)
         {
-            this.nxybindsour.AddNew();
+            if (talvefenDataGridView_Enter.talvefen_Mono)
+            {
+                // Mono 下 AddNew 的行在提交时又报一次新增，表格多出一行空行：新行直接加入数据表
+                DataTable _tab = (DataTable)this.nxybindsour.DataSource;
+                _tab.Rows.Add(_tab.NewRow());
+            }
+            else
+                this.nxybindsour.AddNew();
             int count = this.talvefenDataGridView_Enter1.Rows.Count;
             // The new row is assumed to be the last grid row, which holds while the grid is
             // unsorted; the two text columns are not sortable.
