@@ -98,8 +98,8 @@ namespace cyrino.talvefen_print
 
         }
         /// <summary>
-        /// Insert path. It calls the same procedure as the update path. Exceptions are shown here
-        /// and never reach the caller.
+        /// Insert path. It calls the same procedure as the update path. Exceptions go to the save
+        /// handler, which shows them.
         /// </summary>
         void cmdSave_CustomAction_insert()
         {
@@ -129,9 +129,9 @@ namespace cyrino.talvefen_print
                     cn.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                __talvefenPublice.talvefenMessageBoxShow_Error(ex);
+                throw;
             }
         }
         void cmdSave_CustomAction_update(object sender, EventArgs e)
