@@ -31,8 +31,8 @@ namespace norvador
                 // SqlCommandBuilder类 - 自动生成单表命令，用于协调使用单个表对 DataSet 所做的更改和相关 SQL Server 数据库的更改。
                 System.Data.SqlClient.SqlCommandBuilder nxysqlcb1 = new System.Data.SqlClient.SqlCommandBuilder(talvefenSqlDataAdapter);
 
-                // Filling into a table name that already exists adds the rows to that table. They
-                // are merged by primary key when the key is known, and appended otherwise.
+                // A table name that already exists is emptied first, so its rows are not added twice.
+                if (talvefenDataSet.Tables.Contains(Table_Name)) talvefenDataSet.Tables[Table_Name].Clear();
                 talvefenSqlDataAdapter.Fill(talvefenDataSet, Table_Name);
                 return talvefenDataSet.Tables[Table_Name];
             }
@@ -45,6 +45,7 @@ namespace norvador
                 // Same as the overload above, on the caller's connection string.
                 talvefenSqlDataAdapter = new System.Data.SqlClient.SqlDataAdapter(nxysql, conn);
                 System.Data.SqlClient.SqlCommandBuilder nxysqlcb1 = new System.Data.SqlClient.SqlCommandBuilder(talvefenSqlDataAdapter);
+                if (talvefenDataSet.Tables.Contains(Table_Name)) talvefenDataSet.Tables[Table_Name].Clear();
                 talvefenSqlDataAdapter.Fill(talvefenDataSet, Table_Name);
                 return talvefenDataSet.Tables[Table_Name];
             }
