@@ -1,6 +1,6 @@
-// Stand-in for the named string constants of the obfuscator that built the program (nxymm__, read by nxybcce.5.cs:
+// Stand-in for the named string constants of the obfuscator that built the program (nxymm__, read by nxybcce.DbOperations.cs:
 // SQL text, parameter and column names). Their values are not in the tree, and the owner's rule forbids decoding
-// the hidden strings or putting plain text in their place: each constant is an empty string, so nxybcce.5.cs
+// the hidden strings or putting plain text in their place: each constant is an empty string, so nxybcce.DbOperations.cs
 // compiles and its paths that need these strings do not work.
 namespace cyrino
 {
