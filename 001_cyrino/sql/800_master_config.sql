@@ -1,4 +1,4 @@
--- 商品库编辑、共用商品、往来单位审核、系统菜单定义和日历 (issue 12 的窗口)。
+-- 商品库编辑、共用商品、往来单位审核、系统菜单定义和日历。
 -- 商品库 bcce_d_spk 以商品资料 spkfk 的 spid 为 id：新增登记同时写入两表，商品资料维护双击一行打开同 id 的商品库记录 (cyrino_spkfk_edit)。
 
 -- 商品库 (cyrino_spkfk_edit)：窗口用 SqlCommandBuilder 保存；is_mt/is_jg/is_pd 绑定复选框，不能为空。
