@@ -44,10 +44,10 @@ namespace cyrino
             this.talvefenDataGridView_Enter1.DataSource = this.nxybindsour;
             // The closing handler is hooked on Load, after the binding source exists, because it
             // reads that source's DataTable.
-            this.FormClosing += new FormClosingEventHandler(this.talvefen_jjjxxxqqq);
+            this.FormClosing += new FormClosingEventHandler(this.talvefen_FormClosing);
         }
 
-        private void talvefen_jjjxxxqqq(object sender, FormClosingEventArgs e)
+        private void talvefen_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {

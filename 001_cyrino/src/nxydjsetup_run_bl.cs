@@ -34,9 +34,9 @@ namespace cyrino
             // literal; a null type code is read as an empty string.
             nxybindsour = nxytab.nxytable_UP_BindingSource("select * from jxc_dj_bl where dj_Type_ds='" + (_Djlx ?? "").Replace("'", "''") + "'  ");
             talvefenDataGridView_Enter1.DataSource = nxybindsour;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(talvefen_jjjxxxqqq);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(talvefen_FormClosing);
         }
-        private void talvefen_jjjxxxqqq(object sender, FormClosingEventArgs e)
+        private void talvefen_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {

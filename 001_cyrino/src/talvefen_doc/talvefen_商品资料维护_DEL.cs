@@ -29,7 +29,7 @@ namespace cyrino.talvefen_doc
         /// This closing handler is not wired to FormClosing in the designer, so the save prompt
         /// below never runs unless it is attached elsewhere.
         /// </summary>
-        private void talvefen_jjjxxxqqq(object sender, FormClosingEventArgs e)
+        private void talvefen_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {

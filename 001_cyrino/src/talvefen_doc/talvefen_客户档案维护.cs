@@ -139,7 +139,7 @@ namespace cyrino.talvefen_doc
                 this.talvefenDataGridView_Enter1.DataSource = nxybindsour;
                 // The unsaved-changes prompt is wired here rather than in InitializeComponent, so
                 // it only exists once Load has run.
-                this.FormClosing += talvefen_jjjxxxqqq;
+                this.FormClosing += talvefen_FormClosing;
                 DataTable nxytable_下拉菜单 = new DataTable();
                 nxytable_下拉菜单.Columns.Add("ziduanmc", typeof(string));
                 nxytable_下拉菜单.Columns.Add("zimubh", typeof(string));
@@ -175,7 +175,7 @@ namespace cyrino.talvefen_doc
                 toolStripButton10_Click(null, null);
             }
         }
-        private void talvefen_jjjxxxqqq(object sender, FormClosingEventArgs e)
+        private void talvefen_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {

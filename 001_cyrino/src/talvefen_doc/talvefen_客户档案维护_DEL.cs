@@ -750,9 +750,9 @@ namespace cyrino.talvefen_doc
 			talvefenDataGridView_Enter1.DataSource = nxybindsour;
 			// The close prompt is attached only after the binding source exists, because the
 			// handler reads it and would fail if attached before Load.
-			this.FormClosing += talvefen_jjjxxxqqq;
+			this.FormClosing += talvefen_FormClosing;
 		}
-		private void talvefen_jjjxxxqqq(object sender, FormClosingEventArgs e)
+		private void talvefen_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			try
 			{
