@@ -282,6 +282,21 @@ namespace cyrino.Tests
             Assert.Equal(new[] { "客户档案", "商品资料" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Field<ToolStripMenuItem>(frm, "下移ToolStripMenuItem").PerformClick();
             Assert.Equal(new[] { "商品资料", "客户档案" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            // the unsaved tree exported to a template and imported again (Mono's file dialogs take the name in their box)
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cyrino-menu-" + Guid.NewGuid().ToString("N") + ".tmu");
+            Func<Form, bool> pick = f =>
+            {
+                var box = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (box == null) return false;
+                box.Text = file;
+                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                return true;
+            };
+            Messages(() => Field<ToolStripMenuItem>(frm, "导出ToolStripMenuItem").PerformClick(), pick);
+            Messages(() => Field<ToolStripMenuItem>(frm, "导入ToolStripMenuItem").PerformClick(), pick);
+            System.IO.File.Delete(file);
+            Assert.Equal(new[] { "基础资料" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "商品资料", "客户档案" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Contains("操作成功！", Messages(() => Field<ToolStripMenuItem>(frm, "保存ToolStripMenuItem").PerformClick()));
             Assert.NotEqual("*", tree.Nodes[0].Name);
             frm.Close();

@@ -690,6 +690,8 @@ namespace cyrino.cyrino_qx
                     }
 
                     a = nxyjxctab._cyrino_Menu_Add(Tnxy.Name, Tnxy._gl_uid, Tnxy.Text, _user, _nxy_pare, Tnxy.Index, (_is_system_Menu ? 1 : 2));
+                    // "" means the write failed (its error is already shown): the save stops here.
+                    if (a == "") throw new System.Exception("菜单【" + Tnxy.Text + "】保存失败！");
                     // Only a new node takes the returned id. Existing nodes keep their own Name.
                     if (a != "" && Tnxy.Name == "*")
                     {
@@ -704,7 +706,7 @@ namespace cyrino.cyrino_qx
             }
             catch (System.Exception ec)
             {
-                __talvefenPublice.talvefenMessageBoxShow_Error(ec);
+                throw ec;
             }
         }
 
@@ -1119,7 +1121,8 @@ namespace cyrino.cyrino_qx
                     System.IO.StreamWriter _file = new System.IO.StreamWriter(_fs);
                     foreach (cyrino.talvefenControls.talvefenTreeNode eTnxy in treeView1.Nodes)
                     {
-                        _text.Append(eTnxy.Name);
+                        // An unsaved node ("*") is written with its handle, so its children link to it alone.
+                        _text.Append(eTnxy.Name == "*" ? "*" + eTnxy.Handle : eTnxy.Name);
                         _text.Append(",");
                         _text.Append("0");
                         _text.Append(",");
@@ -1158,9 +1161,9 @@ namespace cyrino.cyrino_qx
         {
             foreach (cyrino.talvefenControls.talvefenTreeNode Tnxy in node.Nodes)
             {
-                _text.Append(Tnxy.Name);
+                _text.Append(Tnxy.Name == "*" ? "*" + Tnxy.Handle : Tnxy.Name);
                 _text.Append(",");
-                _text.Append(Tnxy.Parent.Name);
+                _text.Append(Tnxy.Parent.Name == "*" ? "*" + Tnxy.Parent.Handle : Tnxy.Parent.Name);
                 _text.Append(",");
                 _text.Append(Tnxy.Text);
                 _text.Append(",");
