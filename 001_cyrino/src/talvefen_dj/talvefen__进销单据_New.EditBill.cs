@@ -68,6 +68,8 @@ namespace cyrino.talvefen_dj
                     else
                     {
                         _sql = " select * from [" + __hz_tab_Name + "] where [djbh] = @djbh and [djlx] = @djlx ";
+                        _para2._Add("@djbh", talvefenDataGridview_New1.__Djbs);
+                        _para2._Add("@djlx", __cyrino_djlx_);
                     }
 
                     try
@@ -155,16 +157,15 @@ namespace cyrino.talvefen_dj
                                 }
                                 else
                                 {
-                                    // The lock held on the previously edited document is released
-                                    // before another document is bound, so one grid never holds
-                                    // two edit records.
-                                    if (talvefenDataGridview_New1.__Is_Edit == 1) nxytab.nxyinsboot("exec cyrino_DJxgjlsetDelete '" + __sql_str(talvefenDataGridview_New1.talvefen_ZS_djbs) + "'");
-
                                     var _dt2 = nxytab.nxytable("select [djbh] as [cyrino_djbh] from [" + __mx_tab_Name + "] where [djbh]=@cyrino_djbh", _para1._SqlParameter());
                                     // The number must have lines in the detail table (one row a
                                     // line); none is reported as a missing number.
                                     if (_dt2.Rows.Count > 0)
                                     {
+                                        // The lock held on the previously edited document is released
+                                        // before another document is bound, so one grid never holds
+                                        // two edit records.
+                                        if (talvefenDataGridview_New1.__Is_Edit == 1) nxytab.nxyinsboot("exec cyrino_DJxgjlsetDelete '" + __sql_str(talvefenDataGridview_New1.talvefen_ZS_djbs) + "'");
                                         var cyrino_djbh = _dt2.Rows[0][0].ToString().Trim();
                                         // The grid is rebound first. Edit state, header fields and
                                         // totals are set afterwards, so they describe the newly
@@ -247,6 +248,7 @@ namespace cyrino.talvefen_dj
                         // Unlike the detail path, the default summary query filters only on
                         // document number.
                         _sql1 = " select * from [" + __hz_tab_Name + "] where [djbh] = @djbh ";
+                        _para2._Add("@djbh", talvefenDataGridview_New1.__Djbs);
                     }
                     var dt1 = new System.Data.DataTable();
                     try
