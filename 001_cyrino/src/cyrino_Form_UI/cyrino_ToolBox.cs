@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Drawing;
 using cyrino.talvefenControls;
 using System.Windows.Forms;
@@ -114,9 +114,9 @@ namespace cyrino.cyrino_Form_UI
             _imageList.Images.Add(Resources._1app);
             _imageList.Images.Add(Resources.___address_book_blue);
             treeView1.ImageList = _imageList;
+            treeView1.DoubleClick += new EventHandler(treeView1_DoubleClick);
             if (_user_Menu_table == null) return;
             cyrino_Create_Menu(treeView1.Nodes, "");
-            treeView1.DoubleClick += new EventHandler(treeView1_DoubleClick);
         }
 
         public event cyrino_Tool_Box_Click _cyrino_ToolBoxClick;
